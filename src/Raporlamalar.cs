@@ -1,4 +1,5 @@
 using System.Data.SqlClient;
+using LogoUretim.Module.BusinessObjects.Definitions;
 
 namespace LogoUretim.Module
 {

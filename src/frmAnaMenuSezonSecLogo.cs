@@ -1,5 +1,6 @@
 using DevExpress.Xpo;
 using System;
+using LogoUretim.Module.BusinessObjects.Model;
 using System.ComponentModel;
 using System.Data.SqlClient;
 using System.Drawing;

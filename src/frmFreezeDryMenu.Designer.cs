@@ -1,4 +1,3 @@
-using LogoUretim.Module.Fonksiyonlar;
 
 namespace LogoUretim.Module
 {

@@ -1,5 +1,4 @@
 using LogoUretim.Module.BusinessObjects.Model;
-using LogoUretim.Module.Fonksiyonlar;
 using System;
 using System.Windows.Forms;
 

@@ -1,4 +1,5 @@
 using System;
+using LogoUretim.Module.BusinessObjects.Model;
 using System.Windows.Forms;
 using DevExpress.ExpressApp.DC;
 using System.Reflection;
@@ -7,22 +8,13 @@ using System.Data.SqlClient;
 using DevExpress.XtraEditors;
 using LogoUretim.Module.BusinessObjects;
 using DevExpress.ExpressApp.ConditionalAppearance;
-using LogoUretim.Module.DatabaseAccess;
 using static LogoUretim.Module.frmGiris;
 using LogoUretim.Module.BusinessObjects.Enums;
 using DevExpress.ExpressApp.Xpo;
-using LogoUretim.Module.BusinessObjects.Uretim;
-using LogoUretim.Module.BusinessObjects.TekermekStok;
-using LogoUretim.Module.BusinessObjects.Scada;
-using LogoUretim.Module.XTRA_FORMS;
-using LogoUretim.Module.XTRA_FORMS.frmUretimci;
 using DevExpress.Printing.Core.PropertyGridInternal;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraPrintingLinks;
 using DevExpress.XtraEditors.Controls;
-using LogoUretim.Module.Reports;
-using LogoUretim.Module.XTRA_FORMS.frmMobilTeknolojiArayuzu;
-using LogoUretim.Module.Class.MobilTeknoloji;
 using DevExpress.ExpressApp.Objects;
 
 namespace LogoUretim.Module

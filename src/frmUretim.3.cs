@@ -1,10 +1,8 @@
 using System;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using LogoUretim.Module.Forms;
 using DevExpress.Xpo;
 using LogoUretim.Module.BusinessObjects;
-using LogoUretim.Module.BusinessObjects.Tekstil.LogodanGelenler;
 using LogoUretim.Module.BusinessObjects.Enums;
 using System.Drawing;
 using Font = System.Drawing.Font;
@@ -23,12 +21,10 @@ namespace LogoUretim.Module
         /// 2.KALITE, 2.KALITEMARKET, HALGIRIS and HALURETIM; any other value falls through to the
         /// SERBEST query.
         /// </summary>
-        public static string isemriTipi;
         /// <summary>
         /// Static, so the value is shared by all open instances of this form. The list timer is
         /// turned back on after a refresh only while this is true.
         /// </summary>
-        private static bool uretimBasladimi = false;
         
 
 

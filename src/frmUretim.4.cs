@@ -1,4 +1,5 @@
 using System;
+using LogoUretim.Module.BusinessObjects.Model;
 using System.Data;
 using System.Data.SqlClient;
 using System.Drawing;

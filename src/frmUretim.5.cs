@@ -8,7 +8,6 @@ using System.IO.Ports;
 using DevExpress.XtraPrinting;
 using MessagingToolkit.QRCode.Codec;
 using MessagingToolkit.QRCode.Codec.Data;
-using LogoUretim.Module.TerminalSunucusu;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 
 namespace LogoUretim.Module

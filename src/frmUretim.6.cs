@@ -12,14 +12,7 @@ namespace LogoUretim.Module
 {
     public partial class frmUretim : System.Windows.Forms.Form
     {
-        public System.Data.SqlClient.SqlConnection connLogo;
 
-        public static string isemriTipi;
-        public static string etiketNumarasi;
-        public static string secilenDepoNo;
-        public static string kareKodBarkod;
-        public static string secilenSiparisNumarasiNedir;
-        static bool uretimBasladimi = false;
 
         private void lvDetay_Click(object sender, EventArgs e)
         {

@@ -6,18 +6,13 @@ using System.Windows.Forms;
 using System.IO.Ports;
 using System.Drawing.Printing;
 using LogoUretim.Module.BusinessObjects.Enums;
-using LogoUretim.Module.GenelIslemlerim;
-using LogoUretim.Module.BusinessObjects.GenelIslemler;
 using Microsoft.Win32;
 
 namespace LogoUretim.Module
 {
     public partial class frmUretim : Form
     {
-        public static string isemriTipi;
-        public static bool isemriTipiReworkIslemimi;
 
-        public static string isemriTipiReworkTipi;
         
 
         /// <summary>
@@ -401,7 +396,6 @@ namespace LogoUretim.Module
         /// <summary>
         /// This flag is static, so every instance of the form shares the start/stop state.
         /// </summary>
-        private static bool uretimBasladimi = false;
 
         private void btnUretimiBaslat_Click(object sender, EventArgs e)
         {
@@ -428,7 +422,6 @@ namespace LogoUretim.Module
         /// <summary>
         /// This flag is static and is set only to true here; any reset happens outside this method.
         /// </summary>
-        public static bool tartimBasarilimi=false;
         /// <summary>
         /// Returns true if the scale port can be opened, or if a mode or rework rule allows going
         /// on without it. The only side effects are the message label and tartimBasarilimi.

@@ -1,4 +1,5 @@
 using System;
+using LogoUretim.Module.BusinessObjects.Model;
 using System.IO.Ports;
 using System.Windows.Forms;
 using LogoUretim.Module;

@@ -1,5 +1,4 @@
 using LogoUretim.Module.BusinessObjects.Enums;
-using LogoUretim.Module.GenelIslemlerim;
 using System;
 using System.Data.SqlClient;
 using System.Drawing;
@@ -13,13 +12,6 @@ namespace LogoUretim.Module
         /// These fields are static, so they are shared by every open instance of this form and keep
         /// their values after it closes.
         /// </summary>
-        public static string isemriTipi;
-        public static string isemriEtiketUretimTarihi;
-        public static string virmanEtiket;
-        public static bool isemriTipiReworkIslemimi = false;
-        public static string isemriTipiReworkTipi;
-        public static string etiketNumarasi;
-        private static bool uretimBasladimi = false;
 
         /// <summary>
         /// Alternates between red and magenta on each tick to make the warning flash.

@@ -18,7 +18,7 @@ namespace LogoUretim.Module.Controllers {
         void showWindowAction_Execute(object sender, SimpleActionExecuteEventArgs e) {
             // Show opens the form modeless: this handler neither waits for it nor keeps a
             // reference to it.
-            frmLogin frm = new frmLogin();
+            frmGiris frm = new frmGiris();
             frm.Show();
         }
 

@@ -291,5 +291,20 @@ namespace LogoUretim.Module.BusinessObjects.Definitions
 			: base(session)
 		{
 		}
+		/// <summary>
+		/// A working-hours record in a session of the default data layer, for setting up the
+		/// reporting tables.
+		/// </summary>
+		public MesaiSaatleri()
+			: base(new Session())
+		{
+		}
+		/// <summary>
+		/// Creates the working-hours table, and any of its missing columns, in the database.
+		/// </summary>
+		public void tabloYarat()
+		{
+			Session.UpdateSchema(typeof(MesaiSaatleri));
+		}
 	}
 }

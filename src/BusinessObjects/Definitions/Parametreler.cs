@@ -3,7 +3,6 @@ using DevExpress.Persistent.Base;
 using DevExpress.Persistent.Validation;
 using DevExpress.Xpo;
 using LogoUretim.Module.BusinessObjects.Base;
-using LogoUretim.Module.BusinessObjects.Settings;
 
 namespace LogoUretim.Module.BusinessObjects.Definitions
 {

@@ -1,7 +1,7 @@
 using DevExpress.Persistent.Base;
 using DevExpress.Xpo;
 
-namespace LogoUretim.Module.BusinessObjects.NonPersistent
+namespace LogoUretim.Module.BusinessObjects.NonPersistentObjects
 {
     [NonPersistent()]
     [ImageName("BO_Attention")]

@@ -27,7 +27,7 @@ namespace LogoUretim.Module.BusinessObjects.Siparis
         public string BELGENO { get; set; }
         public string CARI_KODU { get; set; }
         public int? DEPO_KODU { get; set; }
-        public System.Int16? TIPI { get; set; }
+        public global::System.Int16? TIPI { get; set; }
         /// <summary>
         /// Amounts are float, so totals read here carry single-precision rounding; compare them
         /// with a tolerance rather than for equality.
@@ -43,7 +43,7 @@ namespace LogoUretim.Module.BusinessObjects.Siparis
         public float? KDV { get; set; }
         public string KDV_DAHIL { get; set; }
         public float? GENELTOPLAM { get; set; }
-        public System.DateTime? TARIH { get; set; }
+        public global::System.DateTime? TARIH { get; set; }
         public int? AKTARILDI { get; set; }
         public string CARI_KOD2 { get; set; }
         public string PROJE_KODU { get; set; }

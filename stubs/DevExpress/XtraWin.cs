@@ -1,0 +1,483 @@
+// Stand-in for the DevExpress WinForms controls the kiosk screens use (XtraEditors, XtraGrid and
+// their appearance and format helpers). DevExpress is not served by any registry here. Each control
+// derives from the matching System.Windows.Forms control; the grid shows its view's columns in a
+// DataGridView, and its exports write the shown rows in the named format. Print sends the rows to
+// the printer stand-in (DevExpress.XtraPrinting.PrinterStandIn).
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Globalization;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Net;
+using System.Text;
+using System.Windows.Forms;
+using DevExpress.Data;
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.Grid;
+
+namespace DevExpress.Utils
+{
+    public enum FormatType { None, Numeric, DateTime, Custom }
+    public class FormatInfo
+    {
+        public FormatType FormatType { get; set; }
+        public string FormatString { get; set; } = "";
+        public string Format(object value)
+        {
+            if (value == null || value == DBNull.Value) return "";
+            if (FormatType != FormatType.None && FormatString.Length > 0 && value is IFormattable)
+                return ((IFormattable)value).ToString(FormatString, CultureInfo.CurrentCulture);
+            return value.ToString();
+        }
+    }
+    public class AppearanceOptions
+    {
+        public bool UseFont { get; set; }
+        public bool UseBorderColor { get; set; }
+        public bool UseBackColor { get; set; }
+        public bool UseForeColor { get; set; }
+        public bool UseTextOptions { get; set; }
+    }
+    public class AppearanceObject
+    {
+        public Font Font { get; set; }
+        public Color BackColor { get; set; }
+        public Color ForeColor { get; set; }
+        public Color BorderColor { get; set; }
+        public AppearanceOptions Options { get; } = new AppearanceOptions();
+    }
+    public struct PointFloat
+    {
+        public PointFloat(float x, float y) { X = x; Y = y; }
+        public float X { get; set; }
+        public float Y { get; set; }
+    }
+}
+
+namespace DevExpress.Utils.Svg
+{
+    using System.ComponentModel;
+    using System.Globalization;
+    using System.Text;
+
+    /// <summary>A vector image, kept as its SVG text; the kiosk's button images are blank placeholders.</summary>
+    [TypeConverter(typeof(SvgImageConverter))]
+    public class SvgImage
+    {
+        public SvgImage(byte[] svg) { Svg = Encoding.UTF8.GetString(svg); }
+        public string Svg { get; }
+    }
+
+    /// <summary>Reads an SvgImage from the bytes a resource file holds.</summary>
+    public class SvgImageConverter : TypeConverter
+    {
+        public override bool CanConvertFrom(ITypeDescriptorContext context, Type sourceType) { return sourceType == typeof(byte[]) || base.CanConvertFrom(context, sourceType); }
+        public override object ConvertFrom(ITypeDescriptorContext context, CultureInfo culture, object value)
+        {
+            return value is byte[] ? new SvgImage((byte[])value) : base.ConvertFrom(context, culture, value);
+        }
+    }
+}
+
+namespace DevExpress.Data
+{
+    public enum SummaryItemType { Sum, Min, Max, Count, Average, Custom, None }
+}
+
+namespace DevExpress.Data.Mask
+{
+    public class DateTimeMaskManager { }
+}
+
+namespace DevExpress.XtraEditors.Controls
+{
+    public enum ButtonPredefines { Glyph, Combo, Ellipsis, Close }
+    public class EditorButton
+    {
+        public EditorButton() { }
+        public EditorButton(ButtonPredefines kind) { Kind = kind; }
+        public ButtonPredefines Kind { get; }
+    }
+}
+
+namespace DevExpress.XtraEditors
+{
+    public class XtraForm : Form { }
+
+    public class ImageOptions
+    {
+        readonly Button owner;
+        internal ImageOptions(Button owner) { this.owner = owner; }
+        public Image Image { get { return owner.Image; } set { owner.Image = value; } }
+        public Utils.Svg.SvgImage SvgImage { get; set; }
+    }
+
+    public class SimpleButton : Button
+    {
+        public SimpleButton() { ImageOptions = new ImageOptions(this); }
+        public ImageOptions ImageOptions { get; }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+    }
+
+    public class GroupControl : GroupBox { }
+
+    public class LabelControl : Label
+    {
+        readonly LabelAppearance appearance;
+        public LabelControl() { appearance = new LabelAppearance(this); }
+        public AppearanceObject Appearance { get { return appearance; } }
+        class LabelAppearance : AppearanceObject
+        {
+            public LabelAppearance(Label owner) { this.owner = owner; }
+            readonly Label owner;
+            public new Font Font { get { return owner.Font; } set { owner.Font = value; } }
+        }
+    }
+
+    public class ButtonCollection : List<EditorButton> { }
+    public class MaskSettings
+    {
+        readonly Dictionary<string, object> values = new Dictionary<string, object>();
+        public void Set(string name, object value) { values[name] = value; }
+    }
+    public class CalendarTimeProperties { public ButtonCollection Buttons { get; } = new ButtonCollection(); }
+    public class RepositoryItemDateEdit
+    {
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public ButtonCollection Buttons { get; } = new ButtonCollection();
+        public CalendarTimeProperties CalendarTimeProperties { get; } = new CalendarTimeProperties();
+        public FormatInfo DisplayFormat { get; } = new FormatInfo();
+        public FormatInfo EditFormat { get; } = new FormatInfo();
+        public MaskSettings MaskSettings { get; } = new MaskSettings();
+    }
+
+    /// <summary>A date picker whose EditValue is null until a date is chosen or set.</summary>
+    public class DateEdit : DateTimePicker, ISupportInitialize
+    {
+        object editValue;
+        public DateEdit()
+        {
+            Format = DateTimePickerFormat.Custom;
+            CustomFormat = "dd.MM.yyyy";
+            ValueChanged += (s, e) => { if (!settingValue) EditValue = Value; };
+        }
+        bool settingValue;
+        public RepositoryItemDateEdit Properties { get; } = new RepositoryItemDateEdit();
+        public event EventHandler EditValueChanged;
+        public object EditValue
+        {
+            get { return editValue; }
+            set
+            {
+                editValue = value;
+                if (value is DateTime) { settingValue = true; Value = (DateTime)value; settingValue = false; }
+                EditValueChanged?.Invoke(this, EventArgs.Empty);
+            }
+        }
+        public DateTime DateTime { get { return editValue is DateTime ? (DateTime)editValue : DateTime.MinValue; } set { EditValue = value; } }
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+}
+
+namespace DevExpress.XtraGrid
+{
+    public class GridSummaryItem
+    {
+        public GridSummaryItem(SummaryItemType type, string fieldName) { SummaryType = type; FieldName = fieldName; }
+        public SummaryItemType SummaryType { get; }
+        public string FieldName { get; set; }
+    }
+    public class GridColumnSummaryItem : GridSummaryItem
+    {
+        public GridColumnSummaryItem(SummaryItemType type) : base(type, null) { }
+        public GridColumnSummaryItem(SummaryItemType type, string fieldName, string displayFormat) : base(type, fieldName) { }
+    }
+    public class GridGroupSummaryItem : GridSummaryItem
+    {
+        public GridGroupSummaryItem(SummaryItemType type, string fieldName, GridColumn showInColumn, string displayFormat) : base(type, fieldName) { }
+    }
+
+    public class ViewCollection : List<BaseView> { }
+
+    /// <summary>The grid: a DataGridView showing the main view's visible columns.</summary>
+    public class GridControl : DataGridView, ISupportInitialize
+    {
+        object dataSource;
+        public GridControl()
+        {
+            AllowUserToAddRows = false;
+            SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            EditingControlShowing += (s, e) =>
+            {
+                e.Control.KeyPress -= OnEditorKeyPress;
+                e.Control.KeyPress += OnEditorKeyPress;
+            };
+        }
+        void OnEditorKeyPress(object sender, KeyPressEventArgs e) { EditorKeyPress?.Invoke(this, e); }
+
+        public BaseView MainView { get; set; }
+        public ViewCollection ViewCollection { get; } = new ViewCollection();
+        public event KeyPressEventHandler EditorKeyPress;
+        public bool IsPrintingAvailable { get { return true; } }
+
+        public new object DataSource
+        {
+            get { return dataSource; }
+            set
+            {
+                dataSource = value;
+                var view = MainView as GridView;
+                AutoGenerateColumns = view == null || view.Columns.Count == 0;
+                if (!AutoGenerateColumns)
+                {
+                    Columns.Clear();
+                    foreach (GridColumn column in view.Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex))
+                    {
+                        var shown = new DataGridViewTextBoxColumn
+                        {
+                            Name = column.Name ?? column.FieldName,
+                            DataPropertyName = column.FieldName,
+                            HeaderText = column.Caption ?? column.FieldName,
+                            ReadOnly = !column.OptionsColumn.AllowEdit,
+                            Tag = column,
+                        };
+                        if (column.Width > 0) shown.Width = column.Width;
+                        if (column.DisplayFormat.FormatString.Length > 0) shown.DefaultCellStyle.Format = column.DisplayFormat.FormatString;
+                        if (column.AppearanceCell.Options.UseBackColor) shown.DefaultCellStyle.BackColor = column.AppearanceCell.BackColor;
+                        Columns.Add(shown);
+                    }
+                }
+                base.DataSource = value;
+            }
+        }
+
+        public void RefreshDataSource() { DataSource = dataSource; }
+        public void BeginInit() { }
+        public void EndInit() { }
+
+        /// <summary>The shown columns' captions and the rows' shown texts.</summary>
+        internal List<string[]> ShownTable()
+        {
+            var table = new List<string[]> { Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText).ToArray() };
+            foreach (DataGridViewRow row in Rows)
+                table.Add(row.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.FormattedValue)).ToArray());
+            return table;
+        }
+
+        public void ExportToCsv(string path) { File.WriteAllLines(path, ShownTable().Select(r => string.Join(",", r.Select(Quote))), Encoding.UTF8); }
+        public void ExportToText(string path) { File.WriteAllLines(path, ShownTable().Select(r => string.Join("\t", r)), Encoding.UTF8); }
+        public void ExportToHtml(string path) { File.WriteAllText(path, Html(), Encoding.UTF8); }
+        /// <summary>An HTML table, which spreadsheet programs open as an XLS workbook.</summary>
+        public void ExportToXls(string path) { File.WriteAllText(path, Html(), Encoding.UTF8); }
+        public void ExportToRtf(string path)
+        {
+            var rtf = new StringBuilder(@"{\rtf1\ansi\deff0{\fonttbl{\f0 Arial;}}\f0\fs18 ");
+            foreach (string[] row in ShownTable())
+                rtf.Append(string.Join(@"\tab ", row.Select(RtfText))).Append(@"\par ");
+            File.WriteAllText(path, rtf.Append("}").ToString(), Encoding.ASCII);
+        }
+        public void ExportToXlsx(string path)
+        {
+            var rows = ShownTable();
+            var sheet = new StringBuilder("<?xml version=\"1.0\" encoding=\"UTF-8\"?><worksheet xmlns=\"http://schemas.openxmlformats.org/spreadsheetml/2006/main\"><sheetData>");
+            foreach (string[] row in rows)
+                sheet.Append("<row>").Append(string.Concat(row.Select(v => "<c t=\"inlineStr\"><is><t>" + WebUtility.HtmlEncode(v) + "</t></is></c>"))).Append("</row>");
+            sheet.Append("</sheetData></worksheet>");
+            if (File.Exists(path)) File.Delete(path);
+            using (ZipArchive zip = ZipFile.Open(path, ZipArchiveMode.Create))
+            {
+                Entry(zip, "[Content_Types].xml", "<?xml version=\"1.0\" encoding=\"UTF-8\"?><Types xmlns=\"http://schemas.openxmlformats.org/package/2006/content-types\"><Default Extension=\"rels\" ContentType=\"application/vnd.openxmlformats-package.relationships+xml\"/><Default Extension=\"xml\" ContentType=\"application/xml\"/><Override PartName=\"/xl/workbook.xml\" ContentType=\"application/vnd.openxmlformats-officedocument.spreadsheetml.sheet.main+xml\"/><Override PartName=\"/xl/worksheets/sheet1.xml\" ContentType=\"application/vnd.openxmlformats-officedocument.spreadsheetml.worksheet+xml\"/></Types>");
+                Entry(zip, "_rels/.rels", "<?xml version=\"1.0\" encoding=\"UTF-8\"?><Relationships xmlns=\"http://schemas.openxmlformats.org/package/2006/relationships\"><Relationship Id=\"rId1\" Type=\"http://schemas.openxmlformats.org/officeDocument/2006/relationships/officeDocument\" Target=\"xl/workbook.xml\"/></Relationships>");
+                Entry(zip, "xl/workbook.xml", "<?xml version=\"1.0\" encoding=\"UTF-8\"?><workbook xmlns=\"http://schemas.openxmlformats.org/spreadsheetml/2006/main\" xmlns:r=\"http://schemas.openxmlformats.org/officeDocument/2006/relationships\"><sheets><sheet name=\"Sheet1\" sheetId=\"1\" r:id=\"rId1\"/></sheets></workbook>");
+                Entry(zip, "xl/_rels/workbook.xml.rels", "<?xml version=\"1.0\" encoding=\"UTF-8\"?><Relationships xmlns=\"http://schemas.openxmlformats.org/package/2006/relationships\"><Relationship Id=\"rId1\" Type=\"http://schemas.openxmlformats.org/officeDocument/2006/relationships/worksheet\" Target=\"worksheets/sheet1.xml\"/></Relationships>");
+                Entry(zip, "xl/worksheets/sheet1.xml", sheet.ToString());
+            }
+        }
+        /// <summary>A one-page PDF listing the rows in Courier.</summary>
+        public void ExportToPdf(string path)
+        {
+            var text = new StringBuilder("BT /F1 8 Tf 30 810 Td 10 TL ");
+            foreach (string[] row in ShownTable().Take(78))
+                text.Append("(" + PdfText(string.Join("  ", row)) + ") Tj T* ");
+            text.Append("ET");
+            var objects = new[]
+            {
+                "<< /Type /Catalog /Pages 2 0 R >>",
+                "<< /Type /Pages /Kids [3 0 R] /Count 1 >>",
+                "<< /Type /Page /Parent 2 0 R /MediaBox [0 0 595 842] /Contents 4 0 R /Resources << /Font << /F1 5 0 R >> >> >>",
+                "<< /Length " + text.Length + " >>\nstream\n" + text + "\nendstream",
+                "<< /Type /Font /Subtype /Type1 /BaseFont /Courier /Encoding /WinAnsiEncoding >>",
+            };
+            var pdf = new StringBuilder("%PDF-1.4\n");
+            var offsets = new List<int>();
+            for (int i = 0; i < objects.Length; i++)
+            {
+                offsets.Add(pdf.Length);
+                pdf.Append(i + 1).Append(" 0 obj\n").Append(objects[i]).Append("\nendobj\n");
+            }
+            int xref = pdf.Length;
+            pdf.Append("xref\n0 ").Append(objects.Length + 1).Append("\n0000000000 65535 f \n");
+            foreach (int offset in offsets) pdf.Append(offset.ToString("D10")).Append(" 00000 n \n");
+            pdf.Append("trailer\n<< /Size ").Append(objects.Length + 1).Append(" /Root 1 0 R >>\nstartxref\n").Append(xref).Append("\n%%EOF\n");
+            File.WriteAllBytes(path, Encoding.GetEncoding(1252).GetBytes(pdf.ToString()));
+        }
+
+        public void Print() { DevExpress.XtraPrinting.PrinterStandIn.PrintText(Name, ShownTable().Select(r => string.Join("\t", r))); }
+        public void ShowPrintPreview()
+        {
+            using (var preview = new Form { Text = "Önizleme", Width = 900, Height = 600 })
+            {
+                preview.Controls.Add(new TextBox { Multiline = true, ReadOnly = true, Dock = DockStyle.Fill, ScrollBars = ScrollBars.Both, Font = new Font(FontFamily.GenericMonospace, 9),
+                    Text = string.Join(Environment.NewLine, ShownTable().Select(r => string.Join("\t", r))) });
+                preview.ShowDialog();
+            }
+        }
+
+        string Html()
+        {
+            var html = new StringBuilder("<html><head><meta charset=\"utf-8\"></head><body><table border=\"1\">");
+            var rows = ShownTable();
+            for (int i = 0; i < rows.Count; i++)
+                html.Append("<tr>").Append(string.Concat(rows[i].Select(v => (i == 0 ? "<th>" : "<td>") + WebUtility.HtmlEncode(v) + (i == 0 ? "</th>" : "</td>")))).Append("</tr>");
+            return html.Append("</table></body></html>").ToString();
+        }
+        static string Quote(string value) { return value.IndexOfAny(new[] { ',', '"', '\n' }) < 0 ? value : "\"" + value.Replace("\"", "\"\"") + "\""; }
+        static string RtfText(string value)
+        {
+            var text = new StringBuilder();
+            foreach (char c in value)
+                if (c == '\\' || c == '{' || c == '}') text.Append('\\').Append(c);
+                else if (c > 127) text.Append(@"\u").Append((int)c).Append('?');
+                else text.Append(c);
+            return text.ToString();
+        }
+        static string PdfText(string value) { return value.Replace("\\", "\\\\").Replace("(", "\\(").Replace(")", "\\)"); }
+        static void Entry(ZipArchive zip, string name, string content)
+        {
+            using (var writer = new StreamWriter(zip.CreateEntry(name).Open(), new UTF8Encoding(false))) writer.Write(content);
+        }
+    }
+}
+
+namespace DevExpress.XtraGrid.Columns
+{
+    public class OptionsColumn { public bool AllowEdit { get; set; } = true; }
+    public class GridColumn
+    {
+        public string Name { get; set; }
+        public string Caption { get; set; }
+        public string FieldName { get; set; }
+        public bool Visible { get; set; }
+        public int VisibleIndex { get; set; } = -1;
+        public int Width { get; set; }
+        public FormatInfo DisplayFormat { get; } = new FormatInfo();
+        public FormatInfo GroupFormat { get; } = new FormatInfo();
+        public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
+        public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
+        public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
+        public List<XtraGrid.GridSummaryItem> Summary { get; } = new List<XtraGrid.GridSummaryItem>();
+    }
+    public class GridColumnCollection : List<GridColumn>
+    {
+        public GridColumn this[string fieldName] { get { return this.FirstOrDefault(c => c.FieldName == fieldName); } }
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.Base
+{
+    public class CellValueChangedEventArgs : EventArgs
+    {
+        public CellValueChangedEventArgs(int rowHandle, GridColumn column, object value) { RowHandle = rowHandle; Column = column; Value = value; }
+        public int RowHandle { get; }
+        public GridColumn Column { get; }
+        public object Value { get; }
+    }
+    public delegate void CellValueChangedEventHandler(object sender, CellValueChangedEventArgs e);
+
+    public class BaseView : Component, ISupportInitialize
+    {
+        public string Name { get; set; }
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.Grid
+{
+    public enum GroupFooterShowMode { Hidden, VisibleIfExpanded, VisibleAlways }
+    public class GridOptionsView { public bool ShowFooter { get; set; } public bool EnableAppearanceEvenRow { get; set; } }
+    public class GridOptionsBehavior { public bool AutoExpandAllGroups { get; set; } }
+
+    /// <summary>The grid's columns and rows; row handles are the grid's row indexes.</summary>
+    public class GridView : BaseView
+    {
+        GridControl grid;
+        public GridColumnCollection Columns { get; } = new GridColumnCollection();
+        public List<GridSummaryItem> GroupSummary { get; } = new List<GridSummaryItem>();
+        public GridOptionsView OptionsView { get; } = new GridOptionsView();
+        public GridOptionsBehavior OptionsBehavior { get; } = new GridOptionsBehavior();
+        public GroupFooterShowMode GroupFooterShowMode { get; set; }
+        public GridColumnCollection GroupedColumns { get; } = new GridColumnCollection();
+        public event CellValueChangedEventHandler CellValueChanged;
+
+        public GridControl GridControl
+        {
+            get { return grid; }
+            set
+            {
+                grid = value;
+                grid.CellValueChanged += (s, e) =>
+                {
+                    if (e.RowIndex < 0 || e.ColumnIndex < 0) return;
+                    var column = grid.Columns[e.ColumnIndex].Tag as GridColumn ?? Columns[grid.Columns[e.ColumnIndex].DataPropertyName];
+                    CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(e.RowIndex, column, grid.Rows[e.RowIndex].Cells[e.ColumnIndex].Value));
+                };
+            }
+        }
+
+        public int FocusedRowHandle
+        {
+            get { return grid.CurrentCell == null ? -1 : grid.CurrentCell.RowIndex; }
+            set { if (value >= 0 && value < grid.Rows.Count) grid.CurrentCell = grid.Rows[value].Cells.Cast<DataGridViewCell>().FirstOrDefault(c => c.Visible); }
+        }
+        public int DataRowCount { get { return grid.Rows.Count; } }
+
+        public object GetRow(int rowHandle) { return rowHandle >= 0 && rowHandle < grid.Rows.Count ? grid.Rows[rowHandle].DataBoundItem : null; }
+        public object GetRowCellValue(int rowHandle, GridColumn column) { return GetRowCellValue(rowHandle, column.FieldName); }
+        public object GetRowCellValue(int rowHandle, string fieldName)
+        {
+            object row = GetRow(rowHandle);
+            if (row is DataRowView) return ((DataRowView)row)[fieldName];
+            return row?.GetType().GetProperty(fieldName)?.GetValue(row);
+        }
+        public void SetRowCellValue(int rowHandle, GridColumn column, object value)
+        {
+            object row = GetRow(rowHandle);
+            if (row is DataRowView) ((DataRowView)row)[column.FieldName] = value ?? DBNull.Value;
+            else row?.GetType().GetProperty(column.FieldName)?.SetValue(row, value);
+        }
+        /// <summary>Rows are not grouped here, so a row handle is already a data row's.</summary>
+        public int GetDataRowHandleByGroupRowHandle(int rowHandle) { return rowHandle; }
+        public void AddNewRow()
+        {
+            var view = ((grid.DataSource as DataTable)?.DefaultView) ?? grid.DataSource as DataView;
+            view?.AddNew().EndEdit();
+            FocusedRowHandle = grid.Rows.Count - 1;
+        }
+        public void UpdateCurrentRow() { grid.EndEdit(); }
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.Grid.ViewInfo { class NamespaceMarker { } }
+namespace DevExpress.XtraPrintingLinks { class NamespaceMarker { } }
+namespace DevExpress.Printing.Core.PropertyGridInternal { class NamespaceMarker { } }
+namespace DevExpress.XtraBars.Docking2010.Customization { class NamespaceMarker { } }
+namespace DevExpress.Data.Filtering.Helpers { public static class SubExprHelper { } }

@@ -1,14 +1,92 @@
 using System;
+using System.Configuration;
+using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
+using DevExpress.ExpressApp;
+using DevExpress.ExpressApp.Actions;
+using DevExpress.ExpressApp.CloneObject;
+using DevExpress.ExpressApp.Updating;
+using DevExpress.ExpressApp.Xpo;
+using DevExpress.Xpo;
+using DevExpress.Xpo.DB;
+using LogoUretim.Module.Controllers;
 
 namespace LogoUretim.Module
 {
-    static class Program
+    /// <summary>
+    /// The XAF host's part, kept short: connect, update the schema of the module's business
+    /// objects, run the module's updaters and the kiosk's own table set-up, then offer the module's
+    /// controller actions in a plain host window.
+    /// </summary>
+    public static class Program
     {
         [STAThread]
         static void Main()
         {
-            Application.Run(new frmGiris());
+            XpoDefault.DataLayer = XpoDefault.GetDataLayer(ConfigurationManager.ConnectionStrings["LOGOURETIM"].ConnectionString, AutoCreateOption.DatabaseAndSchema);
+            VeritabaniniGuncelle();
+            Application.EnableVisualStyles();
+            Application.Run(AnaPencere());
+        }
+
+        /// <summary>The module's persistent classes, and the host's security classes the updater fills.</summary>
+        public static Type[] IsNesneleri()
+        {
+            return typeof(LogoUretimModule).Assembly.GetTypes()
+                .Where(t => typeof(XPBaseObject).IsAssignableFrom(t) && !t.IsAbstract && !t.IsDefined(typeof(NonPersistentAttribute), false))
+                .Concat(new[] { typeof(DevExpress.Persistent.BaseImpl.PermissionPolicy.PermissionPolicyUser), typeof(DevExpress.Persistent.BaseImpl.PermissionPolicy.PermissionPolicyRole),
+                    typeof(DevExpress.Persistent.BaseImpl.ModelDifference), typeof(DevExpress.Persistent.BaseImpl.ModelDifferenceAspect), typeof(DevExpress.Persistent.BaseImpl.User) })
+                .ToArray();
+        }
+
+        public static void VeritabaniniGuncelle()
+        {
+            XPObjectSpace objectSpace = new XPObjectSpace(new UnitOfWork(XpoDefault.DataLayer));
+            ModuleUpdater[] updaters = new LogoUretimModule().GetModuleUpdaters(objectSpace, new Version(1, 0)).ToArray();
+            foreach (ModuleUpdater updater in updaters) updater.UpdateDatabaseBeforeUpdateSchema();
+            objectSpace.Session.UpdateSchema(IsNesneleri());
+            foreach (ModuleUpdater updater in updaters) updater.UpdateDatabaseAfterUpdateSchema();
+            NorveliaIslemleri kiosk = new NorveliaIslemleri();
+            kiosk.TablolariOlustur();
+            kiosk.TriggerOlustur();
+            new Raporlamalar().raporlamaSisteminiKur();
+        }
+
+        /// <summary>
+        /// The host window: pick a business class to get its list view; the module's controllers
+        /// work on it, and their actions are the window's buttons.
+        /// </summary>
+        static Form AnaPencere()
+        {
+            XafApplication application = new XafApplication(() => new XPObjectSpace(new UnitOfWork(XpoDefault.DataLayer)));
+            Form form = new Form { Text = "LogoUretim", ClientSize = new Size(640, 420), StartPosition = FormStartPosition.CenterScreen };
+            ComboBox siniflar = new ComboBox { Location = new Point(12, 12), Width = 300, DropDownStyle = ComboBoxStyle.DropDownList };
+            FlowLayoutPanel eylemler = new FlowLayoutPanel { Location = new Point(12, 50), Size = new Size(616, 360) };
+            siniflar.Items.AddRange(IsNesneleri().Where(t => t.Namespace.StartsWith("LogoUretim")).OrderBy(t => t.Name).Select(t => (object)t.Name).ToArray());
+            siniflar.SelectedIndexChanged += (s, e) =>
+            {
+                Type tip = IsNesneleri().First(t => t.Name == (string)siniflar.SelectedItem);
+                Frame frame = new Frame(application.CreateListView(application.CreateObjectSpace(), tip, true),
+                    new CloneObjectViewController(), new MyCloneObjectController(), new ShowWindowControllerKiosk());
+                eylemler.Controls.Clear();
+                foreach (Controller controller in frame.Controllers)
+                {
+                    controller.Application = application;
+                    controller.Activate();
+                    foreach (ActionBase action in controller.Actions)
+                    {
+                        Button button = new Button { Text = action.Caption, AutoSize = true, Height = 40 };
+                        if (action is SimpleAction) button.Click += (b, a) => ((SimpleAction)action).DoExecute();
+                        else if (action is SingleChoiceAction) button.Text += ": " + string.Join(", ", ((SingleChoiceAction)action).Items.Select(i => i.Caption));
+                        eylemler.Controls.Add(button);
+                    }
+                }
+            };
+            form.Controls.Add(siniflar);
+            form.Controls.Add(eylemler);
+            siniflar.SelectedIndex = siniflar.Items.IndexOf("Kullanicilar");
+            return form;
         }
     }
 }

@@ -45,9 +45,14 @@ namespace DevExpress.Utils
         public bool UseForeColor { get; set; }
         public bool UseTextOptions { get; set; }
     }
+    /// <summary>Appearance settings; a control's own appearance passes its font on to the control.</summary>
     public class AppearanceObject
     {
-        public Font Font { get; set; }
+        readonly Control owner;
+        Font font;
+        public AppearanceObject() { }
+        public AppearanceObject(Control owner) { this.owner = owner; }
+        public Font Font { get { return owner?.Font ?? font; } set { font = value; if (owner != null) owner.Font = value; } }
         public Color BackColor { get; set; }
         public Color ForeColor { get; set; }
         public Color BorderColor { get; set; }
@@ -123,22 +128,21 @@ namespace DevExpress.XtraEditors
     {
         public SimpleButton() { ImageOptions = new ImageOptions(this); }
         public ImageOptions ImageOptions { get; }
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public AppearanceObject Appearance { get { return appearance ?? (appearance = new AppearanceObject(this)); } }
+        AppearanceObject appearance;
     }
 
-    public class GroupControl : GroupBox { }
+    public class GroupControl : GroupBox, ISupportInitialize
+    {
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
 
     public class LabelControl : Label
     {
-        readonly LabelAppearance appearance;
-        public LabelControl() { appearance = new LabelAppearance(this); }
-        public AppearanceObject Appearance { get { return appearance; } }
-        class LabelAppearance : AppearanceObject
-        {
-            public LabelAppearance(Label owner) { this.owner = owner; }
-            readonly Label owner;
-            public new Font Font { get { return owner.Font; } set { owner.Font = value; } }
-        }
+        AppearanceObject appearance;
+        public LabelControl() { AutoSize = true; }
+        public AppearanceObject Appearance { get { return appearance ?? (appearance = new AppearanceObject(this)); } }
     }
 
     public class ButtonCollection : List<EditorButton> { }
@@ -147,10 +151,18 @@ namespace DevExpress.XtraEditors
         readonly Dictionary<string, object> values = new Dictionary<string, object>();
         public void Set(string name, object value) { values[name] = value; }
     }
-    public class CalendarTimeProperties { public ButtonCollection Buttons { get; } = new ButtonCollection(); }
-    public class RepositoryItemDateEdit
+    public class CalendarTimeProperties : ISupportInitialize
     {
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public ButtonCollection Buttons { get; } = new ButtonCollection();
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+    public class RepositoryItemDateEdit : ISupportInitialize
+    {
+        internal RepositoryItemDateEdit(Control owner) { Appearance = new AppearanceObject(owner); }
+        public void BeginInit() { }
+        public void EndInit() { }
+        public AppearanceObject Appearance { get; }
         public ButtonCollection Buttons { get; } = new ButtonCollection();
         public CalendarTimeProperties CalendarTimeProperties { get; } = new CalendarTimeProperties();
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
@@ -164,12 +176,13 @@ namespace DevExpress.XtraEditors
         object editValue;
         public DateEdit()
         {
+            Properties = new RepositoryItemDateEdit(this);
             Format = DateTimePickerFormat.Custom;
             CustomFormat = "dd.MM.yyyy";
             ValueChanged += (s, e) => { if (!settingValue) EditValue = Value; };
         }
         bool settingValue;
-        public RepositoryItemDateEdit Properties { get; } = new RepositoryItemDateEdit();
+        public RepositoryItemDateEdit Properties { get; }
         public event EventHandler EditValueChanged;
         public object EditValue
         {

@@ -23,7 +23,7 @@ namespace SqlServerStandIn
 
         public IEnumerable<string> Names
         {
-            get { return Directory.GetFiles(folder, "*.db").Select(f => Path.GetFileNameWithoutExtension(f)).OrderBy(n => n); }
+            get { return Directory.GetFiles(folder).Where(f => f.EndsWith(".db", StringComparison.OrdinalIgnoreCase)).Select(f => Path.GetFileNameWithoutExtension(f)).OrderBy(n => n); }
         }
 
         public Connection Open(string database) { return new Connection(this, database); }
@@ -42,7 +42,7 @@ namespace SqlServerStandIn
                 Match database = Regex.Match(line, @"^--\s*database:\s*(\w*)");
                 if (!database.Success) { part.AppendLine(line); continue; }
                 if (part.Length > 0)
-                    using (var sqlite = new SqliteConnection("Data Source=" + FileOf(target)))
+                    using (var sqlite = new SqliteConnection("Data Source=" + FileOf(target) + ";Pooling=False"))
                     {
                         sqlite.Open();
                         using (var command = sqlite.CreateCommand())
@@ -59,6 +59,8 @@ namespace SqlServerStandIn
 
     public class Connection : IDisposable
     {
+        /// <summary>Where each statement is written as it runs, when LOGOURETIM_SQL_LOG names a file.</summary>
+        static readonly TextWriter Log = Environment.GetEnvironmentVariable("LOGOURETIM_SQL_LOG") is string file ? TextWriter.Synchronized(new StreamWriter(file, true) { AutoFlush = true }) : null;
         static readonly string[] DateFormats = { "yyyy-MM-dd HH:mm:ss.FFFFFFF", "yyyy-MM-dd HH:mm:ss", "yyyy-MM-dd HH:mm", "yyyy-MM-dd", "yyyy-MM-ddTHH:mm:ss.FFFFFFF" };
         readonly Databases databases;
         readonly SqliteConnection sqlite;
@@ -71,7 +73,7 @@ namespace SqlServerStandIn
         {
             this.databases = databases;
             this.database = database;
-            sqlite = new SqliteConnection("Data Source=" + databases.FileOf(database) + ";Default Timeout=30");
+            sqlite = new SqliteConnection("Data Source=" + databases.FileOf(database) + ";Default Timeout=30;Pooling=False");
             sqlite.Open();
             sqlite.CreateFunction("TRK", (string text) => text);
             sqlite.CreateCollation("NOCASE", (a, b) => string.Compare(a, b, CultureInfo.InvariantCulture, CompareOptions.IgnoreCase));
@@ -165,6 +167,7 @@ namespace SqlServerStandIn
             }
 
             string sql;
+            if (Log != null) lock (Log) Log.WriteLine(DateTime.Now.ToString("HH:mm:ss.fff") + " " + database + ": " + TsqlRewriter.Text(s));
             try { sql = TsqlRewriter.Rewrite(s, SchemaOf); }
             catch (SqlError) { throw; }
             catch (Exception ex) { throw new SqlError(102, "Incorrect syntax: " + ex.Message); }
@@ -181,6 +184,7 @@ namespace SqlServerStandIn
                         throw new SqlError(137, "Must declare the scalar variable \"" + v.Text + "\".");
                     command.Parameters.AddWithValue(v.Text, ToSqlite(value));
                 }
+                var started = DateTime.Now;
                 try
                 {
                     using (SqliteDataReader reader = command.ExecuteReader())
@@ -192,11 +196,13 @@ namespace SqlServerStandIn
                             results.Add(Read(reader));
                         } while (reader.NextResult());
                         if (results.Count == 0) results.Add(new Result { RowCount = reader.RecordsAffected, Command = CommandOf(s) });
+                        if (Log != null && DateTime.Now - started > TimeSpan.FromSeconds(1)) Log.WriteLine("  slow: " + (DateTime.Now - started) + " " + sql);
                         return results;
                     }
                 }
                 catch (SqliteException ex)
                 {
+                    if (Log != null) Log.WriteLine("  error after " + (DateTime.Now - started) + ": " + ex.Message);
                     throw new SqlError(ex.Message.Contains("no such table") ? 208 : ex.Message.Contains("no such column") ? 207 : ex.Message.Contains("UNIQUE") ? 2627 : 102,
                         ex.Message + " [" + sql + "]");
                 }

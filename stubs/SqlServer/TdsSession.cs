@@ -49,6 +49,11 @@ namespace SqlServerStandIn
             }
             catch (IOException) { }
             catch (ObjectDisposedException) { }
+            catch (Exception ex)
+            {
+                // Whatever else went wrong ends this connection only, as SQL Server would.
+                Console.Error.WriteLine("Connection closed: " + ex);
+            }
             finally
             {
                 connection?.Dispose();

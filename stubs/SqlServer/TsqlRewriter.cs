@@ -247,9 +247,10 @@ namespace SqlServerStandIn
             return null;
         }
 
+        /// <summary>Right to left, so that a call's arguments are rewritten before the call itself.</summary>
         static void Functions(List<Token> t)
         {
-            for (int i = 0; i < t.Count; i++)
+            for (int i = t.Count - 1; i >= 0; i--)
             {
                 Token k = t[i];
                 if (k.Type == TokenType.Variable && (k.Text.Equals("@@IDENTITY", StringComparison.OrdinalIgnoreCase)))
@@ -307,7 +308,6 @@ namespace SqlServerStandIn
                 {
                     t.RemoveRange(i, close - i + 1);
                     t.InsertRange(i, replacement);
-                    i--;
                 }
             }
         }

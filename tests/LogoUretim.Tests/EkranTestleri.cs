@@ -1,0 +1,176 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using LogoUretim.Module;
+using LogoUretim.Module.BusinessObjects.Enums;
+using LogoUretim.Module.BusinessObjects.Model;
+using Xunit;
+
+namespace LogoUretim.Tests
+{
+    /// <summary>
+    /// The kiosk flow against the SQL Server stand-in: a user, company, kiosk and active season
+    /// entered as the README says, then login, season pick, season menu and each work screen
+    /// opened under Xvfb.
+    /// </summary>
+    [Collection("Veritabani")]
+    public class EkranTestleri
+    {
+        static bool hazir;
+
+        public EkranTestleri(SqlSunucusu sunucu)
+        {
+            if (hazir) return;
+            Program.VeritabaniniGuncelle();
+            Calistir("INSERT INTO ZZZ_KULLANICILAR (ID, KULLANICIKODU, KULLANICIADI, SIFRE, FABRIKAKODU, HAMMADDE, URETIM, SEVKIYAT, RAPORLAR, AKTIF, Active) VALUES (1, 'OPR1', 'Operator', '1234', 0, 1, 1, 0, 1, 1, 1)");
+            Calistir("INSERT INTO ZZZ_KULLANICILAR (ID, KULLANICIKODU, KULLANICIADI, SIFRE, FABRIKAKODU, HAMMADDE, URETIM, AKTIF, Active) VALUES (2, 'ESKI', 'Eski', '1234', 0, 1, 1, 0, 1)");
+            Calistir("INSERT INTO ZZZ_SIRKET (ID, FIRMANO, DONEMNO, ACIKLAMA, AKTIF, Active) VALUES (1, 126, '01', 'Fabrika', 1, 1)");
+            Calistir("INSERT INTO ZZZ_KIOSKLAR (ID, KIOSKNUMARASI, COMPORTNUMARASI, AKTIF, Active) VALUES (1, 1, 'COM3', 1, 1)");
+            Calistir("UPDATE ZZZ_SEZON SET AKTIF=1, URETIMBIRIMNUMARASI=2, IKINCIKALITEBIRIMNUMARASI=3, HALBIRIMNUMARASI=4, SIRANUMARASI=1, LOGOSTOKKODU='KRZ', LOGOUZUNADI='KIRAZ' WHERE SEZON='KIRAZ'");
+            string[] tipler = { "PLANLI", "HAMMADDE", "2.KALITE", "2.KALITEMARKET", "SERBEST", "FIRE", "HALGIRIS", "HALCIKIS", "HALURETIM" };
+            for (int i = 0; i < tipler.Length; i++)
+            {
+                Calistir("INSERT INTO ZZZ_SELELER (ID, SeleAgirlik, AKTIF, SEZON, ISEMRITIPI, Active) VALUES (" + (100 + i) + ", 0.5, 1, 'KIRAZ', '" + tipler[i] + "', 1)");
+                Calistir("INSERT INTO ZZZ_PALETLER (ID, PaletAgirlik, AKTIF, ISEMRITIPI, Active) VALUES (" + (200 + i) + ", 20, 1, '" + tipler[i] + "', 1)");
+            }
+            hazir = true;
+        }
+
+        static void Calistir(string sql)
+        {
+            using (var baglanti = new SqlConnection(frmGiris.connString))
+            {
+                baglanti.Open();
+                new SqlCommand(sql, baglanti).ExecuteNonQuery();
+            }
+        }
+
+        static T Alan<T>(object nesne, string ad)
+        {
+            return (T)nesne.GetType().GetField(ad, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(nesne);
+        }
+
+        /// <summary>
+        /// Shows the form and lets it load; returns what went wrong on the way, if anything. A
+        /// message box the screen raises is closed and reported, so that nothing waits for a click.
+        /// </summary>
+        static Exception Ac(Form form)
+        {
+            Exception hata = null;
+            ThreadExceptionEventHandler yakala = (s, e) => hata = hata ?? e.Exception;
+            var bekci = new System.Windows.Forms.Timer { Interval = 300 };
+            bekci.Tick += (s, e) =>
+            {
+                foreach (Form kutu in Application.OpenForms.Cast<Form>().Where(f => f != form && f.Modal).ToList())
+                {
+                    hata = hata ?? new InvalidOperationException("Mesaj: " + string.Join(" ", kutu.Controls.Cast<Control>().Select(c => c.Text)));
+                    kutu.Close();
+                }
+            };
+            Application.ThreadException += yakala;
+            bekci.Start();
+            try
+            {
+                form.Show();
+                Application.DoEvents();
+            }
+            catch (Exception ex) { hata = hata ?? ex; }
+            finally
+            {
+                bekci.Stop();
+                Application.ThreadException -= yakala;
+                form.Close();
+                form.Dispose();
+            }
+            return hata;
+        }
+
+        [Fact]
+        public void GirisYanlisSifreyiVeBosuReddederDogrusundaOturumuDoldurur()
+        {
+            Assert.False(frmGiris.GirisYap("OPR1", "yanlis"));
+            Assert.False(frmGiris.GirisYap("", ""));
+            Assert.False(frmGiris.GirisYap("ESKI", "1234"));
+            Assert.True(frmGiris.GirisYap("opr1", "1234"));
+            Assert.Equal("OPR1", frmGiris.girisYapanKullanici);
+            Assert.Equal(126, frmGiris.firmaNo);
+            Assert.Equal("01", frmGiris.donemNo);
+            Assert.Equal("COM3", frmGiris.teraziPortNumarasi);
+            Assert.Equal("0", frmGiris.fabrikaKodu);
+        }
+
+        [Fact]
+        public void SezonSecimiAktifSezonlariListeler()
+        {
+            var form = new frmAnaMenuSezonSecLogo();
+            Assert.Null(Ac(form));
+            var liste = Alan<ListBox>(form, "cmbSezon");
+            SezonAktif kiraz = liste.Items.OfType<SezonAktif>().Single();
+            Assert.Equal("KIRAZ", kiraz.SezonKodu);
+            Assert.Equal(2, kiraz.UretimBirimNumarasi);
+            Assert.Equal(3, kiraz.HammaddeGirisBirimNumarasi);
+        }
+
+        [Fact]
+        public void AnaMenuKullanicininYetkileriniGosterirVeUretimIcinIsEmriTipiniAyarlar()
+        {
+            Assert.True(frmGiris.GirisYap("OPR1", "1234"));
+            var sezon = new SezonAktif { SezonKodu = "KIRAZ", UretimBirimNumarasi = 2, HammaddeGirisBirimNumarasi = 3, IkinciKaliteBirimNumarasi = 3, HalBirimNumarasi = 4 };
+            var menu = new frmAnaMenu(sezon);
+            var basliklar = Alan<FlowLayoutPanel>(menu, "panel1").Controls.Cast<Control>().Select(c => c.Text).ToList();
+            Assert.Contains("Hammadde Girişi", basliklar);
+            Assert.Contains("Günlük Üretim Raporu", basliklar);
+            Assert.DoesNotContain("Cari Sevk", basliklar);
+            Assert.DoesNotContain("Rework", basliklar);
+
+            Exception hata = null;
+            ThreadExceptionEventHandler yakala = (s, e) => hata = e.Exception;
+            Application.ThreadException += yakala;
+            frmUretim uretim = menu.UretimEkraniAc("2.KALITE", NorveliaVeLogoEvrakTipi.Rework2, true, "REWORK2");
+            Application.DoEvents();
+            Application.ThreadException -= yakala;
+            Assert.Null(hata);
+            Assert.Equal("2.KALITE", frmUretim.isemriTipi);
+            Assert.Equal(NorveliaVeLogoEvrakTipi.Rework2, frmUretim.evrakTipi);
+            Assert.True(frmUretim.isemriTipiReworkIslemimi);
+            Assert.Equal("1", frmUretim.rework);
+            Assert.Equal("İŞLEM TİPİ   : 2.KALITE", Alan<Label>(uretim, "lblAktifIslem").Text);
+            uretim.Close();
+            Assert.Equal(2, frmGiris.kullanilanBirimNo);
+            menu.Dispose();
+        }
+
+        public static IEnumerable<object[]> Ekranlar()
+        {
+            var sezon = new SezonAktif { SezonKodu = "KIRAZ", UretimBirimNumarasi = 2, HammaddeGirisBirimNumarasi = 3, IkinciKaliteBirimNumarasi = 3, HalBirimNumarasi = 4 };
+            yield return new object[] { "frmGiris", (Func<Form>)(() => new frmGiris()) };
+            yield return new object[] { "frmFreezeDryMenu", (Func<Form>)(() => new frmFreezeDryMenu(sezon)) };
+            foreach (string tip in new[] { "PLANLI", "HAMMADDE", "2.KALITE", "SERBEST", "HALGIRIS" })
+                yield return new object[] { "frmUretim " + tip, (Func<Form>)(() => { frmUretim.isemriTipi = tip; frmUretim.isemriTipiReworkIslemimi = false; return new frmUretim(sezon, true); }) };
+            yield return new object[] { "frmBarcode", (Func<Form>)(() => { frmBarcode.isEmriTipi = "PLANLI"; frmBarcode.etiketNumarasi = "0"; frmBarcode.QRCODEDATA = "KRZ"; return new frmBarcode(); }) };
+            yield return new object[] { "frmCariSevk", (Func<Form>)(() => new frmCariSevk()) };
+            yield return new object[] { "frmDevirIslemleri", (Func<Form>)(() => new frmDevirIslemleri()) };
+            yield return new object[] { "frmHammaddeDokum", (Func<Form>)(() => new frmHammaddeDokum()) };
+            yield return new object[] { "frmKasaHareket", (Func<Form>)(() => new frmKasaHareket()) };
+            yield return new object[] { "frmLogoSiparisAcma", (Func<Form>)(() => new frmLogoSiparisAcma()) };
+            yield return new object[] { "frmSevkiyataOnayVerme", (Func<Form>)(() => new frmSevkiyataOnayVerme()) };
+            yield return new object[] { "frmTumDinamikDepoKayitlari", (Func<Form>)(() => new frmTumDinamikDepoKayitlari()) };
+            yield return new object[] { "frmUretimRaporGunluk", (Func<Form>)(() => new frmUretimRaporGunluk()) };
+            yield return new object[] { "frmSiparisListemiz", (Func<Form>)(() => new frmSiparisListemiz()) };
+        }
+
+        [Theory]
+        [MemberData(nameof(Ekranlar))]
+        public void EkranHatasizAcilir(string ad, Func<Form> ekran)
+        {
+            frmGiris.GirisYap("OPR1", "1234");
+            frmGiris.parametreAktifSezon = "KIRAZ";
+            Exception hata = Ac(ekran());
+            Assert.True(hata == null, ad + ": " + hata);
+        }
+    }
+}

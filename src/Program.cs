@@ -1,7 +1,9 @@
 using System;
 using System.Configuration;
+using System.Data.SqlClient;
 using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.ExpressApp;
 using DevExpress.ExpressApp.Actions;
@@ -10,6 +12,7 @@ using DevExpress.ExpressApp.Updating;
 using DevExpress.ExpressApp.Xpo;
 using DevExpress.Xpo;
 using DevExpress.Xpo.DB;
+using LogoUretim.Module.BusinessObjects.Siparis;
 using LogoUretim.Module.Controllers;
 
 namespace LogoUretim.Module
@@ -49,8 +52,29 @@ namespace LogoUretim.Module
             foreach (ModuleUpdater updater in updaters) updater.UpdateDatabaseAfterUpdateSchema();
             NorveliaIslemleri kiosk = new NorveliaIslemleri();
             kiosk.TablolariOlustur();
+            KayitTablolariniTamamla(kiosk, typeof(ZZZ_TABLOURETIM), typeof(ZZZ_ADRESYERLESIM), typeof(ZZZ_TABLOSIPARIS), typeof(ZZZ_TABLOSIPARISUST));
             kiosk.TriggerOlustur();
             new Raporlamalar().raporlamaSisteminiKur();
+        }
+
+        /// <summary>
+        /// The kiosk's record classes name every column their screens read and write; a column
+        /// that the kiosk's own CREATE TABLE left out is added to its table.
+        /// </summary>
+        static void KayitTablolariniTamamla(NorveliaIslemleri kiosk, params Type[] kayitSiniflari)
+        {
+            using (SqlConnection baglanti = new SqlConnection(frmGiris.connString))
+            {
+                baglanti.Open();
+                foreach (Type sinif in kayitSiniflari)
+                    foreach (PropertyInfo alan in sinif.GetProperties().Where(a => !kiosk.kolonVarmi(sinif.Name, a.Name)))
+                    {
+                        Type tip = Nullable.GetUnderlyingType(alan.PropertyType) ?? alan.PropertyType;
+                        string sqlTipi = tip == typeof(string) ? "NVARCHAR(255)" : tip == typeof(int) ? "INT" : tip == typeof(short) ? "SMALLINT" : tip == typeof(DateTime) ? "DATETIME"
+                            : tip == typeof(decimal) ? "DECIMAL(18,4)" : tip == typeof(bool) ? "BIT" : "FLOAT";
+                        new SqlCommand("ALTER TABLE [" + sinif.Name + "] ADD [" + alan.Name + "] " + sqlTipi + " NULL", baglanti).ExecuteNonQuery();
+                    }
+            }
         }
 
         /// <summary>

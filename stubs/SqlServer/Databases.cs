@@ -75,7 +75,10 @@ namespace SqlServerStandIn
             this.database = database;
             sqlite = new SqliteConnection("Data Source=" + databases.FileOf(database) + ";Default Timeout=30;Pooling=False");
             sqlite.Open();
+            // The plant database's own functions: TRK gives Netsis' Turkish text as it is stored here
+            // (already Unicode); fn_nvarcharToInt reads the digits of a document number as a number.
             sqlite.CreateFunction("TRK", (string text) => text);
+            sqlite.CreateFunction("fn_nvarcharToInt", (string text) => { string digits = new string((text ?? "").Where(char.IsDigit).ToArray()); return digits.Length == 0 ? 0L : long.Parse(digits.Length > 18 ? digits.Substring(digits.Length - 18) : digits); });
             sqlite.CreateCollation("NOCASE", (a, b) => string.Compare(a, b, CultureInfo.InvariantCulture, CompareOptions.IgnoreCase));
             foreach (string other in databases.Names) Attach(other);
             Run("PRAGMA busy_timeout=30000");

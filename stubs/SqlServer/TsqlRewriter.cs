@@ -455,9 +455,10 @@ namespace SqlServerStandIn
                 if ((t[i].Is("ON") || t[i].Is("TEXTIMAGE_ON")) && i + 1 < t.Count && t[i + 1].Text.Equals("PRIMARY", StringComparison.OrdinalIgnoreCase))
                 { t.RemoveRange(i, 2); i--; continue; }
                 if (t[i].Is("WITH") && i + 1 < t.Count && t[i + 1].Is("(")) { t.RemoveRange(i, Matching(t, i + 1) - i + 1); i--; continue; }
-                if (identity && t[i].Is("CONSTRAINT") && i + 3 < t.Count && t[i + 2].Is("PRIMARY"))
+                bool tablePrimaryKey = t[i].Is("PRIMARY") && i > 0 && t[i - 1].Is(",") && i + 1 < t.Count && t[i + 1].Is("KEY");
+                if (identity && (tablePrimaryKey || (t[i].Is("CONSTRAINT") && i + 3 < t.Count && t[i + 2].Is("PRIMARY"))))
                 {
-                    int open = i + 4;
+                    int open = i + 2;
                     while (open < t.Count && !t[open].Is("(")) open++;
                     int close = Matching(t, open);
                     int from = i > 0 && t[i - 1].Is(",") ? i - 1 : i;

@@ -26,16 +26,16 @@ namespace LogoUretim.Tests
         {
             if (hazir) return;
             Program.VeritabaniniGuncelle();
-            Calistir("INSERT INTO ZZZ_KULLANICILAR (ID, KULLANICIKODU, KULLANICIADI, SIFRE, FABRIKAKODU, HAMMADDE, URETIM, SEVKIYAT, RAPORLAR, AKTIF, Active) VALUES (1, 'OPR1', 'Operator', '1234', 0, 1, 1, 0, 1, 1, 1)");
-            Calistir("INSERT INTO ZZZ_KULLANICILAR (ID, KULLANICIKODU, KULLANICIADI, SIFRE, FABRIKAKODU, HAMMADDE, URETIM, AKTIF, Active) VALUES (2, 'ESKI', 'Eski', '1234', 0, 1, 1, 0, 1)");
-            Calistir("INSERT INTO ZZZ_SIRKET (ID, FIRMANO, DONEMNO, ACIKLAMA, AKTIF, Active) VALUES (1, 126, '01', 'Fabrika', 1, 1)");
-            Calistir("INSERT INTO ZZZ_KIOSKLAR (ID, KIOSKNUMARASI, COMPORTNUMARASI, AKTIF, Active) VALUES (1, 1, 'COM3', 1, 1)");
+            Calistir("INSERT INTO ZZZ_KULLANICILAR (KULLANICIKODU, KULLANICIADI, SIFRE, FABRIKAKODU, HAMMADDE, URETIM, SEVKIYAT, RAPORLAR, AKTIF, Active) VALUES ('OPR1', 'Operator', '1234', 0, 1, 1, 0, 1, 1, 1)");
+            Calistir("INSERT INTO ZZZ_KULLANICILAR (KULLANICIKODU, KULLANICIADI, SIFRE, FABRIKAKODU, HAMMADDE, URETIM, AKTIF, Active) VALUES ('ESKI', 'Eski', '1234', 0, 1, 1, 0, 1)");
+            Calistir("INSERT INTO ZZZ_SIRKET (FIRMANO, DONEMNO, ACIKLAMA, AKTIF, Active) VALUES (126, '01', 'Fabrika', 1, 1)");
+            Calistir("INSERT INTO ZZZ_KIOSKLAR (KIOSKNUMARASI, COMPORTNUMARASI, AKTIF, Active) VALUES (1, 'COM3', 1, 1)");
             Calistir("UPDATE ZZZ_SEZON SET AKTIF=1, URETIMBIRIMNUMARASI=2, IKINCIKALITEBIRIMNUMARASI=3, HALBIRIMNUMARASI=4, SIRANUMARASI=1, LOGOSTOKKODU='KRZ', LOGOUZUNADI='KIRAZ' WHERE SEZON='KIRAZ'");
             string[] tipler = { "PLANLI", "HAMMADDE", "2.KALITE", "2.KALITEMARKET", "SERBEST", "FIRE", "HALGIRIS", "HALCIKIS", "HALURETIM" };
             for (int i = 0; i < tipler.Length; i++)
             {
-                Calistir("INSERT INTO ZZZ_SELELER (ID, SeleAgirlik, AKTIF, SEZON, ISEMRITIPI, Active) VALUES (" + (100 + i) + ", 0.5, 1, 'KIRAZ', '" + tipler[i] + "', 1)");
-                Calistir("INSERT INTO ZZZ_PALETLER (ID, PaletAgirlik, AKTIF, ISEMRITIPI, Active) VALUES (" + (200 + i) + ", 20, 1, '" + tipler[i] + "', 1)");
+                Calistir("INSERT INTO ZZZ_SELELER (SeleAgirlik, AKTIF, SEZON, ISEMRITIPI, Active) VALUES (0.5, 1, 'KIRAZ', '" + tipler[i] + "', 1)");
+                Calistir("INSERT INTO ZZZ_PALETLER (PaletAgirlik, AKTIF, ISEMRITIPI, Active) VALUES (20, 1, '" + tipler[i] + "', 1)");
             }
             hazir = true;
         }

@@ -1,0 +1,201 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.ExpressApp;
+using DevExpress.ExpressApp.CloneObject;
+using DevExpress.ExpressApp.Xpo;
+using DevExpress.Xpo;
+using LogoUretim;
+using LogoUretim.Module;
+using LogoUretim.Module.BusinessObjects.Definitions;
+using LogoUretim.Module.BusinessObjects.Enums;
+using LogoUretim.Module.BusinessObjects.Model;
+using LogoUretim.Module.Controllers;
+using Xunit;
+
+namespace LogoUretim.Tests
+{
+    /// <summary>The kiosk's helpers, business objects and controllers at work on the stand-in's data.</summary>
+    [Collection("Veritabani")]
+    public class IsTestleri
+    {
+        readonly SqlSunucusu sunucu;
+
+        public IsTestleri(SqlSunucusu sunucu)
+        {
+            this.sunucu = sunucu;
+            Program.VeritabaniniGuncelle();
+        }
+
+        static object Sorgu(string baglanti, string sql, params object[] degerler)
+        {
+            using (var baglantim = new SqlConnection(baglanti))
+            {
+                baglantim.Open();
+                var komut = new SqlCommand(sql, baglantim);
+                for (int i = 0; i < degerler.Length; i++) komut.Parameters.AddWithValue("@p" + i, degerler[i]);
+                return komut.ExecuteScalar();
+            }
+        }
+
+        static void Cagir(object nesne, string yontem, params object[] degerler)
+        {
+            nesne.GetType().GetMethod(yontem, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(nesne, degerler);
+        }
+
+        static T Alan<T>(object nesne, string ad)
+        {
+            return (T)nesne.GetType().GetField(ad, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(nesne);
+        }
+
+        /// <summary>Runs a screen's action; the message boxes it raises are closed and their texts returned.</summary>
+        static List<string> Calistir(Action islem)
+        {
+            var mesajlar = new List<string>();
+            var bekci = new Timer { Interval = 200 };
+            bekci.Tick += (s, e) =>
+            {
+                foreach (Form kutu in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    mesajlar.Add(Convert.ToString(kutu.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(kutu) ?? kutu.Text));
+                    kutu.Close();
+                }
+            };
+            bekci.Start();
+            try { islem(); Application.DoEvents(); }
+            finally { bekci.Stop(); }
+            return mesajlar;
+        }
+
+        [Fact]
+        public void EtiketHareketiKomutOlusturucuIleEklenir()
+        {
+            frmGiris.girisYapanKullanici = "OPR1";
+            DateTime zaman = new DateTime(2026, 6, 1, 10, 30, 0);
+            NorveliaIslemleri.EtiketHareketKaydet("9000001", "PLANLI", zaman, "Uretim", "120.01", 12.5, "KASA", 10, 0.5, 20, 0, 100.25, 125.5);
+            Assert.Equal(1, (int)Sorgu(frmGiris.connString, "SELECT COUNT(*) FROM ZZZ_ETIKETHAREKETLERI WHERE ETIKETNUMARASI=@p0 AND CARIKODU=@p1", "9000001", "120.01"));
+            Assert.Equal(125.5, (double)Sorgu(frmGiris.connString, "SELECT BRUTAGIRLIK FROM ZZZ_ETIKETHAREKETLERI WHERE ETIKETNUMARASI=@p0", "9000001"));
+            Assert.Equal(zaman, (DateTime)Sorgu(frmGiris.connString, "SELECT ZAMAN FROM ZZZ_ETIKETHAREKETLERI WHERE ETIKETNUMARASI=@p0", "9000001"));
+        }
+
+        [Fact]
+        public void QProductFisNumarasiVarsaBulunur()
+        {
+            Sorgu(frmGiris.connStringLogo, "INSERT INTO LG_126_01_QPRODUCT (FICHENO, AMOUNT) VALUES (@p0, 5)", "QP000001");
+            var erp = new QProductDataAccess();
+            Assert.True(erp.QProductFicheNoVarMi("qp000001"));
+            Assert.False(erp.QProductFicheNoVarMi("QP000002"));
+        }
+
+        [Fact]
+        public void VeritabaniIslemleriKaydiEklerGuncellerSiler()
+        {
+            var islemler = new VeritabaniIslemleri(new VeritabaniBaglantiBilgileri("127.0.0.1," + sunucu.Port, "LOGOURETIM", "kiosk", "kiosk", false));
+            Assert.True(islemler.EkleZZZ_TABLOURETIM(new ZZZ_TABLOURETIM { STOK_KODU = "KRZ-CRUD", MIKTAR = 10, TARIH = DateTime.Today, ETIKETNUMARASI = 77 }));
+            ZZZ_TABLOURETIM kayit = islemler.TumKayitlariGetirZZZ_TABLOURETIM().Single(k => k.STOK_KODU == "KRZ-CRUD");
+            Assert.Equal(10, kayit.MIKTAR);
+            kayit.MIKTAR = 12;
+            Assert.True(islemler.GuncelleZZZ_TABLOURETIM(kayit));
+            Assert.Equal(12, islemler.TumKayitlariGetirZZZ_TABLOURETIM().Single(k => k.ID == kayit.ID).MIKTAR);
+            Assert.True(islemler.SilZZZ_TABLOURETIM(kayit.ID));
+            Assert.DoesNotContain(islemler.TumKayitlariGetirZZZ_TABLOURETIM(), k => k.ID == kayit.ID);
+        }
+
+        [Fact]
+        public void KlonlamaYalnizGorunumunKendiSinifinaIzinVerir()
+        {
+            var uygulama = new XafApplication(() => new XPObjectSpace(new UnitOfWork(XpoDefault.DataLayer)));
+            var klonlama = new CloneObjectViewController();
+            klonlama.CloneObjectAction.Items.Add(new ChoiceActionItemEski());
+            var kontrolcu = new MyCloneObjectController { Application = uygulama };
+            new Frame(uygulama.CreateListView(uygulama.CreateObjectSpace(), typeof(Sezon), true), klonlama, kontrolcu);
+            kontrolcu.Activate();
+            Assert.True(klonlama.AllowCloneWhenModified);
+            Assert.Equal(typeof(Sezon), klonlama.CloneObjectAction.Items.Single().Data);
+
+            var panoKlonlama = new CloneObjectViewController();
+            var panoKontrolcu = new MyCloneObjectController { Application = uygulama };
+            new Frame(new DashboardView(), panoKlonlama, panoKontrolcu);
+            panoKontrolcu.Activate();
+            Assert.False(panoKlonlama.AllowCloneWhenModified);
+        }
+
+        class ChoiceActionItemEski : DevExpress.ExpressApp.Actions.ChoiceActionItem
+        {
+            public ChoiceActionItemEski() : base("Kullanicilar", typeof(Kullanicilar)) { }
+        }
+
+        [Fact]
+        public void KayitDenetimAlanlariIlkKayittaDolarVeSezonKoduylaBulunur()
+        {
+            var alan = new XPObjectSpace(new UnitOfWork(XpoDefault.DataLayer));
+            Kiosklar kiosk = alan.CreateObject<Kiosklar>();
+            kiosk.KioskNumarasi = 42;
+            kiosk.ComportNumarasi = "COM9";
+            kiosk.Aktif = Aktif.Evet;
+            alan.CommitChanges();
+            Assert.Equal("COM9", Sorgu(frmGiris.connString, "SELECT COMPORTNUMARASI FROM ZZZ_KIOSKLAR WHERE KIOSKNUMARASI=@p0 AND AKTIF=1", 42));
+            Assert.Equal(1, (int)Sorgu(frmGiris.connString, "SELECT COUNT(*) FROM ZZZ_KIOSKLAR WHERE KIOSKNUMARASI=42 AND CreatedOn IS NOT NULL AND LastModifiedOn IS NOT NULL AND Active=1"));
+
+            var yeniAlan = new XPObjectSpace(new UnitOfWork(XpoDefault.DataLayer));
+            Sezon kiraz = Sezon.CreateNew(yeniAlan, "KIRAZ", 99);
+            Assert.False(yeniAlan.Session.IsNewObject(kiraz));
+            Assert.Equal(3, kiraz.HammaddeGirisiBirimNumarasi);
+            Sezon erik = Sezon.CreateNew(yeniAlan, "ERIK", 7);
+            Assert.True(yeniAlan.Session.IsNewObject(erik));
+            Assert.Equal(7, erik.HammaddeGirisiBirimNumarasi);
+            Assert.Throws<Exception>(() => Sezon.CreateNew((IObjectSpace)null, "ERIK", 7));
+        }
+
+        [Fact]
+        public void LogoSiparisiSatirlariylaBirlikteKaydedilir()
+        {
+            Sorgu(frmGiris.connString, "INSERT INTO TBLSTOKDP (DEPO_KODU, DEPO_ISMI) VALUES (@p0, @p1)", 5, "MAMUL");
+            frmGiris.firmaNo = 126;
+            frmGiris.donemNo = "01";
+            var form = new frmLogoSiparisAcma();
+            form.Show();
+            Application.DoEvents();
+            string fisNo = Alan<TextBox>(form, "txtFisNo").Text;
+            Alan<TextBox>(form, "txtBelgeNo").Text = "BLG-1";
+            Alan<TextBox>(form, "txtStokKodu").Text = "KRZ";
+            Alan<TextBox>(form, "txtMiktar").Text = "3";
+            ComboBox birim = Alan<ComboBox>(form, "cmbBirim");
+            if (birim.DataSource == null && birim.Items.Count < 2) { birim.Items.Clear(); birim.Items.AddRange(new object[] { "SECINIZ", "PALET" }); }
+            birim.SelectedIndex = birim.Items.Count - 1;
+            Assert.Empty(Calistir(() => Cagir(form, "BtnEkle_Click", null, EventArgs.Empty)));
+            List<string> mesajlar = Calistir(() => Cagir(form, "BtnKaydet_Click", null, EventArgs.Empty));
+            form.Close();
+            Assert.Equal(new[] { "Sipariş başarıyla kaydedildi." }, mesajlar);
+            Assert.Equal(1, (int)Sorgu(frmGiris.connString, "SELECT COUNT(*) FROM ZZZ_TABLOSIPARISUST WHERE FATIRS_NO=@p0 AND BELGENO=@p1", fisNo, "BLG-1"));
+            Assert.Equal(3.0, Convert.ToDouble(Sorgu(frmGiris.connString, "SELECT MIKTAR FROM ZZZ_TABLOSIPARIS WHERE FISNO=@p0 AND STOK_KODU=@p1", fisNo, "KRZ")));
+        }
+
+        [Fact]
+        public void UretimEkraniPaletEtiketiniYaziciyaGonderir()
+        {
+            string yazici = Path.Combine(sunucu.VeriKlasoru, "yazici");
+            Environment.SetEnvironmentVariable("LOGOURETIM_YAZICI", yazici);
+            frmUretim.isemriTipi = "PLANLI";
+            frmUretim.isemriTipiReworkIslemimi = false;
+            frmGiris.yazdirmaAcikmi = "EVET";
+            var form = new frmUretim(new SezonAktif { SezonKodu = "KIRAZ", UretimBirimNumarasi = 2 }, false);
+            form.Show();
+            Application.DoEvents();
+            Alan<TextBox>(form, "txtStokKodu").Text = "KRZ";
+            Calistir(() => Cagir(form, "etiketYazdir", null, new KeyEventArgs(Keys.Return)));
+            form.Close();
+            string etiket = Directory.GetFiles(yazici, "PaletEtiketi-*.png").Single();
+            using (var resim = new System.Drawing.Bitmap(etiket))
+            {
+                Assert.Equal(950, resim.Width);
+                Assert.Equal(1699, resim.Height);
+            }
+        }
+    }
+}

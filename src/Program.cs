@@ -98,6 +98,9 @@ namespace LogoUretim.Module
                 {
                     controller.Application = application;
                     controller.Activate();
+                }
+                foreach (Controller controller in frame.Controllers)
+                {
                     foreach (ActionBase action in controller.Actions)
                     {
                         Button button = new Button { Text = action.Caption, AutoSize = true, Height = 40 };

@@ -60,7 +60,7 @@ namespace SqlServerStandIn
     public class Connection : IDisposable
     {
         /// <summary>Where each statement is written as it runs, when LOGOURETIM_SQL_LOG names a file.</summary>
-        static readonly TextWriter Log = Environment.GetEnvironmentVariable("LOGOURETIM_SQL_LOG") is string file ? TextWriter.Synchronized(new StreamWriter(file, true) { AutoFlush = true }) : null;
+        public static readonly TextWriter Log = Environment.GetEnvironmentVariable("LOGOURETIM_SQL_LOG") is string file ? TextWriter.Synchronized(new StreamWriter(file, true) { AutoFlush = true }) : null;
         static readonly string[] DateFormats = { "yyyy-MM-dd HH:mm:ss.FFFFFFF", "yyyy-MM-dd HH:mm:ss", "yyyy-MM-dd HH:mm", "yyyy-MM-dd", "yyyy-MM-ddTHH:mm:ss.FFFFFFF" };
         readonly Databases databases;
         readonly SqliteConnection sqlite;
@@ -150,6 +150,7 @@ namespace SqlServerStandIn
 
         IEnumerable<Result> ExecuteStatement(List<Token> s, Dictionary<string, object> parameters)
         {
+            Log?.WriteLine(DateTime.Now.ToString("HH:mm:ss.fff") + " " + database + ": " + TsqlRewriter.Text(s));
             if (TsqlRewriter.IsSetOption(s))
             {
                 bool on = s.Count > 2 && s[2].Is("ON");
@@ -170,7 +171,6 @@ namespace SqlServerStandIn
             }
 
             string sql;
-            if (Log != null) lock (Log) Log.WriteLine(DateTime.Now.ToString("HH:mm:ss.fff") + " " + database + ": " + TsqlRewriter.Text(s));
             try { sql = TsqlRewriter.Rewrite(s, SchemaOf); }
             catch (SqlError) { throw; }
             catch (Exception ex) { throw new SqlError(102, "Incorrect syntax: " + ex.Message); }

@@ -226,8 +226,10 @@ namespace SqlServerStandIn
                 if (rpc) { output.ReturnStatus(0); output.DoneProc(0); }
                 else output.Done(0, 0, 0);
             }
-            catch (SqlError error)
+            catch (Exception ex) when (ex is SqlError || !(ex is IOException))
             {
+                SqlError error = ex as SqlError ?? new SqlError(50000, "The SQL Server stand-in could not run this batch: " + ex.Message);
+                Connection.Log?.WriteLine("  failed: " + ex);
                 output.Error(error.Number, 16, error.Message);
                 if (rpc) { output.ReturnStatus(0); output.DoneProc(0x0002); }
                 else output.Done(0x0002, 0, 0);
@@ -335,11 +337,8 @@ namespace SqlServerStandIn
                     {
                         Int();
                         if (type != 0x22) Bytes(5);
-                        int length = Byte();
-                        if (length == 0) return null;
-                        Bytes(length);
-                        Bytes(8);
                         int size = Int();
+                        if (size == -1) return null;
                         byte[] v = Bytes(size);
                         return type == 0x63 ? Encoding.Unicode.GetString(v) : type == 0x23 ? Encoding.Latin1.GetString(v) : (object)v;
                     }

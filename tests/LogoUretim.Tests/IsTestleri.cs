@@ -197,5 +197,47 @@ namespace LogoUretim.Tests
                 Assert.Equal(1699, resim.Height);
             }
         }
+            [Fact]
+        public void GunlukUretimRaporuMesaiGununUretiminiToplar()
+        {
+            var alan = new XPObjectSpace(new UnitOfWork(XpoDefault.DataLayer));
+            MesaiSaatleri mesai = alan.CreateObject<MesaiSaatleri>();
+            mesai.TARIH = new DateTime(2026, 6, 2);
+            mesai.ERKEKSAYISI = 2;
+            mesai.BAYANSAYISI = 3;
+            mesai.ERKEKBRUTUCRET = 100;
+            mesai.BAYANBRUTUCRET = 100;
+            alan.CommitChanges();
+            Sorgu(frmGiris.connString, "INSERT INTO ZZZ_TABLOURETIM (STOK_KODU, TARIH, NETAGIRLIK, TIPI, REWORK) VALUES ('KRZ', @p0, 250, 'HAMMADDE', 0)", new DateTime(2026, 6, 2, 9, 0, 0));
+            Sorgu(frmGiris.connString, "INSERT INTO ZZZ_TABLOURETIM (STOK_KODU, TARIH, NETAGIRLIK, TIPI, REWORK) VALUES ('KRZ', @p0, 100, 'HAMMADDE', 0)", new DateTime(2026, 6, 3, 9, 0, 0));
+
+            var form = new frmUretimRaporGunluk();
+            form.Show();
+            Alan<DateTimePicker>(form, "dateTimePicker1").Value = new DateTime(2026, 6, 1);
+            Alan<DateTimePicker>(form, "dateTimePicker2").Value = new DateTime(2026, 6, 30);
+            List<string> mesajlar = Calistir(() => Cagir(form, "btnRapor_Click", null, EventArgs.Empty));
+            var rapor = (DataTable)Alan<DevExpress.XtraGrid.GridControl>(form, "gridControl1").DataSource;
+            form.Close();
+            Assert.Equal("", string.Join(" | ", mesajlar));
+            DataRow gun = rapor.Rows.Cast<DataRow>().Single();
+            Assert.Equal(new DateTime(2026, 6, 2), (DateTime)gun["TARIH"]);
+            Assert.Equal(250.0, Convert.ToDouble(gun["ISLENENHAMMADDE"]));
+        }
+
+        [Fact]
+        public void DepoKayitlariSiparisinEtiketleriniListeler()
+        {
+            Sorgu(frmGiris.connString, "INSERT INTO TBLSTSABIT (STOK_KODU, STOK_ADI) VALUES ('KRZ', 'KIRAZ 9.5 KG')");
+            Sorgu(frmGiris.connString, "INSERT INTO TBLCASABIT (CARI_KOD, CARI_ISIM) VALUES ('120.01', 'ALICI')");
+            Sorgu(frmGiris.connString, "INSERT INTO ZZZ_ADRESYERLESIM (ADRESKODU, STOKKODU, MIKTAR, GIRISCIKISTIPI, TIPI, SILINDIMI, ETIKETNUMARASI, SIPARISNUMARASI, ASILCARI) VALUES ('100', 'KRZ', 40, 'G', 'ADRESLEME', 0, '5000001', @p0, '120.01')", "SIP-77");
+            Sorgu(frmGiris.connString, "INSERT INTO ZZZ_ADRESYERLESIM (ADRESKODU, STOKKODU, MIKTAR, GIRISCIKISTIPI, TIPI, SILINDIMI, ETIKETNUMARASI, SIPARISNUMARASI, ASILCARI) VALUES ('100', 'KRZ', 40, 'G', 'ADRESLEME', 0, '5000002', @p0, '120.01')", "SIP-78");
+            frmTumDinamikDepoKayitlari.siparisNumarasi = "SIP-77";
+            var form = new frmTumDinamikDepoKayitlari();
+            List<string> mesajlar = Calistir(() => form.Show());
+            var liste = (DataTable)Alan<DevExpress.XtraGrid.GridControl>(form, "gridControl1").DataSource;
+            form.Close();
+            Assert.Empty(mesajlar);
+            Assert.Equal(new[] { "5000001" }, liste.Rows.Cast<DataRow>().Select(r => r["ETIKETNUMARASI"].ToString()).ToArray());
+        }
     }
 }

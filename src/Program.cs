@@ -3,7 +3,6 @@ using System.Configuration;
 using System.Data.SqlClient;
 using System.Drawing;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.ExpressApp;
 using DevExpress.ExpressApp.Actions;
@@ -53,8 +52,29 @@ namespace LogoUretim.Module
             NorveliaIslemleri kiosk = new NorveliaIslemleri();
             kiosk.TablolariOlustur();
             KayitTablolariniTamamla(kiosk, typeof(ZZZ_TABLOURETIM), typeof(ZZZ_ADRESYERLESIM), typeof(ZZZ_TABLOSIPARIS), typeof(ZZZ_TABLOSIPARISUST));
+            KolonlariTamamla(kiosk, "ZZZ_ISEMIRLERI", IsEmriKolonlari);
             kiosk.TriggerOlustur();
             new Raporlamalar().raporlamaSisteminiKur();
+        }
+
+        /// <summary>
+        /// The work-order columns the screens and NorveliaIslemleri.IsEmriDetay read and write
+        /// besides those the kiosk's CREATE TABLE of ZZZ_ISEMIRLERI has.
+        /// </summary>
+        static readonly string[] IsEmriKolonlari =
+        {
+            "DEPO_KODU INT", "ORDERLOGICALREF INT", "ISEMRITIPI INT", "NORMALMIKTAR FLOAT", "BIRIMKODU NVARCHAR(50)", "FIRMANO NVARCHAR(10)", "DONEMNO NVARCHAR(10)",
+            "SEVKIYATONAY INT", "BEYANNAMEONAY INT", "YUKLEMETAMAMLANDIMI INT", "SILINDIMI INT", "BELGENUMARASI NVARCHAR(50)", "EVRAKTIPI NVARCHAR(50)", "TAKIPNO NVARCHAR(50)", "TIPI NVARCHAR(50)",
+        };
+
+        static void KolonlariTamamla(NorveliaIslemleri kiosk, string tablo, params string[] kolonlar)
+        {
+            using (SqlConnection baglanti = new SqlConnection(frmGiris.connString))
+            {
+                baglanti.Open();
+                foreach (string kolon in kolonlar.Where(k => !kiosk.kolonVarmi(tablo, k.Split(' ')[0])))
+                    new SqlCommand("ALTER TABLE [" + tablo + "] ADD " + kolon + " NULL", baglanti).ExecuteNonQuery();
+            }
         }
 
         /// <summary>
@@ -63,18 +83,13 @@ namespace LogoUretim.Module
         /// </summary>
         static void KayitTablolariniTamamla(NorveliaIslemleri kiosk, params Type[] kayitSiniflari)
         {
-            using (SqlConnection baglanti = new SqlConnection(frmGiris.connString))
-            {
-                baglanti.Open();
-                foreach (Type sinif in kayitSiniflari)
-                    foreach (PropertyInfo alan in sinif.GetProperties().Where(a => !kiosk.kolonVarmi(sinif.Name, a.Name)))
-                    {
-                        Type tip = Nullable.GetUnderlyingType(alan.PropertyType) ?? alan.PropertyType;
-                        string sqlTipi = tip == typeof(string) ? "NVARCHAR(255)" : tip == typeof(int) ? "INT" : tip == typeof(short) ? "SMALLINT" : tip == typeof(DateTime) ? "DATETIME"
-                            : tip == typeof(decimal) ? "DECIMAL(18,4)" : tip == typeof(bool) ? "BIT" : "FLOAT";
-                        new SqlCommand("ALTER TABLE [" + sinif.Name + "] ADD [" + alan.Name + "] " + sqlTipi + " NULL", baglanti).ExecuteNonQuery();
-                    }
-            }
+            foreach (Type sinif in kayitSiniflari)
+                KolonlariTamamla(kiosk, sinif.Name, sinif.GetProperties().Select(alan =>
+                {
+                    Type tip = Nullable.GetUnderlyingType(alan.PropertyType) ?? alan.PropertyType;
+                    return alan.Name + " " + (tip == typeof(string) ? "NVARCHAR(255)" : tip == typeof(int) ? "INT" : tip == typeof(short) ? "SMALLINT" : tip == typeof(DateTime) ? "DATETIME"
+                        : tip == typeof(decimal) ? "DECIMAL(18,4)" : tip == typeof(bool) ? "BIT" : "FLOAT");
+                }).ToArray());
         }
 
         /// <summary>

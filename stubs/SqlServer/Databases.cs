@@ -305,6 +305,9 @@ namespace SqlServerStandIn
         static object Convert(ColumnInfo c, object v)
         {
             if (v == null || v is DBNull) return null;
+            // As SQL Server converts it: an empty string is 0 as a number and 1900-01-01 as a date.
+            if (v is string && ((string)v).Trim().Length == 0 && c.Kind != ColumnKind.NVarChar && c.Kind != ColumnKind.VarBinary)
+                return c.Kind == ColumnKind.DateTime ? new DateTime(1900, 1, 1) : c.Kind == ColumnKind.Float ? 0.0 : c.Kind == ColumnKind.Decimal ? 0m : c.Kind == ColumnKind.Guid ? (object)Guid.Empty : 0L;
             try
             {
                 switch (c.Kind)

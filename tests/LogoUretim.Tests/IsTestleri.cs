@@ -239,5 +239,53 @@ namespace LogoUretim.Tests
             Assert.Empty(mesajlar);
             Assert.Equal(new[] { "5000001" }, liste.Rows.Cast<DataRow>().Select(r => r["ETIKETNUMARASI"].ToString()).ToArray());
         }
+            [Fact]
+        public void KasaHareketiCariyeVeBolgeyeKaydedilirVeListelenir()
+        {
+            Sorgu(frmGiris.connString, "INSERT INTO TBLSTSABIT (STOK_KODU, STOK_ADI, KOD_5) VALUES ('KASA-20', 'PLASTIK KASA', 'KASA')");
+            Sorgu(frmGiris.connString, "INSERT INTO TBLCASABIT (CARI_KOD, CARI_ISIM) VALUES ('320.05', 'URETICI')");
+            Sorgu(frmGiris.connString, "INSERT INTO ZZZ_BOLGELER (BOLGEKODU, BOLGEADI, SEZON, AKTIF, Active) VALUES ('B1', 'BAHCE', 'KIRAZ', 1, 1)");
+            frmGiris.parametreAktifSezon = "KIRAZ";
+            frmKasaHareket.kasaHareketIslemTipi = "NORMAL";
+            var form = new frmKasaHareket();
+            form.Show();
+            Application.DoEvents();
+            string fisNo = Alan<TextBox>(form, "txtFisNo").Text;
+            ComboBox kasa = Alan<ComboBox>(form, "cmbKasaKodu");
+            kasa.SelectedIndex = kasa.Items.Cast<object>().ToList().FindIndex(k => k.ToString().StartsWith("KASA-20"));
+            ComboBox bolge = Alan<ComboBox>(form, "cmbBolgeKodu");
+            bolge.SelectedIndex = bolge.Items.IndexOf("B1");
+            Alan<TextBox>(form, "txtCariKodu").Text = "320.05";
+            Alan<TextBox>(form, "txtPlaka").Text = "16 ABC 16";
+            Alan<TextBox>(form, "txtMiktar").Text = "40";
+            List<string> mesajlar = Calistir(() => Cagir(form, "btnKaydet_Click", null, EventArgs.Empty));
+            int listelenen = Alan<System.Windows.Forms.ListView>(form, "lvDetay").Items.Count;
+            form.Close();
+            Assert.Equal("", string.Join(" | ", mesajlar));
+            Assert.Equal("KASA-20 B1 320.05 C 40", Sorgu(frmGiris.connString, "SELECT STOKKODU + ' ' + BOLGEKODU + ' ' + ASILCARI + ' ' + GIRISCIKISTIPI + ' ' + CAST(SELESAYISI AS NVARCHAR(10)) FROM ZZZ_ADRESYERLESIM WHERE ISEMRITIPI='KASAHAREKET' AND FISNO=@p0", fisNo));
+            Assert.Equal(1, listelenen);
+        }
+
+        [Fact]
+        public void SevkiyatOnayiIsEmirleriniVeErpSiparisiniMusteriyeBaglar()
+        {
+            long musteri = Convert.ToInt64(Sorgu(frmGiris.connStringLogo, "INSERT INTO LG_126_CLCARD (CODE, DEFINITION_) VALUES ('120.50', 'IHRACATCI'); SELECT SCOPE_IDENTITY()"));
+            Sorgu(frmGiris.connStringLogo, "INSERT INTO LG_126_01_ORFICHE (TRCODE, FICHENO, CLIENTREF) VALUES (1, 'SIP-500', 0)");
+            Sorgu(frmGiris.connString, "INSERT INTO ZZZ_ISEMIRLERI (ISEMRINO, SIPARISNUMARASI, STOKKODU, MIKTAR, SEVKIYATONAY) VALUES ('IE-1', 'SIP-500', 'KRZ', 10, 0)");
+            frmGiris.firmaNo = 126;
+            frmGiris.mode = "TEST";
+            frmSevkiyataOnayVerme.islemTipi = "SEVKIYATONAY";
+            var form = new frmSevkiyataOnayVerme();
+            form.Show();
+            Application.DoEvents();
+            form.secilenSiparisNuamrasi = "SIP-500";
+            Alan<TextBox>(form, "txtMusteriKodu").Text = "120.50";
+            List<string> mesajlar = Calistir(() => Cagir(form, "btnOnayla_Click", null, EventArgs.Empty));
+            form.Close();
+            Assert.Equal(new[] { "İşlem Yapıldı" }, mesajlar);
+            Assert.Equal(1, Convert.ToInt32(Sorgu(frmGiris.connString, "SELECT SEVKIYATONAY FROM ZZZ_ISEMIRLERI WHERE SIPARISNUMARASI=@p0", "SIP-500")));
+            Assert.Equal("120.50", Sorgu(frmGiris.connString, "SELECT MUSTERIKODU FROM ZZZ_ISEMIRLERI WHERE SIPARISNUMARASI=@p0", "SIP-500"));
+            Assert.Equal(musteri, Convert.ToInt64(Sorgu(frmGiris.connStringLogo, "SELECT CLIENTREF FROM LG_126_01_ORFICHE WHERE FICHENO=@p0", "SIP-500")));
+        }
     }
 }

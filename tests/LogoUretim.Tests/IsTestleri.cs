@@ -287,5 +287,35 @@ namespace LogoUretim.Tests
             Assert.Equal("120.50", Sorgu(frmGiris.connString, "SELECT MUSTERIKODU FROM ZZZ_ISEMIRLERI WHERE SIPARISNUMARASI=@p0", "SIP-500"));
             Assert.Equal(musteri, Convert.ToInt64(Sorgu(frmGiris.connStringLogo, "SELECT CLIENTREF FROM LG_126_01_ORFICHE WHERE FICHENO=@p0", "SIP-500")));
         }
+            [Fact]
+        public void ManuelUretimGirisiUretimVeDepoKaydiAcipEtiketBasar()
+        {
+            Sorgu(frmGiris.connString, "INSERT INTO TBLSTSABIT (STOK_KODU, STOK_ADI, PAY_1, PAYDA_1, OLCU_BR1) VALUES ('KRZ-URT', 'KIRAZ 5 KG', 1, 1, 'KOLI')");
+            Sorgu(frmGiris.connString, "INSERT INTO TBLSTOKBAR (STOK_KODU, STOK_ADI, BARKOD, BIRIMKODU, I_YEDEK1, PAY, PAYDA) VALUES ('KRZ-URT', 'KIRAZ 5 KG', 'KRZ-URT', 'KOLI', 2, 1, 1)");
+            long stok = Convert.ToInt64(Sorgu(frmGiris.connStringLogo, "INSERT INTO LG_126_ITEMS (CODE, NAME) VALUES ('KRZ-URT', 'KIRAZ 5 KG'); SELECT SCOPE_IDENTITY()"));
+            Sorgu(frmGiris.connStringLogo, "INSERT INTO LG_126_ITMUNITA (ITEMREF, LINENR, BARCODE) VALUES (@p0, 2, 'KRZ-URT')", stok);
+            Sorgu(frmGiris.connString, "INSERT INTO ZZZ_ISEMIRLERI (ISEMRINO, STOKKODU, PARTINO, BIRIMNO, AKTIF, MIKTAR, URETILENMIKTAR, NORMALMIKTAR, NETAGIRLIK, BRUTAGIRLIK, URETIMNOKTASI, FABRIKAKODU, DEPO_KODU, ORDERLOGICALREF, ISEMRITIPI, SEVKIYATONAY, BEYANNAMEONAY, YUKLEMETAMAMLANDIMI, BIRIMKODU, MUSTERIKODU, SEZON, FIRMANO, DONEMNO, SIPARISNUMARASI) "
+                + "VALUES ('IE-KRZ', 'KRZ-URT', 'P1', 2, 1, 100, 0, 100, 0, 0, 1, 0, 100, 0, 1, 0, 0, 0, 'KOLI', '120.01', 'KIRAZ', '126', '01', 'SIP-KRZ')");
+            string yazici = Path.Combine(sunucu.VeriKlasoru, "yazici-uretim");
+            Environment.SetEnvironmentVariable("LOGOURETIM_YAZICI", yazici);
+            frmGiris.firmaNo = 126;
+            frmGiris.parametreAktifSezon = "KIRAZ";
+            frmGiris.kullanilanBirimNo = 2;
+            frmUretim.isemriTipi = "PLANLI";
+            frmUretim.evrakTipi = NorveliaVeLogoEvrakTipi.Uretim;
+            frmUretim.isemriTipiReworkIslemimi = false;
+            var form = new frmUretim(new SezonAktif { SezonKodu = "KIRAZ", UretimBirimNumarasi = 2 }, true);
+            form.Show();
+            Application.DoEvents();
+            Alan<TextBox>(form, "txtStokKodu").Text = "KRZ-URT";
+            Alan<TextBox>(form, "txtNetAgirlik").Text = "50";
+            Alan<TextBox>(form, "txtBrutAgirlik").Text = "52";
+            List<string> mesajlar = Calistir(() => Cagir(form, "btnManuelEkle_Click", null, EventArgs.Empty));
+            string durum = Alan<Label>(form, "lblDepoMesaj").Text;
+            form.Close();
+            Assert.True(1 == (int)Sorgu(frmGiris.connString, "SELECT COUNT(*) FROM ZZZ_TABLOURETIM WHERE STOK_KODU='KRZ-URT' AND ISEMRINO='IE-KRZ'"), durum + " | " + string.Join(" | ", mesajlar));
+            Assert.Equal(1, (int)Sorgu(frmGiris.connString, "SELECT COUNT(*) FROM ZZZ_ADRESYERLESIM WHERE STOKKODU='KRZ-URT' AND GIRISCIKISTIPI='G' AND TIPI='ADRESLEME'"));
+            Assert.Single(Directory.GetFiles(yazici, "PaletEtiketi-*.png"));
+        }
     }
 }

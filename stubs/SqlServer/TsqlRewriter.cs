@@ -145,6 +145,7 @@ namespace SqlServerStandIn
             Concatenation(t);
             if (t.Count > 1 && t[0].Is("CREATE") && t[1].Is("TABLE")) CreateTable(t);
             if (t.Count > 1 && t[0].Is("DELETE") && !t[1].Is("FROM")) t.Insert(1, new Token(TokenType.Word, "FROM", true));
+            if (t.Count > 2 && t[0].Is("TRUNCATE") && t[1].Is("TABLE")) { t[0] = new Token(TokenType.Word, "DELETE", false); t[1] = new Token(TokenType.Word, "FROM", true); }
             for (int i = 0; i < t.Count; i++)
                 if (t[i].Is("COLLATE") && i + 1 < t.Count) { t[i + 1] = new Token(TokenType.Word, "NOCASE", true); }
             return Text(t);

@@ -317,5 +317,47 @@ namespace LogoUretim.Tests
             Assert.Equal(1, (int)Sorgu(frmGiris.connString, "SELECT COUNT(*) FROM ZZZ_ADRESYERLESIM WHERE STOKKODU='KRZ-URT' AND GIRISCIKISTIPI='G' AND TIPI='ADRESLEME'"));
             Assert.Single(Directory.GetFiles(yazici, "PaletEtiketi-*.png"));
         }
+            [Fact]
+        public void HammaddeDokumuEtiketiMakineyeCikarYalnizHammaddeEtiketiniKabulEder()
+        {
+            Sorgu(frmGiris.connString, "INSERT INTO ZZZ_ADRESYERLESIM (ADRESKODU, STOKKODU, MIKTAR, PAY, PAYDA, GIRISCIKISTIPI, TIPI, ISEMRITIPI, SILINDIMI, ETIKETNUMARASI, SIPARISNUMARASI, ASILCARI, DEPOKODU) VALUES ('100', 'HAM', 400, 1, 1, 'G', 'ADRESLEME', 'HAMMADDE', 0, '7000001', '', '320.05', 1)");
+            Sorgu(frmGiris.connString, "INSERT INTO ZZZ_TABLOURETIM (STOK_KODU, ETIKETNUMARASI, NETAGIRLIK, TIPI, REWORK) VALUES ('HAM', 7000001, 400, 'HAMMADDE', 0)");
+            frmGiris.parametreAktifSezon = "KIRAZ";
+            var form = new frmHammaddeDokum();
+            form.Show();
+            Application.DoEvents();
+            ComboBox makine = Alan<ComboBox>(form, "cmbUretim");
+            makine.Items.Add("M1");
+            makine.SelectedIndex = makine.Items.Count - 1;
+            TextBox etiket = Alan<TextBox>(form, "txtEtiketNumarasiArama");
+            etiket.Text = "7999999";
+            List<string> yokMesaji = Calistir(() => Cagir(form, "btnUretimeAktar_Click", null, EventArgs.Empty));
+            etiket.Text = "7000001";
+            List<string> mesajlar = Calistir(() => Cagir(form, "btnUretimeAktar_Click", null, EventArgs.Empty));
+            form.Close();
+            Assert.Equal(new[] { "Bu Etiket Yok yada Hammaddeye ait değil!!!!" }, yokMesaji);
+            Assert.Equal("", string.Join(" | ", mesajlar));
+            Assert.Equal("EVET", Sorgu(frmGiris.connString, "SELECT HAMMADDEDOKUMUYAPILDIMI FROM ZZZ_TABLOURETIM WHERE ETIKETNUMARASI=7000001"));
+            Assert.Equal(1, (int)Sorgu(frmGiris.connString, "SELECT COUNT(*) FROM ZZZ_ADRESYERLESIM WHERE ETIKETNUMARASI='7000001' AND GIRISCIKISTIPI='C' AND TIPI='IRSALIYE'"));
+        }
+            [Fact]
+        public void DevirEskiSirketinTablolariniYeniSirketeAktarir()
+        {
+            var eskiSirket = new Session(XpoDefault.GetDataLayer(sunucu.Baglanti("FENLETEC2024"), DevExpress.Xpo.DB.AutoCreateOption.DatabaseAndSchema));
+            eskiSirket.UpdateSchema(typeof(Renkler));
+            Sorgu(sunucu.Baglanti("FENLETEC2024"), "INSERT INTO ZZZ_RENKLER (RENK, AKTIF, Active) VALUES ('KIRMIZI', 1, 1)");
+            Sorgu(frmGiris.connString, "INSERT INTO ZZZ_RENKLER (RENK, AKTIF, Active) VALUES ('GECEN YIL', 1, 1)");
+            var form = new frmDevirIslemleri();
+            form.Show();
+            Application.DoEvents();
+            Alan<ComboBox>(form, "cmbEskiSirket").SelectedIndex = 0;
+            List<string> mesajlar = Calistir(() => Cagir(form, "btnBaslat_Click", null, EventArgs.Empty));
+            int aktarilan = Alan<System.Windows.Forms.ListView>(form, "lvListe").Items.Count;
+            form.Close();
+            Assert.Equal("", string.Join(" | ", mesajlar));
+            Assert.Equal(1, aktarilan);
+            Assert.Equal("KIRMIZI", Sorgu(frmGiris.connString, "SELECT RENK FROM ZZZ_RENKLER"));
+            Assert.Equal(1, (int)Sorgu(frmGiris.connString, "SELECT COUNT(*) FROM ZZZ_RENKLER"));
+        }
     }
 }

@@ -359,5 +359,49 @@ namespace LogoUretim.Tests
             Assert.Equal("KIRMIZI", Sorgu(frmGiris.connString, "SELECT RENK FROM ZZZ_RENKLER"));
             Assert.Equal(1, (int)Sorgu(frmGiris.connString, "SELECT COUNT(*) FROM ZZZ_RENKLER"));
         }
+            [Fact]
+        public void CariSevkYalnizCariyeUretilenEtiketiBirKezCikarir()
+        {
+            Sorgu(frmGiris.connString, "INSERT INTO ZZZ_ADRESYERLESIM (ADRESKODU, STOKKODU, MIKTAR, PAY, PAYDA, GIRISCIKISTIPI, TIPI, ISEMRITIPI, SILINDIMI, ETIKETNUMARASI, SIPARISNUMARASI, ASILCARI, DEPOKODU, BOLGEKODU) VALUES ('100', 'KRZ', 40, 1, 1, 'G', 'ADRESLEME', 'PLANLI', 0, '5000009', 'SIP-9', '120.09', 1, 'B1')");
+            frmGiris.parametreAktifSezon = "KIRAZ";
+            var form = new frmCariSevk();
+            form.Show();
+            Application.DoEvents();
+            Alan<TextBox>(form, "txtSatirNo").Text = "1";
+            Alan<TextBox>(form, "txtEtiketNumarasiArama").Text = "5000009";
+            Alan<TextBox>(form, "txtMusteriKodu").Text = "120.77";
+            List<string> baskaCari = Calistir(() => Cagir(form, "btnKaydet_Click", null, EventArgs.Empty));
+            Alan<TextBox>(form, "txtMusteriKodu").Text = "120.09";
+            List<string> ilk = Calistir(() => Cagir(form, "btnKaydet_Click", null, EventArgs.Empty));
+            Alan<TextBox>(form, "txtSatirNo").Text = "1";
+            Alan<TextBox>(form, "txtEtiketNumarasiArama").Text = "5000009";
+            List<string> tekrar = Calistir(() => Cagir(form, "btnKaydet_Click", null, EventArgs.Empty));
+            form.Close();
+            Assert.Equal(new[] { "Bu Ürün Seçtiğiniz Müşteriye Üretilmemiştir." }, baskaCari);
+            Assert.Equal("", string.Join(" | ", ilk));
+            Assert.Equal(1, (int)Sorgu(frmGiris.connString, "SELECT COUNT(*) FROM ZZZ_ADRESYERLESIM WHERE ETIKETNUMARASI='5000009' AND GIRISCIKISTIPI='C' AND TIPI='IRSALIYE' AND ISEMRITIPI='CARISEVK' AND STOKKODU='KRZ' AND BOLGEKODU='B1'"));
+            Assert.Single(tekrar);
+            Assert.Contains("Daha Önce Kayıt Edilmiş", tekrar[0]);
+        }
+            [Fact]
+        public void EtiketOnIzlemesiKarekoduEtiketinUzerineBasar()
+        {
+            frmBarcode.isEmriTipi = "PLANLI";
+            frmBarcode.etiketNumarasi = "0";
+            frmBarcode.QRCODEDATA = "KRZ;IE-KRZ;50";
+            frmBarcode.unvan = "ALICI";
+            var form = new frmBarcode();
+            List<string> mesajlar = Calistir(() => form.Show());
+            var karekod = (System.Drawing.Bitmap)Alan<PictureBox>(form, "pictureBoxKareKod").Image;
+            var etiket = (System.Drawing.Bitmap)Alan<PictureBox>(form, "pictureBoxBuyukEtiket").Image;
+            int genislik = karekod.Width;
+            int koseModulu = karekod.GetPixel(4 * 4 + 1, 4 * 4 + 1).ToArgb();
+            int etiketteKose = etiket.GetPixel(50 + 4 * 4 + 1, 385 + 4 * 4 + 1).ToArgb();
+            form.Close();
+            Assert.Equal("", string.Join(" | ", mesajlar));
+            Assert.True(genislik >= 57 * 4, "QR version 10 is 57 modules wide");
+            Assert.Equal(System.Drawing.Color.Black.ToArgb(), koseModulu);
+            Assert.Equal(System.Drawing.Color.Black.ToArgb(), etiketteKose);
+        }
     }
 }

@@ -9,6 +9,7 @@ using LogoUretim.Module;
 using LogoUretim.Module.BusinessObjects.Enums;
 using LogoUretim.Module.BusinessObjects.Model;
 using Xunit;
+using static LogoUretim.Tests.TestYardimcilari;
 
 namespace LogoUretim.Tests
 {
@@ -42,51 +43,23 @@ namespace LogoUretim.Tests
 
         static void Calistir(string sql)
         {
-            using (var baglanti = new SqlConnection(frmGiris.connString))
-            {
-                baglanti.Open();
-                new SqlCommand(sql, baglanti).ExecuteNonQuery();
-            }
+            Sorgu(frmGiris.connString, sql);
         }
 
-        static T Alan<T>(object nesne, string ad)
-        {
-            return (T)nesne.GetType().GetField(ad, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(nesne);
-        }
-
-        /// <summary>
-        /// Shows the form and lets it load; returns what went wrong on the way, if anything. A
-        /// message box the screen raises is closed and reported, so that nothing waits for a click.
-        /// </summary>
+        /// <summary>Shows the form and lets it load; returns what went wrong on the way, if anything.</summary>
         static Exception Ac(Form form)
         {
-            Exception hata = null;
-            ThreadExceptionEventHandler yakala = (s, e) => hata = hata ?? e.Exception;
-            var bekci = new System.Windows.Forms.Timer { Interval = 300 };
-            bekci.Tick += (s, e) =>
-            {
-                foreach (Form kutu in Application.OpenForms.Cast<Form>().Where(f => f != form && f.Modal).ToList())
-                {
-                    hata = hata ?? new InvalidOperationException("Mesaj: " + string.Join(" ", kutu.Controls.Cast<Control>().Select(c => c.Text)));
-                    kutu.Close();
-                }
-            };
-            Application.ThreadException += yakala;
-            bekci.Start();
             try
             {
-                form.Show();
-                Application.DoEvents();
+                List<string> mesajlar = TestYardimcilari.Calistir(() => form.Show());
+                return mesajlar.Count == 0 ? null : new InvalidOperationException("Mesaj: " + string.Join(" | ", mesajlar));
             }
-            catch (Exception ex) { hata = hata ?? ex; }
+            catch (Exception ex) { return ex; }
             finally
             {
-                bekci.Stop();
-                Application.ThreadException -= yakala;
                 form.Close();
                 form.Dispose();
             }
-            return hata;
         }
 
         [Fact]
@@ -127,13 +100,8 @@ namespace LogoUretim.Tests
             Assert.DoesNotContain("Cari Sevk", basliklar);
             Assert.DoesNotContain("Rework", basliklar);
 
-            Exception hata = null;
-            ThreadExceptionEventHandler yakala = (s, e) => hata = e.Exception;
-            Application.ThreadException += yakala;
-            frmUretim uretim = menu.UretimEkraniAc("2.KALITE", NorveliaVeLogoEvrakTipi.Rework2, true, "REWORK2");
-            Application.DoEvents();
-            Application.ThreadException -= yakala;
-            Assert.Null(hata);
+            frmUretim uretim = null;
+            Assert.Empty(TestYardimcilari.Calistir(() => uretim = menu.UretimEkraniAc("2.KALITE", NorveliaVeLogoEvrakTipi.Rework2, true, "REWORK2")));
             Assert.Equal("2.KALITE", frmUretim.isemriTipi);
             Assert.Equal(NorveliaVeLogoEvrakTipi.Rework2, frmUretim.evrakTipi);
             Assert.True(frmUretim.isemriTipiReworkIslemimi);

@@ -17,6 +17,7 @@ using LogoUretim.Module.BusinessObjects.Enums;
 using LogoUretim.Module.BusinessObjects.Model;
 using LogoUretim.Module.Controllers;
 using Xunit;
+using static LogoUretim.Tests.TestYardimcilari;
 
 namespace LogoUretim.Tests
 {
@@ -30,46 +31,6 @@ namespace LogoUretim.Tests
         {
             this.sunucu = sunucu;
             Program.VeritabaniniGuncelle();
-        }
-
-        static object Sorgu(string baglanti, string sql, params object[] degerler)
-        {
-            using (var baglantim = new SqlConnection(baglanti))
-            {
-                baglantim.Open();
-                var komut = new SqlCommand(sql, baglantim);
-                for (int i = 0; i < degerler.Length; i++) komut.Parameters.AddWithValue("@p" + i, degerler[i]);
-                return komut.ExecuteScalar();
-            }
-        }
-
-        static void Cagir(object nesne, string yontem, params object[] degerler)
-        {
-            nesne.GetType().GetMethod(yontem, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(nesne, degerler);
-        }
-
-        static T Alan<T>(object nesne, string ad)
-        {
-            return (T)nesne.GetType().GetField(ad, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(nesne);
-        }
-
-        /// <summary>Runs a screen's action; the message boxes it raises are closed and their texts returned.</summary>
-        static List<string> Calistir(Action islem)
-        {
-            var mesajlar = new List<string>();
-            var bekci = new Timer { Interval = 200 };
-            bekci.Tick += (s, e) =>
-            {
-                foreach (Form kutu in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
-                {
-                    mesajlar.Add(Convert.ToString(kutu.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(kutu) ?? kutu.Text));
-                    kutu.Close();
-                }
-            };
-            bekci.Start();
-            try { islem(); Application.DoEvents(); }
-            finally { bekci.Stop(); }
-            return mesajlar;
         }
 
         [Fact]

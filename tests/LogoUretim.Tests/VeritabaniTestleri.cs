@@ -26,13 +26,7 @@ namespace LogoUretim.Tests
 
         static object Sorgu(string sql, params object[] degerler)
         {
-            using (var baglanti = new SqlConnection(frmGiris.connString))
-            {
-                baglanti.Open();
-                var komut = new SqlCommand(sql, baglanti);
-                for (int i = 0; i < degerler.Length; i++) komut.Parameters.AddWithValue("@p" + i, degerler[i]);
-                return komut.ExecuteScalar();
-            }
+            return TestYardimcilari.Sorgu(frmGiris.connString, sql, degerler);
         }
 
         [Fact]

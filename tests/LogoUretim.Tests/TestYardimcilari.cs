@@ -1,0 +1,65 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+
+namespace LogoUretim.Tests
+{
+    /// <summary>What the tests do as a user would: run SQL, reach a screen's controls and handlers, close its message boxes.</summary>
+    static class TestYardimcilari
+    {
+        public static object Sorgu(string baglanti, string sql, params object[] degerler)
+        {
+            using (var baglantim = new SqlConnection(baglanti))
+            {
+                baglantim.Open();
+                var komut = new SqlCommand(sql, baglantim);
+                for (int i = 0; i < degerler.Length; i++) komut.Parameters.AddWithValue("@p" + i, degerler[i]);
+                return komut.ExecuteScalar();
+            }
+        }
+
+        public static T Alan<T>(object nesne, string ad)
+        {
+            return (T)nesne.GetType().GetField(ad, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(nesne);
+        }
+
+        public static void Cagir(object nesne, string yontem, params object[] degerler)
+        {
+            nesne.GetType().GetMethod(yontem, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(nesne, degerler);
+        }
+
+        /// <summary>
+        /// Runs a screen's action; the message boxes it raises are closed and their texts returned,
+        /// and an exception the screen's message loop reports is thrown.
+        /// </summary>
+        public static List<string> Calistir(Action islem)
+        {
+            var mesajlar = new List<string>();
+            Exception hata = null;
+            ThreadExceptionEventHandler yakala = (s, e) => hata = hata ?? e.Exception;
+            var bekci = new System.Windows.Forms.Timer { Interval = 200 };
+            bekci.Tick += (s, e) =>
+            {
+                foreach (Form kutu in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    mesajlar.Add(Convert.ToString(kutu.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(kutu) ?? kutu.Text));
+                    kutu.Close();
+                }
+            };
+            Application.ThreadException += yakala;
+            bekci.Start();
+            try { islem(); Application.DoEvents(); }
+            finally
+            {
+                bekci.Stop();
+                Application.ThreadException -= yakala;
+            }
+            if (hata != null) throw new InvalidOperationException("The screen failed: " + hata.Message, hata);
+            return mesajlar;
+        }
+    }
+}

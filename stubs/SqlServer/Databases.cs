@@ -13,11 +13,14 @@ namespace SqlServerStandIn
         readonly string folder;
         readonly object fileLock = new object();
 
-        public Databases(string folder)
+        public Databases(string folder, string erpDatabase)
         {
             this.folder = folder;
+            ErpDatabase = erpDatabase;
             Directory.CreateDirectory(folder);
         }
+
+        public string ErpDatabase { get; }
 
         public string FileOf(string database) { return Path.Combine(folder, database.ToUpperInvariant() + ".db"); }
 
@@ -81,6 +84,12 @@ namespace SqlServerStandIn
             sqlite.CreateFunction("fn_nvarcharToInt", (string text) => { string digits = new string((text ?? "").Where(char.IsDigit).ToArray()); return digits.Length == 0 ? 0L : long.Parse(digits.Length > 18 ? digits.Substring(digits.Length - 18) : digits); });
             sqlite.CreateCollation("NOCASE", (a, b) => string.Compare(a, b, CultureInfo.InvariantCulture, CompareOptions.IgnoreCase));
             foreach (string other in databases.Names) Attach(other);
+            // The plant database's order functions, over the ERP's order lines (company 126, period 01).
+            string erp = database.Equals(databases.ErpDatabase, StringComparison.OrdinalIgnoreCase) ? "main" : "\"" + databases.ErpDatabase + "\"";
+            string satirlar = " FROM " + erp + ".LG_126_01_ORFLINE SH JOIN " + erp + ".LG_126_01_ORFICHE FM ON FM.LOGICALREF=SH.ORDFICHEREF JOIN " + erp + ".LG_126_ITEMS S ON S.LOGICALREF=SH.STOCKREF WHERE FM.FICHENO=$siparis";
+            sqlite.CreateFunction("fn_OrderlineAmount", (string siparis, string stok) => Scalar("SELECT IFNULL(SUM(SH.AMOUNT),0)" + satirlar + " AND S.CODE=$stok", siparis, stok));
+            sqlite.CreateFunction("fn_OrderlineLogicalRef", (string siparis, string stok) => Scalar("SELECT IFNULL(MIN(SH.LOGICALREF),0)" + satirlar + " AND S.CODE=$stok", siparis, stok));
+            sqlite.CreateFunction("siparisAcikmi", (string siparis, string tip) => Scalar("SELECT COUNT(*)>0" + satirlar + " AND SH.CLOSED=0 AND SH.AMOUNT>SH.SHIPPEDAMOUNT", siparis, null));
             Run("PRAGMA busy_timeout=30000");
             Run("CREATE TEMP VIEW IF NOT EXISTS INFORMATION_SCHEMA_TABLES AS SELECT '" + database + "' AS TABLE_CATALOG, 'dbo' AS TABLE_SCHEMA, name AS TABLE_NAME, CASE type WHEN 'view' THEN 'VIEW' ELSE 'BASE TABLE' END AS TABLE_TYPE FROM main.sqlite_master WHERE type IN ('table','view') AND name NOT LIKE 'sqlite%'");
             Run("CREATE TEMP VIEW IF NOT EXISTS INFORMATION_SCHEMA_COLUMNS AS SELECT '" + database + "' AS TABLE_CATALOG, 'dbo' AS TABLE_SCHEMA, m.name AS TABLE_NAME, p.name AS COLUMN_NAME, p.cid + 1 AS ORDINAL_POSITION, p.dflt_value AS COLUMN_DEFAULT, CASE WHEN p.\"notnull\" THEN 'NO' ELSE 'YES' END AS IS_NULLABLE, "
@@ -99,6 +108,19 @@ namespace SqlServerStandIn
             if (other.Equals(database, StringComparison.OrdinalIgnoreCase) || attached.Contains(other)) return;
             Run("ATTACH DATABASE '" + databases.FileOf(other).Replace("'", "''") + "' AS \"" + other + "\"");
             attached.Add(other);
+        }
+
+        object Scalar(string sql, string siparis, string stok)
+        {
+            if (!attached.Contains(databases.ErpDatabase) && !database.Equals(databases.ErpDatabase, StringComparison.OrdinalIgnoreCase)) return null;
+            using (var command = sqlite.CreateCommand())
+            {
+                command.CommandText = sql;
+                command.Transaction = transaction;
+                command.Parameters.AddWithValue("$siparis", (object)siparis ?? DBNull.Value);
+                if (stok != null) command.Parameters.AddWithValue("$stok", stok);
+                return command.ExecuteScalar();
+            }
         }
 
         void Run(string sql)

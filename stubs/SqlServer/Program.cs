@@ -23,7 +23,7 @@ namespace SqlServerStandIn
                 else if (args[i] == "--data") data = args[i + 1];
                 else if (args[i] == "--erp-db") erpDb = args[i + 1];
             }
-            var server = new Databases(data);
+            var server = new Databases(data, erpDb);
             server.CreateErpSchema(erpDb, Path.Combine(AppContext.BaseDirectory, "erp-schema.sql"));
             var listener = new TcpListener(IPAddress.Loopback, int.Parse(port));
             listener.Start();

@@ -111,6 +111,12 @@ namespace LogoUretim.Tests
             Assert.True(yeniAlan.Session.IsNewObject(erik));
             Assert.Equal(7, erik.HammaddeGirisiBirimNumarasi);
             Assert.Throws<Exception>(() => Sezon.CreateNew((IObjectSpace)null, "ERIK", 7));
+
+            Assert.Same(kiraz, LogoUretim.Module.BusinessObjects.Base.KSLiteBaseObject.Get<Sezon>(yeniAlan.Session, "SezonKodu", "KIRAZ"));
+            Assert.Null(LogoUretim.Module.BusinessObjects.Base.KSLiteBaseObject.Get<Kiosklar>(yeniAlan.Session, "KioskNumarasi", 43));
+            Kiosklar yeniKiosk = LogoUretim.Module.BusinessObjects.Base.KSLiteBaseObject.Get<Kiosklar>(yeniAlan.Session, "KioskNumarasi", 43, true);
+            Assert.Equal(43, yeniKiosk.KioskNumarasi);
+            Assert.True(yeniKiosk.IsNewRecord);
         }
 
         [Fact]
@@ -363,6 +369,16 @@ namespace LogoUretim.Tests
             Assert.True(genislik >= 57 * 4, "QR version 10 is 57 modules wide");
             Assert.Equal(System.Drawing.Color.Black.ToArgb(), koseModulu);
             Assert.Equal(System.Drawing.Color.Black.ToArgb(), etiketteKose);
+        }
+            [Fact]
+        public void KioskGirisiEylemiGirisEkraniniAcar()
+        {
+            var kontrolcu = new ShowWindowControllerKiosk();
+            var eylem = (DevExpress.ExpressApp.Actions.SimpleAction)kontrolcu.Actions.Single();
+            Assert.Equal("KIOSK Girişi", eylem.Caption);
+            Assert.Empty(Calistir(() => eylem.DoExecute()));
+            Form giris = Application.OpenForms.OfType<frmGiris>().Single();
+            giris.Close();
         }
     }
 }

@@ -102,10 +102,11 @@ namespace LogoUretim.Module
             Form form = new Form { Text = "LogoUretim", ClientSize = new Size(640, 420), StartPosition = FormStartPosition.CenterScreen };
             ComboBox siniflar = new ComboBox { Location = new Point(12, 12), Width = 300, DropDownStyle = ComboBoxStyle.DropDownList };
             FlowLayoutPanel eylemler = new FlowLayoutPanel { Location = new Point(12, 50), Size = new Size(616, 360) };
-            siniflar.Items.AddRange(IsNesneleri().Where(t => t.Namespace.StartsWith("LogoUretim")).OrderBy(t => t.Name).Select(t => (object)t.Name).ToArray());
+            Type[] modulSiniflari = IsNesneleri().Where(t => t.Namespace.StartsWith("LogoUretim")).OrderBy(t => t.Name).ToArray();
+            siniflar.Items.AddRange(modulSiniflari.Select(t => (object)t.Name).ToArray());
             siniflar.SelectedIndexChanged += (s, e) =>
             {
-                Type tip = IsNesneleri().First(t => t.Name == (string)siniflar.SelectedItem);
+                Type tip = modulSiniflari[siniflar.SelectedIndex];
                 Frame frame = new Frame(application.CreateListView(application.CreateObjectSpace(), tip, true),
                     new CloneObjectViewController(), new MyCloneObjectController(), new ShowWindowControllerKiosk());
                 eylemler.Controls.Clear();

@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Data.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;
@@ -15,6 +16,7 @@ namespace LogoUretim.Module
     public partial class frmAnaMenu : Form
     {
         SezonAktif islemYapilacakSezon;
+        readonly DataRow yetkiler = KullaniciYetkileri();
         private FlowLayoutPanel panel1;
         private CheckBox chkManuelGiris;
 
@@ -46,17 +48,22 @@ namespace LogoUretim.Module
             FormEkle("Devir İşlemleri", "YONETICI", () => new frmDevirIslemleri());
         }
 
-        /// <summary>Whether the logged-in user's flag column is set; a missing user has no rights.</summary>
-        public static bool YetkiVarmi(string yetkiKolonu)
+        /// <summary>The logged-in user's row of ZZZ_KULLANICILAR, whose flag columns name the entries; none for a missing user.</summary>
+        static DataRow KullaniciYetkileri()
         {
             using (SqlConnection bag = new SqlConnection(frmGiris.connString))
             {
-                bag.Open();
-                SqlCommand comm = new SqlCommand("SELECT [" + yetkiKolonu + "] FROM ZZZ_KULLANICILAR WHERE KULLANICIKODU=@kod", bag);
-                comm.Parameters.AddWithValue("@kod", frmGiris.girisYapanKullanici);
-                object sonuc = comm.ExecuteScalar();
-                return sonuc != null && sonuc != DBNull.Value && Convert.ToBoolean(sonuc);
+                SqlDataAdapter da = new SqlDataAdapter("SELECT * FROM ZZZ_KULLANICILAR WHERE KULLANICIKODU=@kod", bag);
+                da.SelectCommand.Parameters.AddWithValue("@kod", frmGiris.girisYapanKullanici);
+                DataTable dt = new DataTable();
+                da.Fill(dt);
+                return dt.Rows.Count > 0 ? dt.Rows[0] : null;
             }
+        }
+
+        bool YetkiVarmi(string yetkiKolonu)
+        {
+            return yetkiler != null && yetkiler[yetkiKolonu] != DBNull.Value && Convert.ToBoolean(yetkiler[yetkiKolonu]);
         }
 
         /// <summary>

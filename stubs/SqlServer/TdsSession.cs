@@ -8,7 +8,6 @@ namespace SqlServerStandIn
     public class TdsSession
     {
         const byte PacketSqlBatch = 1, PacketRpc = 3, PacketReply = 4, PacketAttention = 6, PacketTransaction = 14, PacketLogin7 = 16, PacketPrelogin = 18;
-        static readonly byte[] Collation = { 0x09, 0x04, 0xD0, 0x00, 0x34 };
 
         readonly TcpClient client;
         readonly NetworkStream stream;
@@ -134,7 +133,7 @@ namespace SqlServerStandIn
             if (database.Length == 0) database = "master";
             connection = databases.Open(database);
             output.EnvChange(1, database, "master");
-            output.EnvChangeBytes(7, Collation, new byte[0]);
+            output.EnvChangeBytes(7, TokenWriter.Collation, new byte[0]);
             output.LoginAck();
             output.EnvChange(4, packetSize.ToString(), "4096");
             output.Done(0, 0, 0);
@@ -219,7 +218,7 @@ namespace SqlServerStandIn
                         output.ColMetadata(result);
                         if (result.BrowseInfo) output.BrowseInfo(result);
                         foreach (object[] row in result.Rows) output.Row(result, row);
-                        output.Done(rpc ? (ushort)0x0011 : (ushort)0x0011, 0xC1, result.Rows.Count, rpc);
+                        output.Done(0x0011, 0xC1, result.Rows.Count, rpc);
                     }
                     else output.Done(result.RowCount >= 0 ? (ushort)0x0011 : (ushort)0x0001, result.Command, Math.Max(0, result.RowCount), rpc);
                 }

@@ -30,7 +30,7 @@ namespace SqlServerStandIn
 
     public class TokenWriter
     {
-        static readonly byte[] Collation = { 0x09, 0x04, 0xD0, 0x00, 0x34 };
+        internal static readonly byte[] Collation = { 0x09, 0x04, 0xD0, 0x00, 0x34 };
         readonly MemoryStream s = new MemoryStream();
         readonly BinaryWriter w;
 

@@ -16,6 +16,7 @@ namespace LogoUretim.Module
     public partial class frmAnaMenu : Form
     {
         SezonAktif islemYapilacakSezon;
+        NorveliaIslemleri mob = new NorveliaIslemleri();
         readonly DataRow yetkiler = KullaniciYetkileri();
         private FlowLayoutPanel panel1;
         private CheckBox chkManuelGiris;
@@ -26,20 +27,27 @@ namespace LogoUretim.Module
             islemYapilacakSezon = sezonAktif;
             Text = "Ana Menü - " + sezonAktif.SezonKodu;
             UretimEkle("Hammadde Girişi", "HAMMADDE", "HAMMADDE", NorveliaVeLogoEvrakTipi.HammaddeGiris, false, "");
-            FormEkle("Hammadde Döküm", "HAMMADDEDOKUM", () => new frmHammaddeDokum());
+            FormEkle("Hammadde Döküm", "HAMMADDEDOKUM", () =>
+            {
+                frmGiris.parametreAktifStokKoduHammadde = islemYapilacakSezon.LogoStokKodu;
+                frmHammaddeDokum.evrakTipi = NorveliaVeLogoEvrakTipi.HammaddeDokum;
+                return new frmHammaddeDokum();
+            });
             UretimEkle("Planlı Üretim", "URETIM", "PLANLI", NorveliaVeLogoEvrakTipi.Uretim, false, "");
             UretimEkle("2.Kalite Üretim", "URETIMIKINCIKALITE", "2.KALITE", NorveliaVeLogoEvrakTipi.IkinciKaliteUretim, false, "");
             UretimEkle("Market Üretim", "URETIMIKINCIKALITEMARKET", "2.KALITEMARKET", NorveliaVeLogoEvrakTipi.MarketUretim, false, "");
             UretimEkle("Serbest Üretim", "SERBESTURETIM", "SERBEST", NorveliaVeLogoEvrakTipi.SerbestUretim, false, "");
             UretimEkle("Fire", "URETIM", "FIRE", NorveliaVeLogoEvrakTipi.Fire, false, "");
-            UretimEkle("Palet Bozma", "ETIKETDUZELTME", "PLANLI", NorveliaVeLogoEvrakTipi.PaletBozma, false, "");
+            UretimEkle("Palet Bozma", "ETIKETDUZELTME", "2.KALITE", NorveliaVeLogoEvrakTipi.PaletBozma, false, "");
             UretimEkle("Rework", "REWORK", "PLANLI", NorveliaVeLogoEvrakTipi.Rework1, true, "REWORK1");
             UretimEkle("Rework 2.Kalite", "REWORKIKINCIKALITE", "2.KALITE", NorveliaVeLogoEvrakTipi.Rework2, true, "REWORK2");
             UretimEkle("Rework Market", "REWORKIKINCIKALITEMARKET", "2.KALITEMARKET", NorveliaVeLogoEvrakTipi.Rework2, true, "REWORK2");
             UretimEkle("Hal Giriş", "HAMMADDE", "HALGIRIS", NorveliaVeLogoEvrakTipi.HalGiris, false, "");
             UretimEkle("Hal Üretim", "URETIM", "HALURETIM", NorveliaVeLogoEvrakTipi.HalUretim, false, "");
             UretimEkle("Hal Çıkış", "SEVKIYAT", "HALCIKIS", NorveliaVeLogoEvrakTipi.HalCikis, false, "");
-            FormEkle("Cari Sevk", "SEVKIYAT", () => new frmCariSevk());
+            CariSevkEkle("Cari Sevk Hal", NorveliaVeLogoEvrakTipi.CariSevkHal);
+            CariSevkEkle("Cari Sevk Market", NorveliaVeLogoEvrakTipi.CariSevkMarket);
+            CariSevkEkle("Cari Sevk 2.Kalite", NorveliaVeLogoEvrakTipi.CariSevkIkinciKalite);
             FormEkle("Sevkiyata Onay", "SEVKIYATONAY", () => new frmSevkiyataOnayVerme());
             FormEkle("Kasa Hareketleri", "KASAHAREKET", () => new frmKasaHareket());
             FormEkle("Logo Sipariş Açma", "ISEMRIACMA", () => new frmLogoSiparisAcma());
@@ -69,7 +77,7 @@ namespace LogoUretim.Module
         /// <summary>
         /// Sets the job settings frmUretim reads (all static, shared by open screens) and opens it.
         /// </summary>
-        public frmUretim UretimEkraniAc(string isemriTipi, NorveliaVeLogoEvrakTipi evrakTipi, bool rework, string reworkTipi)
+        void UretimEkraniAc(string isemriTipi, NorveliaVeLogoEvrakTipi evrakTipi, bool rework, string reworkTipi)
         {
             frmGiris.kullanilanBirimNo = islemYapilacakSezon.UretimBirimNumarasi;
             frmGiris.parametreAktifSezon = islemYapilacakSezon.SezonKodu;
@@ -80,7 +88,6 @@ namespace LogoUretim.Module
             frmUretim.isemriTipiReworkTipi = reworkTipi;
             frmUretim frm = new frmUretim(islemYapilacakSezon, chkManuelGiris.Checked);
             frm.Show();
-            return frm;
         }
 
         void UretimEkle(string baslik, string yetkiKolonu, string isemriTipi, NorveliaVeLogoEvrakTipi evrakTipi, bool rework, string reworkTipi)
@@ -92,7 +99,26 @@ namespace LogoUretim.Module
         void FormEkle(string baslik, string yetkiKolonu, Func<Form> ekran)
         {
             if (YetkiVarmi(yetkiKolonu))
-                ButonEkle(baslik, () => ekran().Show());
+                ButonEkle(baslik, () => ekran()?.Show());
+        }
+
+        /// <summary>
+        /// frmCariSevk's customer box is read-only and filled from its static musteriKodu, so the
+        /// customer is picked here before the screen opens; no pick, no screen.
+        /// </summary>
+        void CariSevkEkle(string baslik, NorveliaVeLogoEvrakTipi evrakTipi)
+        {
+            FormEkle(baslik, "SEVKIYAT", () =>
+            {
+                TextBox secilenMusteri = new TextBox();
+                using (frmRehberMusteriler rehber = new frmRehberMusteriler(this, secilenMusteri, mob.MusteriEkKriter(frmGiris.parametreAktifSezon, "")))
+                    rehber.ShowDialog();
+                if (secilenMusteri.Text == "") return null;
+                frmCariSevk.musteriKodu = secilenMusteri.Text;
+                frmCariSevk.musteriUnvan = mob.musteriAdiBul(secilenMusteri.Text);
+                frmCariSevk.evrakTipi = evrakTipi;
+                return new frmCariSevk();
+            });
         }
 
         void ButonEkle(string baslik, Action islem)

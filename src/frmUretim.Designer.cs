@@ -287,7 +287,7 @@ namespace LogoUretim.Module
             this.lblAdresKodu.Text = "Adres Kodu";
             this.txtAdresKodu.Location = new System.Drawing.Point(555, 418);
             this.txtAdresKodu.Size = new System.Drawing.Size(240, 28);
-            this.lblBelgeNo.Location = new System.Drawing.Point(410, 456);
+            this.lblBelgeNo.Location = new System.Drawing.Point(410, 524);
             this.lblBelgeNo.Size = new System.Drawing.Size(140, 24);
             this.lblBelgeNo.Text = "Belge No";
             this.txtBelgeNo.Location = new System.Drawing.Point(555, 452);
@@ -335,10 +335,10 @@ namespace LogoUretim.Module
             this.lblReworkMesaj.Location = new System.Drawing.Point(820, 322);
             this.lblReworkMesaj.AutoSize = true;
             this.lblReworkMesaj.Text = "Rework Mesaj";
-            this.lblGGNLotno.Location = new System.Drawing.Point(820, 348);
+            this.lblGGNLotno.Location = new System.Drawing.Point(410, 252);
             this.lblGGNLotno.AutoSize = true;
-            this.lblGGNLotno.Text = "GGNLotno";
-            this.lblLotNo.Location = new System.Drawing.Point(820, 374);
+            this.lblGGNLotno.Text = "GGN No";
+            this.lblLotNo.Location = new System.Drawing.Point(410, 320);
             this.lblLotNo.AutoSize = true;
             this.lblLotNo.Text = "Lot No";
             this.lblBirimKodu.Location = new System.Drawing.Point(820, 400);
@@ -363,7 +363,7 @@ namespace LogoUretim.Module
             this.lblAktifIslem.AutoSize = true;
             this.lblAktifIslem.Text = "Aktif Islem";
             this.lvDetay.Location = new System.Drawing.Point(820, 592);
-            this.lvDetay.Size = new System.Drawing.Size(520, 300);
+            this.lvDetay.Size = new System.Drawing.Size(520, 130);
             this.lvDetay.View = System.Windows.Forms.View.Details;
             this.lvDetay.FullRowSelect = true;
             this.lvDetay.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
@@ -447,7 +447,7 @@ namespace LogoUretim.Module
             this.btnSiparisSec.Size = new System.Drawing.Size(160, 55);
             this.btnSiparisSec.Text = "Siparis Sec";
             this.btnSiparisSec.UseVisualStyleBackColor = true;
-            this.btnManuelEkle.Location = new System.Drawing.Point(10, 880);
+            this.btnManuelEkle.Location = new System.Drawing.Point(555, 690);
             this.btnManuelEkle.Size = new System.Drawing.Size(160, 55);
             this.btnManuelEkle.Text = "Manuel Ekle";
             this.btnManuelEkle.UseVisualStyleBackColor = true;

@@ -27,7 +27,7 @@ namespace LogoUretim.Tests
         {
             if (hazir) return;
             Program.VeritabaniniGuncelle();
-            Calistir("INSERT INTO ZZZ_KULLANICILAR (KULLANICIKODU, KULLANICIADI, SIFRE, FABRIKAKODU, HAMMADDE, URETIM, SEVKIYAT, RAPORLAR, AKTIF, Active) VALUES ('OPR1', 'Operator', '1234', 0, 1, 1, 0, 1, 1, 1)");
+            Calistir("INSERT INTO ZZZ_KULLANICILAR (KULLANICIKODU, KULLANICIADI, SIFRE, FABRIKAKODU, HAMMADDE, URETIM, SEVKIYAT, RAPORLAR, REWORKIKINCIKALITE, AKTIF, Active) VALUES ('OPR1', 'Operator', '1234', 0, 1, 1, 0, 1, 1, 1, 1)");
             Calistir("INSERT INTO ZZZ_KULLANICILAR (KULLANICIKODU, KULLANICIADI, SIFRE, FABRIKAKODU, HAMMADDE, URETIM, AKTIF, Active) VALUES ('ESKI', 'Eski', '1234', 0, 1, 1, 0, 1)");
             Calistir("INSERT INTO ZZZ_SIRKET (FIRMANO, DONEMNO, ACIKLAMA, AKTIF, Active) VALUES (126, '01', 'Fabrika', 1, 1)");
             Calistir("INSERT INTO ZZZ_KIOSKLAR (KIOSKNUMARASI, COMPORTNUMARASI, AKTIF, Active) VALUES (1, 'COM3', 1, 1)");
@@ -35,15 +35,15 @@ namespace LogoUretim.Tests
             string[] tipler = { "PLANLI", "HAMMADDE", "2.KALITE", "2.KALITEMARKET", "SERBEST", "FIRE", "HALGIRIS", "HALCIKIS", "HALURETIM" };
             for (int i = 0; i < tipler.Length; i++)
             {
-                Calistir("INSERT INTO ZZZ_SELELER (SeleAgirlik, AKTIF, SEZON, ISEMRITIPI, Active) VALUES (0.5, 1, 'KIRAZ', '" + tipler[i] + "', 1)");
-                Calistir("INSERT INTO ZZZ_PALETLER (PaletAgirlik, AKTIF, ISEMRITIPI, Active) VALUES (20, 1, '" + tipler[i] + "', 1)");
+                Calistir("INSERT INTO ZZZ_SELELER (SeleAgirlik, AKTIF, SEZON, ISEMRITIPI, Active) VALUES (0.5, 1, 'KIRAZ', @p0, 1)", tipler[i]);
+                Calistir("INSERT INTO ZZZ_PALETLER (PaletAgirlik, AKTIF, ISEMRITIPI, Active) VALUES (20, 1, @p0, 1)", tipler[i]);
             }
             hazir = true;
         }
 
-        static void Calistir(string sql)
+        static void Calistir(string sql, params object[] degerler)
         {
-            Sorgu(frmGiris.connString, sql);
+            Sorgu(frmGiris.connString, sql, degerler);
         }
 
         /// <summary>Shows the form and lets it load; returns what went wrong on the way, if anything.</summary>
@@ -97,11 +97,13 @@ namespace LogoUretim.Tests
             var basliklar = Alan<FlowLayoutPanel>(menu, "panel1").Controls.Cast<Control>().Select(c => c.Text).ToList();
             Assert.Contains("Hammadde Girişi", basliklar);
             Assert.Contains("Günlük Üretim Raporu", basliklar);
-            Assert.DoesNotContain("Cari Sevk", basliklar);
+            Assert.DoesNotContain("Cari Sevk Hal", basliklar);
             Assert.DoesNotContain("Rework", basliklar);
 
-            frmUretim uretim = null;
-            Assert.Empty(TestYardimcilari.Calistir(() => uretim = menu.UretimEkraniAc("2.KALITE", NorveliaVeLogoEvrakTipi.Rework2, true, "REWORK2")));
+            menu.Show();
+            var onceki = Application.OpenForms.OfType<frmUretim>().ToList();
+            Assert.Empty(TestYardimcilari.Calistir(() => Alan<FlowLayoutPanel>(menu, "panel1").Controls.Cast<Button>().Single(b => b.Text == "Rework 2.Kalite").PerformClick()));
+            frmUretim uretim = Application.OpenForms.OfType<frmUretim>().Except(onceki).Single();
             Assert.Equal("2.KALITE", frmUretim.isemriTipi);
             Assert.Equal(NorveliaVeLogoEvrakTipi.Rework2, frmUretim.evrakTipi);
             Assert.True(frmUretim.isemriTipiReworkIslemimi);
@@ -109,7 +111,7 @@ namespace LogoUretim.Tests
             Assert.Equal("İŞLEM TİPİ   : 2.KALITE", Alan<Label>(uretim, "lblAktifIslem").Text);
             uretim.Close();
             Assert.Equal(2, frmGiris.kullanilanBirimNo);
-            menu.Dispose();
+            menu.Close();
         }
 
         public static IEnumerable<object[]> Ekranlar()

@@ -284,28 +284,85 @@ namespace LogoUretim.Tests
             Assert.Equal(1, (int)Sorgu(frmGiris.connString, "SELECT COUNT(*) FROM ZZZ_ADRESYERLESIM WHERE STOKKODU='KRZ-URT' AND GIRISCIKISTIPI='G' AND TIPI='ADRESLEME'"));
             Assert.Single(Directory.GetFiles(yazici, "PaletEtiketi-*.png"));
         }
-            [Fact]
-        public void HammaddeDokumuEtiketiMakineyeCikarYalnizHammaddeEtiketiniKabulEder()
+        /// <summary>The season menu of a user allowed the entries these tests open, for KIRAZ, as the season pick opens it.</summary>
+        static frmAnaMenu AnaMenu(string stokKodu, bool manuel = false)
         {
-            Sorgu(frmGiris.connString, "INSERT INTO ZZZ_ADRESYERLESIM (ADRESKODU, STOKKODU, MIKTAR, PAY, PAYDA, GIRISCIKISTIPI, TIPI, ISEMRITIPI, SILINDIMI, ETIKETNUMARASI, SIPARISNUMARASI, ASILCARI, DEPOKODU) VALUES ('100', 'HAM', 400, 1, 1, 'G', 'ADRESLEME', 'HAMMADDE', 0, '7000001', '', '320.05', 1)");
-            Sorgu(frmGiris.connString, "INSERT INTO ZZZ_TABLOURETIM (STOK_KODU, ETIKETNUMARASI, NETAGIRLIK, TIPI, REWORK) VALUES ('HAM', 7000001, 400, 'HAMMADDE', 0)");
+            if ((int)Sorgu(frmGiris.connString, "SELECT COUNT(*) FROM ZZZ_KULLANICILAR WHERE KULLANICIKODU=@p0", "TAM") == 0)
+                Sorgu(frmGiris.connString, "INSERT INTO ZZZ_KULLANICILAR (KULLANICIKODU, SIFRE, HAMMADDEDOKUM, SEVKIYAT, ETIKETDUZELTME, AKTIF, Active) VALUES (@p0, @p1, 1, 1, 1, 1, 1)", "TAM", "1234");
+            Assert.True(frmGiris.GirisYap("TAM", "1234"));
             frmGiris.parametreAktifSezon = "KIRAZ";
-            var form = new frmHammaddeDokum();
-            form.Show();
+            var menu = new frmAnaMenu(new SezonAktif { SezonKodu = "KIRAZ", UretimBirimNumarasi = 2, LogoStokKodu = stokKodu });
+            menu.Show();
+            Alan<CheckBox>(menu, "chkManuelGiris").Checked = manuel;
+            return menu;
+        }
+
+        /// <summary>Clicks the menu entry and returns the screen it opened.</summary>
+        static T MenudenAc<T>(frmAnaMenu menu, string baslik, Func<Form, bool> cevapla = null) where T : Form
+        {
+            var onceki = Application.OpenForms.OfType<T>().ToList();
+            Assert.Empty(Calistir(() => Alan<FlowLayoutPanel>(menu, "panel1").Controls.Cast<Button>().Single(b => b.Text == baslik).PerformClick(), cevapla));
+            T ekran = Application.OpenForms.OfType<T>().Except(onceki).Single();
             Application.DoEvents();
+            return ekran;
+        }
+
+        [Fact]
+        public void HammaddeDokumuMenudenSezonunHammaddesiniListelerEtiketiMakineyeCikarir()
+        {
+            Sorgu(frmGiris.connString, "INSERT INTO TBLSTSABIT (STOK_KODU, STOK_ADI) VALUES (@p0, @p1)", "HAM", "HAM KIRAZ");
+            Sorgu(frmGiris.connString, "INSERT INTO ZZZ_MAKINELER (MAKINEKODU, AKTIF, ISEMRITIPI, SEZON, Active) VALUES (@p0, 1, @p1, @p2, 1)", "M1", "HAMMADDEDOKUM", "KIRAZ");
+            Sorgu(frmGiris.connString, "INSERT INTO ZZZ_ADRESYERLESIM (ADRESKODU, STOKKODU, MIKTAR, PAY, PAYDA, GIRISCIKISTIPI, TIPI, ISEMRITIPI, SILINDIMI, ETIKETNUMARASI, SIPARISNUMARASI, ASILCARI, DEPOKODU) VALUES ('100', @p0, 400, 1, 1, 'G', 'ADRESLEME', 'HAMMADDE', 0, @p1, '', '320.05', 1)", "HAM", "7000001");
+            Sorgu(frmGiris.connString, "INSERT INTO ZZZ_TABLOURETIM (STOK_KODU, ETIKETNUMARASI, NETAGIRLIK, TIPI, REWORK, TARIH) VALUES (@p0, 7000001, 400, 'HAMMADDE', 0, @p1)", "HAM", DateTime.Today);
+            var menu = AnaMenu("HAM");
+            var form = MenudenAc<frmHammaddeDokum>(menu, "Hammadde Döküm");
+            string[] listelenen = Alan<System.Windows.Forms.ListView>(form, "lvDetay").Items.Cast<ListViewItem>().Select(l => l.SubItems[1].Text).ToArray();
             ComboBox makine = Alan<ComboBox>(form, "cmbUretim");
-            makine.Items.Add("M1");
-            makine.SelectedIndex = makine.Items.Count - 1;
+            makine.SelectedIndex = makine.Items.IndexOf("M1");
             TextBox etiket = Alan<TextBox>(form, "txtEtiketNumarasiArama");
             etiket.Text = "7999999";
             List<string> yokMesaji = Calistir(() => Cagir(form, "btnUretimeAktar_Click", null, EventArgs.Empty));
             etiket.Text = "7000001";
             List<string> mesajlar = Calistir(() => Cagir(form, "btnUretimeAktar_Click", null, EventArgs.Empty));
             form.Close();
+            menu.Close();
+            Assert.Equal(new[] { "7000001" }, listelenen);
             Assert.Equal(new[] { "Bu Etiket Yok yada Hammaddeye ait değil!!!!" }, yokMesaji);
             Assert.Equal("", string.Join(" | ", mesajlar));
             Assert.Equal("EVET", Sorgu(frmGiris.connString, "SELECT HAMMADDEDOKUMUYAPILDIMI FROM ZZZ_TABLOURETIM WHERE ETIKETNUMARASI=7000001"));
-            Assert.Equal(1, (int)Sorgu(frmGiris.connString, "SELECT COUNT(*) FROM ZZZ_ADRESYERLESIM WHERE ETIKETNUMARASI='7000001' AND GIRISCIKISTIPI='C' AND TIPI='IRSALIYE'"));
+            Assert.Equal("M1", Sorgu(frmGiris.connString, "SELECT URETIM FROM ZZZ_ADRESYERLESIM WHERE ETIKETNUMARASI=@p0 AND GIRISCIKISTIPI='G'", "7000001"));
+            Assert.Equal("HammaddeDokum", Sorgu(frmGiris.connString, "SELECT EVRAKTIPI FROM ZZZ_ADRESYERLESIM WHERE ETIKETNUMARASI=@p0 AND GIRISCIKISTIPI='C' AND TIPI='IRSALIYE'", "7000001"));
+        }
+
+        [Fact]
+        public void PaletBozmaParcalariKaynakPaletinMiktarindanDuser()
+        {
+            Sorgu(frmGiris.connString, "INSERT INTO TBLSTSABIT (STOK_KODU, STOK_ADI, PAY_1, PAYDA_1, OLCU_BR1) VALUES (@p0, 'KIRAZ 2.KALITE', 1, 1, 'KASA')", "KRZ-2K");
+            Sorgu(frmGiris.connString, "INSERT INTO TBLSTOKBAR (STOK_KODU, STOK_ADI, BARKOD, BIRIMKODU, I_YEDEK1, PAY, PAYDA) VALUES (@p0, 'KIRAZ 2.KALITE', @p0, 'KASA', 2, 1, 1)", "KRZ-2K");
+            long stok = Convert.ToInt64(Sorgu(frmGiris.connStringLogo, "INSERT INTO LG_126_ITEMS (CODE, NAME) VALUES (@p0, 'KIRAZ 2.KALITE'); SELECT SCOPE_IDENTITY()", "KRZ-2K"));
+            Sorgu(frmGiris.connStringLogo, "INSERT INTO LG_126_ITMUNITA (ITEMREF, LINENR, BARCODE) VALUES (@p0, 2, @p1)", stok, "KRZ-2K");
+            Sorgu(frmGiris.connString, "INSERT INTO ZZZ_ADRESYERLESIM (ADRESKODU, STOKKODU, MIKTAR, NETAGIRLIK, BRUTAGIRLIK, SELESAYISI, PAY, PAYDA, GIRISCIKISTIPI, TIPI, ISEMRITIPI, SILINDIMI, SATILDI, ETIKETNUMARASI, SIPARISNUMARASI, FISNO, DEPOKODU) VALUES ('100', @p0, 25, 250, 260, 25, 1, 1, 'G', 'ADRESLEME', '2.KALITE', 0, 0, @p1, '', '', 100)", "KRZ-2K", "6000001");
+            Sorgu(frmGiris.connString, "INSERT INTO ZZZ_TABLOURETIM (STOK_KODU, ETIKETNUMARASI, MIKTAR, NETAGIRLIK, BRUTAGIRLIK, SELESAYISI, TIPI, REWORK, SILINDIMI) VALUES (@p0, 6000001, 25, 250, 260, 25, '2.KALITE', 0, 0)", "KRZ-2K");
+            Environment.SetEnvironmentVariable("LOGOURETIM_YAZICI", Path.Combine(sunucu.VeriKlasoru, "yazici-bozma"));
+            var menu = AnaMenu("KRZ", true);
+            var form = MenudenAc<frmUretim>(menu, "Palet Bozma");
+            var durumlar = new List<string>();
+            foreach (int kg in new[] { 100, 50 })
+            {
+                Alan<TextBox>(form, "txtSecilenEtiketNumarasi").Text = "6000001";
+                Alan<TextBox>(form, "txtStokKodu").Text = "KRZ-2K";
+                Alan<TextBox>(form, "txtKasaSayisi").Text = (kg / 10).ToString();
+                Alan<TextBox>(form, "txtNetAgirlik").Text = kg.ToString();
+                Alan<TextBox>(form, "txtBrutAgirlik").Text = (kg + 4).ToString();
+                durumlar.AddRange(Calistir(() => Cagir(form, "btnManuelEkle_Click", null, EventArgs.Empty)));
+                durumlar.Add(Alan<Label>(form, "lblDepoMesaj").Text);
+            }
+            form.Close();
+            menu.Close();
+            string durum = string.Join(" | ", durumlar);
+            Assert.True(100.0 == Convert.ToDouble(Sorgu(frmGiris.connString, "SELECT NETAGIRLIK FROM ZZZ_ADRESYERLESIM WHERE ETIKETNUMARASI=@p0 AND GIRISCIKISTIPI='G'", "6000001")), durum);
+            Assert.Equal(10.0, Convert.ToDouble(Sorgu(frmGiris.connString, "SELECT MIKTAR FROM ZZZ_TABLOURETIM WHERE ETIKETNUMARASI=6000001")));
+            Assert.Equal(2, (int)Sorgu(frmGiris.connString, "SELECT COUNT(*) FROM ZZZ_TABLOURETIM WHERE STOK_KODU=@p0 AND EVRAKTIPI='PaletBozma'", "KRZ-2K"));
         }
             [Fact]
         public void DevirEskiSirketinTablolariniYeniSirketeAktarir()
@@ -326,29 +383,37 @@ namespace LogoUretim.Tests
             Assert.Equal("KIRMIZI", Sorgu(frmGiris.connString, "SELECT RENK FROM ZZZ_RENKLER"));
             Assert.Equal(1, (int)Sorgu(frmGiris.connString, "SELECT COUNT(*) FROM ZZZ_RENKLER"));
         }
-            [Fact]
-        public void CariSevkYalnizCariyeUretilenEtiketiBirKezCikarir()
+        [Fact]
+        public void CariSevkMenudeSecilenMusteriyeEtiketleriBirKezSatar()
         {
-            Sorgu(frmGiris.connString, "INSERT INTO ZZZ_ADRESYERLESIM (ADRESKODU, STOKKODU, MIKTAR, PAY, PAYDA, GIRISCIKISTIPI, TIPI, ISEMRITIPI, SILINDIMI, ETIKETNUMARASI, SIPARISNUMARASI, ASILCARI, DEPOKODU, BOLGEKODU) VALUES ('100', 'KRZ', 40, 1, 1, 'G', 'ADRESLEME', 'PLANLI', 0, '5000009', 'SIP-9', '120.09', 1, 'B1')");
-            frmGiris.parametreAktifSezon = "KIRAZ";
-            var form = new frmCariSevk();
-            form.Show();
-            Application.DoEvents();
-            Alan<TextBox>(form, "txtSatirNo").Text = "1";
-            Alan<TextBox>(form, "txtEtiketNumarasiArama").Text = "5000009";
-            Alan<TextBox>(form, "txtMusteriKodu").Text = "120.77";
-            List<string> baskaCari = Calistir(() => Cagir(form, "btnKaydet_Click", null, EventArgs.Empty));
-            Alan<TextBox>(form, "txtMusteriKodu").Text = "120.09";
-            List<string> ilk = Calistir(() => Cagir(form, "btnKaydet_Click", null, EventArgs.Empty));
-            Alan<TextBox>(form, "txtSatirNo").Text = "1";
-            Alan<TextBox>(form, "txtEtiketNumarasiArama").Text = "5000009";
-            List<string> tekrar = Calistir(() => Cagir(form, "btnKaydet_Click", null, EventArgs.Empty));
+            Sorgu(frmGiris.connString, "INSERT INTO TBLCASABIT (CARI_KOD, CARI_ISIM) VALUES (@p0, @p1)", "120.09", "MARKET ALICI");
+            foreach (string etiketNo in new[] { "5000009", "5000010", "5000011" })
+                Sorgu(frmGiris.connString, "INSERT INTO ZZZ_ADRESYERLESIM (ADRESKODU, STOKKODU, MIKTAR, PAY, PAYDA, GIRISCIKISTIPI, TIPI, ISEMRITIPI, SILINDIMI, ETIKETNUMARASI, SIPARISNUMARASI, ASILCARI, DEPOKODU, BOLGEKODU) VALUES ('100', 'KRZ', 40, 1, 1, 'G', 'ADRESLEME', 'PLANLI', 0, @p0, 'SIP-9', @p1, 1, 'B1')", etiketNo, etiketNo == "5000011" ? "120.77" : "120.09");
+            var menu = AnaMenu("KRZ");
+            Func<Form, bool> musteriSec = kutu =>
+            {
+                if (!(kutu is frmRehberMusteriler rehber)) return false;
+                var liste = (DataTable)Alan<DataGridView>(rehber, "gridListe").DataSource;
+                int satir = liste.Rows.IndexOf(liste.Rows.Cast<DataRow>().Single(r => r["CARI_KOD"].ToString() == "120.09"));
+                typeof(frmListeRehberi).GetMethod("SatirSecildi", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(rehber, new object[] { satir });
+                return true;
+            };
+            var form = MenudenAc<frmCariSevk>(menu, "Cari Sevk Market", musteriSec);
+            var mesajlar = new List<string>();
+            foreach (string etiketNo in new[] { "5000009", "5000010", "5000011", "5000009" })
+            {
+                Alan<TextBox>(form, "txtSatirNo").Text = etiketNo == "5000009" ? "1" : "2";
+                Alan<TextBox>(form, "txtEtiketNumarasiArama").Text = etiketNo;
+                mesajlar.AddRange(Calistir(() => Cagir(form, "btnKaydet_Click", null, EventArgs.Empty)));
+            }
+            string musteri = Alan<TextBox>(form, "txtMusteriKodu").Text;
             form.Close();
-            Assert.Equal(new[] { "Bu Ürün Seçtiğiniz Müşteriye Üretilmemiştir." }, baskaCari);
-            Assert.Equal("", string.Join(" | ", ilk));
-            Assert.Equal(1, (int)Sorgu(frmGiris.connString, "SELECT COUNT(*) FROM ZZZ_ADRESYERLESIM WHERE ETIKETNUMARASI='5000009' AND GIRISCIKISTIPI='C' AND TIPI='IRSALIYE' AND ISEMRITIPI='CARISEVK' AND STOKKODU='KRZ' AND BOLGEKODU='B1'"));
-            Assert.Single(tekrar);
-            Assert.Contains("Daha Önce Kayıt Edilmiş", tekrar[0]);
+            menu.Close();
+            Assert.Equal("120.09", musteri);
+            Assert.Equal(2, (int)Sorgu(frmGiris.connString, "SELECT COUNT(*) FROM ZZZ_ADRESYERLESIM WHERE ETIKETNUMARASI IN ('5000009', '5000010') AND GIRISCIKISTIPI='C' AND TIPI='IRSALIYE' AND ISEMRITIPI='CARISEVK' AND ASILCARI=@p0 AND EVRAKTIPI=@p1 AND BOLGEKODU='B1'", "120.09", "CariSevkMarket"));
+            Assert.Equal(2, mesajlar.Count);
+            Assert.Equal("Bu Ürün Seçtiğiniz Müşteriye Üretilmemiştir.", mesajlar[0]);
+            Assert.Contains("Daha Önce Kayıt Edilmiş", mesajlar[1]);
         }
             [Fact]
         public void EtiketOnIzlemesiKarekoduEtiketinUzerineBasar()

@@ -34,9 +34,10 @@ namespace LogoUretim.Tests
 
         /// <summary>
         /// Runs a screen's action; the message boxes it raises are closed and their texts returned,
-        /// and an exception the screen's message loop reports is thrown.
+        /// and an exception the screen's message loop reports is thrown. A modal window that
+        /// cevapla answers (returns true for) is left to it, as a user at a look-up list.
         /// </summary>
-        public static List<string> Calistir(Action islem)
+        public static List<string> Calistir(Action islem, Func<Form, bool> cevapla = null)
         {
             var mesajlar = new List<string>();
             Exception hata = null;
@@ -46,6 +47,7 @@ namespace LogoUretim.Tests
             {
                 foreach (Form kutu in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
                 {
+                    if (cevapla != null && cevapla(kutu)) continue;
                     mesajlar.Add(Convert.ToString(kutu.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(kutu) ?? kutu.Text));
                     kutu.Close();
                 }

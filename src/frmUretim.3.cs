@@ -530,7 +530,7 @@ namespace LogoUretim.Module
             try
             {
                 conn.Open();
-                // FISNO is converted to a number before MAX, so "10" ranks above "9".
+                // Each FISNO's next number keeps its prefix and width, so MAX ranks them as numbers.
                 SqlCommand cmd = new SqlCommand("SELECT MAX(DBO.fn_nvarcharToInt(FISNO)) AS SONUC FROM TBLSTHAR WHERE STHAR_BGTIP='U'", conn);
 
                 SqlDataReader oku = cmd.ExecuteReader();

@@ -79,9 +79,10 @@ namespace SqlServerStandIn
             sqlite = new SqliteConnection("Data Source=" + databases.FileOf(database) + ";Default Timeout=30;Pooling=False");
             sqlite.Open();
             // The plant database's own functions: TRK gives Netsis' Turkish text as it is stored here
-            // (already Unicode); fn_nvarcharToInt reads the digits of a document number as a number.
+            // (already Unicode); fn_nvarcharToInt gives the document number after the one it is
+            // given: its trailing number one higher, prefix and width kept (NULL without one).
             sqlite.CreateFunction("TRK", (string text) => text);
-            sqlite.CreateFunction("fn_nvarcharToInt", (string text) => { string digits = new string((text ?? "").Where(char.IsDigit).ToArray()); return digits.Length == 0 ? 0L : long.Parse(digits.Length > 18 ? digits.Substring(digits.Length - 18) : digits); });
+            sqlite.CreateFunction("fn_nvarcharToInt", (string text) => SonrakiNumara(text));
             sqlite.CreateCollation("NOCASE", (a, b) => string.Compare(a, b, CultureInfo.InvariantCulture, CompareOptions.IgnoreCase));
             foreach (string other in databases.Names) Attach(other);
             // The plant database's order functions, over the ERP's order lines (company 126, period 01).
@@ -101,6 +102,13 @@ namespace SqlServerStandIn
             int id = 1;
             foreach (string name in new[] { "master" }.Concat(databases.Names.Where(n => !n.Equals("master", StringComparison.OrdinalIgnoreCase))))
                 Run("INSERT INTO temp.sysdatabases VALUES ('" + name.Replace("'", "''") + "', " + id++ + ")");
+        }
+
+        static string SonrakiNumara(string numara)
+        {
+            Match m = Regex.Match(numara ?? "", @"^(.*?)(\d+)$");
+            if (!m.Success) return null;
+            return m.Groups[1].Value + (System.Numerics.BigInteger.Parse(m.Groups[2].Value) + 1).ToString().PadLeft(m.Groups[2].Length, '0');
         }
 
         void Attach(string other)
@@ -165,9 +173,99 @@ namespace SqlServerStandIn
         {
             var results = new List<Result>();
             foreach (string part in Regex.Split(batch, @"^\s*GO\s*$", RegexOptions.Multiline | RegexOptions.IgnoreCase))
-                foreach (List<Token> statement in TsqlRewriter.Statements(part))
+            {
+                List<List<Token>> statements = TsqlRewriter.Statements(part);
+                if (statements.Any(s => s[0].Is("DECLARE"))) { results.AddRange(ExecuteProcedural(statements, parameters)); continue; }
+                foreach (List<Token> statement in statements)
                     results.AddRange(ExecuteStatement(statement, parameters));
+            }
             return results;
+        }
+
+        /// <summary>
+        /// A batch with variables of its own, in the forms the plant's batches use: DECLARE, SET @v =
+        /// expr, SELECT [TOP n] @a = e1, @b = e2 FROM ..., IF cond BEGIN ... END. The other
+        /// statements run with the variables beside the batch's parameters.
+        /// </summary>
+        IEnumerable<Result> ExecuteProcedural(List<List<Token>> statements, Dictionary<string, object> parameters)
+        {
+            var values = new Dictionary<string, object>(parameters, StringComparer.OrdinalIgnoreCase);
+            var types = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+            var results = new List<Result>();
+            bool skipping = false;
+            foreach (List<Token> statement in statements)
+            {
+                bool blockEnds = statement[statement.Count - 1].Is("END");
+                List<Token> s = blockEnds ? statement.Take(statement.Count - 1).ToList() : statement;
+                if (skipping) { skipping = !blockEnds; continue; }
+                if (s.Count == 0) continue;
+                if (s[0].Is("DECLARE") && s.Count > 2 && s[1].Type == TokenType.Variable)
+                {
+                    types[s[1].Text] = s[s[2].Is("AS") && s.Count > 3 ? 3 : 2].Text;
+                    values[s[1].Text] = null;
+                }
+                else if (s[0].Is("SET") && s.Count > 3 && s[1].Type == TokenType.Variable && s[2].Is("="))
+                    Assign(s[1].Text, SelectRow(s.Skip(3).ToList(), null, values)?[0], values, types);
+                else if (s[0].Is("IF"))
+                {
+                    bool block = s[s.Count - 1].Is("BEGIN");
+                    var condition = new List<Token> { new Token(TokenType.Word, "CASE", true), new Token(TokenType.Word, "WHEN", true) };
+                    condition.AddRange(s.Skip(1).Take(s.Count - (block ? 2 : 1)));
+                    condition.AddRange(TsqlRewriter.Tokenize(" THEN 1 ELSE 0 END"));
+                    if (!block) throw new SqlError(40000, "The SQL Server stand-in runs IF only with BEGIN ... END: " + TsqlRewriter.Text(s));
+                    skipping = System.Convert.ToInt64(SelectRow(condition, null, values)[0]) == 0;
+                }
+                else if (s[0].Is("SELECT") && s.Count > 3 && s[s[1].Is("TOP") ? 3 : 1].Type == TokenType.Variable)
+                {
+                    int start = s[1].Is("TOP") ? 3 : 1;
+                    var targets = new List<string>();
+                    var query = s.Take(start).ToList();
+                    int depth = 0;
+                    bool target = false;
+                    for (int i = start; i < s.Count; i++)
+                    {
+                        if (depth == 0 && (i == start || s[i - 1].Is(",")) && s[i].Type == TokenType.Variable && i + 2 < s.Count && s[i + 1].Is("="))
+                        {
+                            targets.Add(s[i].Text);
+                            target = true;
+                            i++;
+                            continue;
+                        }
+                        if (s[i].Is("(")) depth++;
+                        if (s[i].Is(")")) depth--;
+                        query.Add(target ? new Token(s[i].Type, s[i].Text, true) : s[i]);
+                        target = false;
+                    }
+                    object[] row = SelectRow(query.Skip(1).ToList(), query[0], values);
+                    if (row != null)
+                        for (int i = 0; i < targets.Count; i++) Assign(targets[i], row[i], values, types);
+                }
+                else results.AddRange(ExecuteStatement(s, values));
+            }
+            return results;
+        }
+
+        /// <summary>The last row of SELECT items (a whole query when select is given), or null when there is none.</summary>
+        object[] SelectRow(List<Token> items, Token select, Dictionary<string, object> values)
+        {
+            var query = new List<Token> { select ?? new Token(TokenType.Word, "SELECT", false), new Token(items[0].Type, items[0].Text, true) };
+            query.AddRange(items.Skip(1));
+            Result result = ExecuteStatement(query, values).First();
+            return result.Rows.Count == 0 ? null : result.Rows[result.Rows.Count - 1];
+        }
+
+        /// <summary>A value as the variable's declared type holds it (an INT variable drops the fraction).</summary>
+        static void Assign(string name, object value, Dictionary<string, object> values, Dictionary<string, string> types)
+        {
+            string type;
+            types.TryGetValue(name, out type);
+            if (value != null && !(value is DBNull) && type != null)
+            {
+                if (Regex.IsMatch(type, "INT$", RegexOptions.IgnoreCase)) value = System.Convert.ToInt64(Math.Truncate(System.Convert.ToDouble(value, CultureInfo.InvariantCulture)));
+                else if (Regex.IsMatch(type, "^(FLOAT|REAL|DECIMAL|NUMERIC|MONEY)$", RegexOptions.IgnoreCase)) value = System.Convert.ToDouble(value, CultureInfo.InvariantCulture);
+                else if (Regex.IsMatch(type, "CHAR$", RegexOptions.IgnoreCase)) value = System.Convert.ToString(value, CultureInfo.InvariantCulture);
+            }
+            values[name] = value;
         }
 
         IEnumerable<Result> ExecuteStatement(List<Token> s, Dictionary<string, object> parameters)
@@ -186,6 +284,14 @@ namespace SqlServerStandIn
             if (s[0].Is("DECLARE") || s[0].Is("IF") || s[0].Is("WHILE") || s[0].Is("EXEC") || s[0].Is("EXECUTE") || s[0].Is("BEGIN") || s[0].Is("SET") || s[0].Is("PRINT")
                 || (s[0].Is("CREATE") && s.Count > 1 && (s[1].Is("TRIGGER") || s[1].Is("PROCEDURE") || s[1].Is("FUNCTION") || s[1].Is("PROC"))))
                 throw new SqlError(40000, "The SQL Server stand-in does not run this statement: " + TsqlRewriter.Text(s.Take(12).ToList()) + " ...");
+            if (s[0].Is("INSERT"))
+            {
+                int open = s.FindIndex(x => x.Is("(") || x.Is("VALUES") || x.Is("SELECT"));
+                var columns = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+                for (int i = open + 1; open > 0 && s[open].Is("(") && i < s.Count && !s[i].Is(")"); i++)
+                    if (s[i].IsName && !columns.Add(s[i].Text))
+                        throw new SqlError(264, "The column name '" + s[i].Text + "' is specified more than once in the SET clause or column list of an INSERT. A column cannot be assigned more than one value in the same clause.");
+            }
             if (s[0].Is("CREATE") && s.Count > 2 && s[1].Is("DATABASE"))
             {
                 SchemaOf(s[2].Text);

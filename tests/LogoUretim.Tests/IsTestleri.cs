@@ -228,9 +228,17 @@ namespace LogoUretim.Tests
             List<string> mesajlar = Calistir(() => Cagir(form, "btnKaydet_Click", null, EventArgs.Empty));
             int listelenen = Alan<System.Windows.Forms.ListView>(form, "lvDetay").Items.Count;
             form.Close();
+            var sonraki = new frmKasaHareket();
+            sonraki.Show();
+            Application.DoEvents();
+            string sonrakiFisNo = Alan<TextBox>(sonraki, "txtFisNo").Text;
+            sonraki.Close();
             Assert.Equal("", string.Join(" | ", mesajlar));
             Assert.Equal("KASA-20 B1 320.05 C 40", Sorgu(frmGiris.connString, "SELECT STOKKODU + ' ' + BOLGEKODU + ' ' + ASILCARI + ' ' + GIRISCIKISTIPI + ' ' + CAST(SELESAYISI AS NVARCHAR(10)) FROM ZZZ_ADRESYERLESIM WHERE ISEMRITIPI='KASAHAREKET' AND FISNO=@p0", fisNo));
             Assert.Equal(1, listelenen);
+            Assert.Equal(new[] { "KASA00000000001", "KASA00000000002" }, new[] { fisNo, sonrakiFisNo });
+            var ikiKez = Assert.Throws<SqlException>(() => Sorgu(frmGiris.connString, "INSERT INTO ZZZ_ADRESYERLESIM (FISNO, PLAKA, FISNO) VALUES (@p0, '', @p0)", "KASA00000000009"));
+            Assert.Equal(264, ikiKez.Number);
         }
 
         [Fact]
@@ -263,6 +271,7 @@ namespace LogoUretim.Tests
             Sorgu(frmGiris.connStringLogo, "INSERT INTO LG_126_ITMUNITA (ITEMREF, LINENR, BARCODE) VALUES (@p0, 2, 'KRZ-URT')", stok);
             Sorgu(frmGiris.connString, "INSERT INTO ZZZ_ISEMIRLERI (ISEMRINO, STOKKODU, PARTINO, BIRIMNO, AKTIF, MIKTAR, URETILENMIKTAR, NORMALMIKTAR, NETAGIRLIK, BRUTAGIRLIK, URETIMNOKTASI, FABRIKAKODU, DEPO_KODU, ORDERLOGICALREF, ISEMRITIPI, SEVKIYATONAY, BEYANNAMEONAY, YUKLEMETAMAMLANDIMI, BIRIMKODU, MUSTERIKODU, SEZON, FIRMANO, DONEMNO, SIPARISNUMARASI) "
                 + "VALUES ('IE-KRZ', 'KRZ-URT', 'P1', 2, 1, 100, 0, 100, 0, 0, 1, 0, 100, 0, 1, 0, 0, 0, 'KOLI', '120.01', 'KIRAZ', '126', '01', 'SIP-KRZ')");
+            Sorgu(frmGiris.connStringLogo, "INSERT INTO LG_126_01_ORFICHE (TRCODE, FICHENO, CLIENTREF) VALUES (1, @p0, 0)", "SIP-KRZ");
             string yazici = Path.Combine(sunucu.VeriKlasoru, "yazici-uretim");
             Environment.SetEnvironmentVariable("LOGOURETIM_YAZICI", yazici);
             frmGiris.firmaNo = 126;
@@ -283,6 +292,8 @@ namespace LogoUretim.Tests
             Assert.True(1 == (int)Sorgu(frmGiris.connString, "SELECT COUNT(*) FROM ZZZ_TABLOURETIM WHERE STOK_KODU='KRZ-URT' AND ISEMRINO='IE-KRZ'"), durum + " | " + string.Join(" | ", mesajlar));
             Assert.Equal(1, (int)Sorgu(frmGiris.connString, "SELECT COUNT(*) FROM ZZZ_ADRESYERLESIM WHERE STOKKODU='KRZ-URT' AND GIRISCIKISTIPI='G' AND TIPI='ADRESLEME'"));
             Assert.Single(Directory.GetFiles(yazici, "PaletEtiketi-*.png"));
+            Assert.Equal(1 + 50 * 1000 + 52 * 1000000.0, Convert.ToDouble(Sorgu(frmGiris.connString, "SELECT URETILENMIKTAR + NETAGIRLIK * 1000 + BRUTAGIRLIK * 1000000 FROM ZZZ_ISEMIRLERI WHERE ISEMRINO=@p0", "IE-KRZ")));
+            Assert.Equal("URETIM BASLADI|100 KOLI PLANLANDI|1 KOLI URETILDI||", Sorgu(frmGiris.connStringLogo, "SELECT GENEXP1 + '|' + GENEXP2 + '|' + GENEXP3 + '|' + GENEXP4 + '|' + GENEXP5 FROM LG_126_01_ORFICHE WHERE FICHENO=@p0", "SIP-KRZ"));
         }
         /// <summary>The season menu of a user allowed the entries these tests open, for KIRAZ, as the season pick opens it.</summary>
         static frmAnaMenu AnaMenu(string stokKodu, bool manuel = false)

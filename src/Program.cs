@@ -11,6 +11,7 @@ using DevExpress.ExpressApp.Updating;
 using DevExpress.ExpressApp.Xpo;
 using DevExpress.Xpo;
 using DevExpress.Xpo.DB;
+using DevExpress.Xpo.Metadata;
 using LogoUretim.Module.BusinessObjects.Siparis;
 using LogoUretim.Module.Controllers;
 
@@ -93,22 +94,38 @@ namespace LogoUretim.Module
         }
 
         /// <summary>
-        /// The host window: pick a business class to get its list view; the module's controllers
-        /// work on it, and their actions are the window's buttons.
+        /// The host window: pick a business class to get its list view (its objects, one to
+        /// select); the module's controllers work on it, and their actions are the window's buttons.
         /// </summary>
         static Form AnaPencere()
         {
             XafApplication application = new XafApplication(() => new XPObjectSpace(new UnitOfWork(XpoDefault.DataLayer)));
             Form form = new Form { Text = "LogoUretim", ClientSize = new Size(640, 420), StartPosition = FormStartPosition.CenterScreen };
             ComboBox siniflar = new ComboBox { Location = new Point(12, 12), Width = 300, DropDownStyle = ComboBoxStyle.DropDownList };
-            FlowLayoutPanel eylemler = new FlowLayoutPanel { Location = new Point(12, 50), Size = new Size(616, 360) };
+            ListBox nesneler = new ListBox { Name = "nesneler", Location = new Point(12, 44), Size = new Size(616, 220), FormattingEnabled = true };
+            FlowLayoutPanel eylemler = new FlowLayoutPanel { Location = new Point(12, 270), Size = new Size(616, 140) };
             Type[] modulSiniflari = IsNesneleri().Where(t => t.Namespace.StartsWith("LogoUretim")).OrderBy(t => t.Name).ToArray();
             siniflar.Items.AddRange(modulSiniflari.Select(t => (object)t.Name).ToArray());
+            nesneler.Format += (s, e) => e.Value = string.Join(" | ", XPClassInfo.Get(e.ListItem.GetType()).PersistentMembers.Select(m => m.GetValue(e.ListItem)).Where(d => d != null && d.ToString() != "" && !(d is DateTime)));
+            DevExpress.ExpressApp.ListView view = null;
+            Action listele = () =>
+            {
+                nesneler.Items.Clear();
+                nesneler.Items.AddRange(((XPObjectSpace)view.ObjectSpace).Session.GetObjects(XPClassInfo.Get(view.ObjectTypeInfo.Type), null).Cast<object>().ToArray());
+            };
+            nesneler.SelectedIndexChanged += (s, e) =>
+            {
+                view.SelectedObjects.Clear();
+                if (nesneler.SelectedItem != null) view.SelectedObjects.Add(nesneler.SelectedItem);
+            };
             siniflar.SelectedIndexChanged += (s, e) =>
             {
                 Type tip = modulSiniflari[siniflar.SelectedIndex];
-                Frame frame = new Frame(application.CreateListView(application.CreateObjectSpace(), tip, true),
-                    new CloneObjectViewController(), new MyCloneObjectController(), new ShowWindowControllerKiosk());
+                view = application.CreateListView(application.CreateObjectSpace(), tip, true);
+                CloneObjectViewController klonlama = new CloneObjectViewController();
+                klonlama.ObjectCreated += YeniAnahtarSor;
+                Frame frame = new Frame(view, klonlama, new MyCloneObjectController(), new ShowWindowControllerKiosk());
+                listele();
                 eylemler.Controls.Clear();
                 foreach (Controller controller in frame.Controllers)
                 {
@@ -119,17 +136,54 @@ namespace LogoUretim.Module
                 {
                     foreach (ActionBase action in controller.Actions)
                     {
-                        Button button = new Button { Text = action.Caption, AutoSize = true, Height = 40 };
-                        if (action is SimpleAction) button.Click += (b, a) => ((SimpleAction)action).DoExecute();
-                        else if (action is SingleChoiceAction) button.Text += ": " + string.Join(", ", ((SingleChoiceAction)action).Items.Select(i => i.Caption));
-                        eylemler.Controls.Add(button);
+                        if (action is SimpleAction)
+                        {
+                            Button button = new Button { Text = action.Caption, AutoSize = true, Height = 40 };
+                            button.Click += (b, a) => ((SimpleAction)action).DoExecute();
+                            eylemler.Controls.Add(button);
+                        }
+                        else if (action is SingleChoiceAction)
+                            foreach (ChoiceActionItem item in ((SingleChoiceAction)action).Items)
+                            {
+                                Button button = new Button { Text = action.Caption + ": " + item.Caption, AutoSize = true, Height = 40 };
+                                button.Click += (b, a) =>
+                                {
+                                    try { ((SingleChoiceAction)action).DoExecute(item); }
+                                    catch (Exception ex)
+                                    {
+                                        view.ObjectSpace.Refresh();
+                                        MessageBox.Show(ex.Message);
+                                    }
+                                    listele();
+                                };
+                                eylemler.Controls.Add(button);
+                            }
                     }
                 }
             };
             form.Controls.Add(siniflar);
+            form.Controls.Add(nesneler);
             form.Controls.Add(eylemler);
             siniflar.SelectedIndex = siniflar.Items.IndexOf("Kullanicilar");
             return form;
+        }
+
+        /// <summary>
+        /// XAF shows a copy in its detail view, where the user types a key the database does not
+        /// number (a shift's name); the host window asks for it.
+        /// </summary>
+        static void YeniAnahtarSor(object sender, CloneObjectEventArgs e)
+        {
+            XPMemberInfo anahtar = XPClassInfo.Get(e.TargetObject.GetType()).KeyProperty;
+            if (anahtar.IsIdentity || anahtar.MemberType != typeof(string)) return;
+            using (Form soru = new Form { Text = "Yeni " + anahtar.Name, ClientSize = new Size(320, 84), StartPosition = FormStartPosition.CenterScreen, FormBorderStyle = FormBorderStyle.FixedDialog })
+            {
+                TextBox kutu = new TextBox { Name = "kutu", Location = new Point(12, 12), Width = 296 };
+                Button tamam = new Button { Text = "Tamam", Location = new Point(208, 44), Size = new Size(100, 30), DialogResult = DialogResult.OK };
+                soru.Controls.AddRange(new Control[] { kutu, tamam });
+                soru.AcceptButton = tamam;
+                if (soru.ShowDialog() == DialogResult.OK) anahtar.SetValue(e.TargetObject, kutu.Text);
+            }
         }
     }
 }

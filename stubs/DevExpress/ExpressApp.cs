@@ -197,10 +197,17 @@ namespace DevExpress.ExpressApp.Actions
         public object Data { get; }
         public string ImageName { get; set; }
     }
+    public class SingleChoiceActionExecuteEventArgs : EventArgs
+    {
+        public SingleChoiceActionExecuteEventArgs(ChoiceActionItem item) { SelectedChoiceActionItem = item; }
+        public ChoiceActionItem SelectedChoiceActionItem { get; }
+    }
     public class SingleChoiceAction : ActionBase
     {
         public SingleChoiceAction(Controller owner, string id, PredefinedCategory category) : base(owner, id, category) { }
         public List<ChoiceActionItem> Items { get; } = new List<ChoiceActionItem>();
+        public event EventHandler<SingleChoiceActionExecuteEventArgs> Execute;
+        public void DoExecute(ChoiceActionItem item) { Execute?.Invoke(this, new SingleChoiceActionExecuteEventArgs(item)); }
     }
 
     public class PopupWindowShowActionExecuteEventArgs : EventArgs
@@ -212,15 +219,35 @@ namespace DevExpress.ExpressApp.Actions
 
 namespace DevExpress.ExpressApp.CloneObject
 {
-    /// <summary>The host's Clone action: one item per class a view's object can be copied as.</summary>
+    public class CloneObjectEventArgs : EventArgs
+    {
+        public CloneObjectEventArgs(object sourceObject, object targetObject) { SourceObject = sourceObject; TargetObject = targetObject; }
+        public object SourceObject { get; }
+        public object TargetObject { get; }
+    }
+
+    /// <summary>
+    /// The host's Clone action: one item per class a view's object can be copied as. Executed, it
+    /// copies the view's selected object as the item's class and saves the copy; the host has no
+    /// detail view to edit it in first, so ObjectCreated is where it fills what the user would.
+    /// </summary>
     public class CloneObjectViewController : ViewController
     {
         public CloneObjectViewController()
         {
             CloneObjectAction = new SingleChoiceAction(this, "CloneObject", PredefinedCategory.RecordEdit);
+            CloneObjectAction.Execute += (s, e) =>
+            {
+                if (View.SelectedObjects.Count == 0) return;
+                object source = View.SelectedObjects[0];
+                object copy = new DevExpress.Persistent.Base.Cloner().CloneTo(source, (Type)e.SelectedChoiceActionItem.Data);
+                ObjectCreated?.Invoke(this, new CloneObjectEventArgs(source, copy));
+                View.ObjectSpace.CommitChanges();
+            };
         }
         public bool AllowCloneWhenModified { get; set; }
         public SingleChoiceAction CloneObjectAction { get; }
+        public event EventHandler<CloneObjectEventArgs> ObjectCreated;
     }
 }
 

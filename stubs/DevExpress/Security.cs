@@ -52,7 +52,8 @@ namespace DevExpress.Persistent.BaseImpl.PermissionPolicy
         public PermissionPolicyRole(Session session) : base(session) { }
         [Key] public Guid Oid { get; set; }
         public string Name { get; set; }
-        public bool IsAdministrative { get; set; }
+        bool isAdministrative;
+        public bool IsAdministrative { get { return isAdministrative; } set { SetPropertyValue(nameof(IsAdministrative), ref isAdministrative, value); } }
         /// <summary>Permissions are the host's security system's; they are kept in memory only.</summary>
         public List<string> Permissions { get; } = new List<string>();
         public override void AfterConstruction() { Oid = Guid.NewGuid(); }

@@ -68,27 +68,41 @@ namespace LogoUretim.Tests
         }
 
         [Fact]
-        public void KlonlamaYalnizGorunumunKendiSinifinaIzinVerir()
+        public void AnaPencereSecilenVardiyayiYalnizKendiSinifiOlarakKopyalar()
+        {
+            var pencere = (Form)typeof(Program).GetMethod("AnaPencere", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+            pencere.Show();
+            ComboBox siniflar = pencere.Controls.OfType<ComboBox>().Single();
+            siniflar.SelectedIndex = siniflar.Items.IndexOf("Vardiyalar");
+            ListBox nesneler = pencere.Controls.OfType<ListBox>().Single();
+            List<string> once = nesneler.Items.Cast<Vardiyalar>().Select(v => v.VardiyaAdi).ToList();
+            nesneler.SelectedIndex = once.IndexOf("B");
+            List<Button> klonlar = pencere.Controls.OfType<FlowLayoutPanel>().Single().Controls.Cast<Button>().Where(b => b.Text.StartsWith("CloneObject")).ToList();
+            Func<Form, bool> yeniAd = soru =>
+            {
+                if (soru.Text != "Yeni VardiyaAdi") return false;
+                soru.Controls["kutu"].Text = "B2";
+                ((Button)soru.AcceptButton).PerformClick();
+                return true;
+            };
+            Assert.Empty(Calistir(() => klonlar.Single().PerformClick(), yeniAd));
+            List<string> sonra = nesneler.Items.Cast<Vardiyalar>().Select(v => v.VardiyaAdi).ToList();
+            pencere.Close();
+            Assert.Equal(new[] { "CloneObject: Vardiyalar" }, klonlar.Select(b => b.Text));
+            Assert.Subset(new HashSet<string>(once), new HashSet<string> { "A", "B", "C" });
+            Assert.Equal(once.Concat(new[] { "B2" }).OrderBy(a => a), sonra.OrderBy(a => a));
+            Assert.Equal(Sorgu(frmGiris.connString, "SELECT AKTIF FROM ZZZ_VARDIYALAR WHERE VardiyaAdi=@p0", "B"), Sorgu(frmGiris.connString, "SELECT AKTIF FROM ZZZ_VARDIYALAR WHERE VardiyaAdi=@p0", "B2"));
+        }
+
+        [Fact]
+        public void KlonlamaPanoGorunumundeDegismez()
         {
             var uygulama = new XafApplication(() => new XPObjectSpace(new UnitOfWork(XpoDefault.DataLayer)));
-            var klonlama = new CloneObjectViewController();
-            klonlama.CloneObjectAction.Items.Add(new ChoiceActionItemEski());
-            var kontrolcu = new MyCloneObjectController { Application = uygulama };
-            new Frame(uygulama.CreateListView(uygulama.CreateObjectSpace(), typeof(Sezon), true), klonlama, kontrolcu);
-            kontrolcu.Activate();
-            Assert.True(klonlama.AllowCloneWhenModified);
-            Assert.Equal(typeof(Sezon), klonlama.CloneObjectAction.Items.Single().Data);
-
             var panoKlonlama = new CloneObjectViewController();
             var panoKontrolcu = new MyCloneObjectController { Application = uygulama };
             new Frame(new DashboardView(), panoKlonlama, panoKontrolcu);
             panoKontrolcu.Activate();
             Assert.False(panoKlonlama.AllowCloneWhenModified);
-        }
-
-        class ChoiceActionItemEski : DevExpress.ExpressApp.Actions.ChoiceActionItem
-        {
-            public ChoiceActionItemEski() : base("Kullanicilar", typeof(Kullanicilar)) { }
         }
 
         [Fact]

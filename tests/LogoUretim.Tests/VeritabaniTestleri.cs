@@ -32,7 +32,9 @@ namespace LogoUretim.Tests
         [Fact]
         public void UpdaterVarsayilanKayitlariBirKezEkler()
         {
+            Sorgu("UPDATE PermissionPolicyRole SET IsAdministrative=0 WHERE Name=@p0", "Administrators");
             Program.VeritabaniniGuncelle();
+            Assert.True(Convert.ToBoolean(Sorgu("SELECT IsAdministrative FROM PermissionPolicyRole WHERE Name=@p0", "Administrators")));
             Assert.Equal(1, (int)Sorgu("SELECT COUNT(*) FROM ZZZ_SEZON WHERE SEZON=@p0", "KIRAZ"));
             Assert.Equal(1, (int)Sorgu("SELECT COUNT(*) FROM ZZZ_SEZON WHERE SEZON=@p0", "INCIR"));
             Assert.Equal(3, (int)Sorgu("SELECT COUNT(*) FROM ZZZ_VARDIYALAR"));

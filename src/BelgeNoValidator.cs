@@ -12,7 +12,7 @@ namespace LogoUretim.Module
 
         public static bool BelgeNoGecerliMi(string belgeNo)
         {
-            return belgeNo != null && BelgeNoDeseni.IsMatch(belgeNo.Trim().ToUpperInvariant());
+            return belgeNo != null && BelgeNoDeseni.IsMatch(belgeNo);
         }
     }
 }

@@ -54,6 +54,8 @@ namespace LogoUretim.Module
             kiosk.TablolariOlustur();
             KayitTablolariniTamamla(kiosk, typeof(ZZZ_TABLOURETIM), typeof(ZZZ_ADRESYERLESIM), typeof(ZZZ_TABLOSIPARIS), typeof(ZZZ_TABLOSIPARISUST));
             KolonlariTamamla(kiosk, "ZZZ_ISEMIRLERI", IsEmriKolonlari);
+            KolonlariTamamla(kiosk, "ZZZ_TABLOSIPARIS", "BIRIMKODU NVARCHAR(50)");
+            KolonlariTamamla(kiosk, "ZZZ_ADRESYERLESIM", "MANUELKAYIT INT");
             kiosk.TriggerOlustur();
             new Raporlamalar().raporlamaSisteminiKur();
         }

@@ -49,8 +49,7 @@ namespace LogoUretim.Module
 
         /// <summary>
         /// Checks the code and password of an active user. On success it fills the session fields:
-        /// the user's factory, the active company's number and period (ZZZ_SIRKET) and this
-        /// kiosk's scale port (ZZZ_KIOSKLAR).
+        /// the user's factory and the active company's number and period (ZZZ_SIRKET).
         /// </summary>
         public static bool GirisYap(string kullaniciKodu, string sifre)
         {
@@ -76,9 +75,6 @@ namespace LogoUretim.Module
                         donemNo = dr["DONEMNO"].ToString();
                     }
                 }
-                comm = new SqlCommand("SELECT COMPORTNUMARASI FROM ZZZ_KIOSKLAR WHERE AKTIF=1 AND KIOSKNUMARASI=@kiosk", bag);
-                comm.Parameters.AddWithValue("@kiosk", istasyonNo);
-                teraziPortNumarasi = comm.ExecuteScalar()?.ToString() ?? "";
             }
             return true;
         }

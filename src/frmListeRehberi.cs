@@ -28,22 +28,15 @@ namespace LogoUretim.Module
             Text = baslik;
         }
 
-        /// <summary>Fills the grid with the query's rows; a failed query leaves it empty and says why.</summary>
+        /// <summary>Fills the grid with the query's rows.</summary>
         protected DataTable Listele(string connectionString, string sql, params SqlParameter[] parametreler)
         {
             DataTable dt = new DataTable();
-            try
+            using (SqlConnection baglanti = new SqlConnection(connectionString))
             {
-                using (SqlConnection baglanti = new SqlConnection(connectionString))
-                {
-                    SqlDataAdapter da = new SqlDataAdapter(sql, baglanti);
-                    da.SelectCommand.Parameters.AddRange(parametreler);
-                    da.Fill(dt);
-                }
-            }
-            catch (Exception ex)
-            {
-                Text = Text + " - " + ex.Message;
+                SqlDataAdapter da = new SqlDataAdapter(sql, baglanti);
+                da.SelectCommand.Parameters.AddRange(parametreler);
+                da.Fill(dt);
             }
             gridListe.DataSource = dt;
             return dt;

@@ -21,10 +21,12 @@ namespace LogoUretim.Module
         /// 2.KALITE, 2.KALITEMARKET, HALGIRIS and HALURETIM; any other value falls through to the
         /// SERBEST query.
         /// </summary>
+        public static string isemriTipi = "";
         /// <summary>
         /// Static, so the value is shared by all open instances of this form. The list timer is
         /// turned back on after a refresh only while this is true.
         /// </summary>
+        private static bool uretimBasladimi = false;
         
 
 

@@ -393,10 +393,6 @@ namespace LogoUretim.Module
 
             return sayimi;
         }
-        /// <summary>
-        /// This flag is static, so every instance of the form shares the start/stop state.
-        /// </summary>
-
         private void btnUretimiBaslat_Click(object sender, EventArgs e)
         {
 
@@ -422,6 +418,7 @@ namespace LogoUretim.Module
         /// <summary>
         /// This flag is static and is set only to true here; any reset happens outside this method.
         /// </summary>
+        public static bool tartimBasarilimi = false;
         /// <summary>
         /// Returns true if the scale port can be opened, or if a mode or rework rule allows going
         /// on without it. The only side effects are the message label and tartimBasarilimi.

@@ -12,6 +12,9 @@ namespace LogoUretim.Module
         /// These fields are static, so they are shared by every open instance of this form and keep
         /// their values after it closes.
         /// </summary>
+        public static bool isemriTipiReworkIslemimi = false;
+        public static string isemriTipiReworkTipi = "";
+        public static string etiketNumarasi = "";
 
         /// <summary>
         /// Alternates between red and magenta on each tick to make the warning flash.

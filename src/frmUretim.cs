@@ -183,7 +183,6 @@ namespace LogoUretim.Module
         //Veri Tabani baglantisi Ayarlamalari
         public SqlConnection conn = new SqlConnection(conString);
         public SqlConnection connLogo = new SqlConnection(frmGiris.connStringLogo);
-        public static string isemriTipi = "";
         /// <summary>
         /// This holds SQL expression text rather than a date value, so the default asks the
         /// database for its own current time.
@@ -193,10 +192,7 @@ namespace LogoUretim.Module
         /// This holds the SQL keyword NULL as text, not a C# null.
         /// </summary>
         public static string virmanEtiket = "NULL";
-        public static bool isemriTipiReworkIslemimi = false;
-        public static string isemriTipiReworkTipi = "";
         public static bool otomatikUretimGerceklessin = false;
-        public static string etiketNumarasi = "";
         /// <summary>
         /// This is read from the login screen once, when this class is first used. Later changes to
         /// frmGiris.connString are not picked up here.
@@ -210,8 +206,6 @@ namespace LogoUretim.Module
         public static string secilenSiparisNumarasiNedir = "";
         public static double terazidenOkunanBrutToplam = 0;
         public static double terazidenHesaplananNetToplam = 0;
-        public static bool tartimBasarilimi = false;
-        private static bool uretimBasladimi = false;
 
         //Metodlarım burda...
         NorveliaIslemleri norveliaIslemleri = new NorveliaIslemleri();

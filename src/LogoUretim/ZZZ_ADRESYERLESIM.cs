@@ -92,6 +92,5 @@ namespace LogoUretim
         public int? AKTARILDI3 { get; set; }
         public string LOGOFISNO3 { get; set; }
         public string BELGENUMARASI { get; set; }
-        public int? MANUELKAYIT { get; set; }
     }
 }

@@ -8,7 +8,7 @@ using ZXing.Common;
 
 namespace BarcodeStandard
 {
-    public enum Type { Code39, Code128, Ean13 }
+    public enum Type { Code39 }
 
     public class Barcode
     {
@@ -18,7 +18,7 @@ namespace BarcodeStandard
         public SKImage Encode(Type type, string data, SKColorF foreColor, SKColorF backColor, int width, int height)
         {
             int labelHeight = IncludeLabel ? Math.Max(12, height / 6) : 0;
-            BitMatrix bars = new MultiFormatWriter().encode(data, Format(type), width, height - labelHeight);
+            BitMatrix bars = new MultiFormatWriter().encode(data, BarcodeFormat.CODE_39, width, height - labelHeight);
             var info = new SKImageInfo(width, height);
             using (SKSurface surface = SKSurface.Create(info))
             {
@@ -34,16 +34,6 @@ namespace BarcodeStandard
                             canvas.DrawText(data, width / 2f, height - labelHeight * 0.15f, SKTextAlign.Center, font, paint);
                 }
                 return surface.Snapshot();
-            }
-        }
-
-        static BarcodeFormat Format(Type type)
-        {
-            switch (type)
-            {
-                case Type.Code128: return BarcodeFormat.CODE_128;
-                case Type.Ean13: return BarcodeFormat.EAN_13;
-                default: return BarcodeFormat.CODE_39;
             }
         }
     }

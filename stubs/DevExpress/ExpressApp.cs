@@ -167,7 +167,7 @@ namespace DevExpress.ExpressApp.Updating
 
 namespace DevExpress.ExpressApp.Actions
 {
-    public enum PredefinedCategory { View, Edit, RecordEdit, Tools }
+    public enum PredefinedCategory { View, RecordEdit }
 
     public abstract class ActionBase
     {

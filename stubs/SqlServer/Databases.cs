@@ -101,7 +101,13 @@ namespace SqlServerStandIn
             Run("CREATE TEMP TABLE IF NOT EXISTS sysdatabases (name TEXT COLLATE NOCASE, dbid INTEGER)");
             int id = 1;
             foreach (string name in new[] { "master" }.Concat(databases.Names.Where(n => !n.Equals("master", StringComparison.OrdinalIgnoreCase))))
-                Run("INSERT INTO temp.sysdatabases VALUES ('" + name.Replace("'", "''") + "', " + id++ + ")");
+                using (var command = sqlite.CreateCommand())
+                {
+                    command.CommandText = "INSERT INTO temp.sysdatabases VALUES ($name, $id)";
+                    command.Parameters.AddWithValue("$name", name);
+                    command.Parameters.AddWithValue("$id", id++);
+                    command.ExecuteNonQuery();
+                }
         }
 
         static string SonrakiNumara(string numara)

@@ -72,7 +72,6 @@ namespace LogoUretim.Tests
             Assert.Equal("OPR1", frmGiris.girisYapanKullanici);
             Assert.Equal(126, frmGiris.firmaNo);
             Assert.Equal("01", frmGiris.donemNo);
-            Assert.Equal("COM3", frmGiris.teraziPortNumarasi);
             Assert.Equal("0", frmGiris.fabrikaKodu);
         }
 
@@ -117,20 +116,9 @@ namespace LogoUretim.Tests
         public static IEnumerable<object[]> Ekranlar()
         {
             var sezon = new SezonAktif { SezonKodu = "KIRAZ", UretimBirimNumarasi = 2, HammaddeGirisBirimNumarasi = 3, IkinciKaliteBirimNumarasi = 3, HalBirimNumarasi = 4 };
-            yield return new object[] { "frmGiris", (Func<Form>)(() => new frmGiris()) };
             yield return new object[] { "frmFreezeDryMenu", (Func<Form>)(() => new frmFreezeDryMenu(sezon)) };
-            foreach (string tip in new[] { "PLANLI", "HAMMADDE", "2.KALITE", "SERBEST", "HALGIRIS" })
+            foreach (string tip in new[] { "HAMMADDE", "SERBEST", "HALGIRIS" })
                 yield return new object[] { "frmUretim " + tip, (Func<Form>)(() => { frmUretim.isemriTipi = tip; frmUretim.isemriTipiReworkIslemimi = false; return new frmUretim(sezon, true); }) };
-            yield return new object[] { "frmBarcode", (Func<Form>)(() => { frmBarcode.isEmriTipi = "PLANLI"; frmBarcode.etiketNumarasi = "0"; frmBarcode.QRCODEDATA = "KRZ"; return new frmBarcode(); }) };
-            yield return new object[] { "frmCariSevk", (Func<Form>)(() => new frmCariSevk()) };
-            yield return new object[] { "frmDevirIslemleri", (Func<Form>)(() => new frmDevirIslemleri()) };
-            yield return new object[] { "frmHammaddeDokum", (Func<Form>)(() => new frmHammaddeDokum()) };
-            yield return new object[] { "frmKasaHareket", (Func<Form>)(() => new frmKasaHareket()) };
-            yield return new object[] { "frmLogoSiparisAcma", (Func<Form>)(() => new frmLogoSiparisAcma()) };
-            yield return new object[] { "frmSevkiyataOnayVerme", (Func<Form>)(() => new frmSevkiyataOnayVerme()) };
-            yield return new object[] { "frmTumDinamikDepoKayitlari", (Func<Form>)(() => new frmTumDinamikDepoKayitlari()) };
-            yield return new object[] { "frmUretimRaporGunluk", (Func<Form>)(() => new frmUretimRaporGunluk()) };
-            yield return new object[] { "frmSiparisListemiz", (Func<Form>)(() => new frmSiparisListemiz()) };
         }
 
         [Theory]

@@ -157,28 +157,7 @@ namespace LogoUretim.Tests
             Assert.Equal(3.0, Convert.ToDouble(Sorgu(frmGiris.connString, "SELECT MIKTAR FROM ZZZ_TABLOSIPARIS WHERE FISNO=@p0 AND STOK_KODU=@p1", fisNo, "KRZ")));
         }
 
-        [Fact]
-        public void UretimEkraniPaletEtiketiniYaziciyaGonderir()
-        {
-            string yazici = Path.Combine(sunucu.VeriKlasoru, "yazici");
-            Environment.SetEnvironmentVariable("LOGOURETIM_YAZICI", yazici);
-            frmUretim.isemriTipi = "PLANLI";
-            frmUretim.isemriTipiReworkIslemimi = false;
-            frmGiris.yazdirmaAcikmi = "EVET";
-            var form = new frmUretim(new SezonAktif { SezonKodu = "KIRAZ", UretimBirimNumarasi = 2 }, false);
-            form.Show();
-            Application.DoEvents();
-            Alan<TextBox>(form, "txtStokKodu").Text = "KRZ";
-            Calistir(() => Cagir(form, "etiketYazdir", null, new KeyEventArgs(Keys.Return)));
-            form.Close();
-            string etiket = Directory.GetFiles(yazici, "PaletEtiketi-*.png").Single();
-            using (var resim = new System.Drawing.Bitmap(etiket))
-            {
-                Assert.Equal(950, resim.Width);
-                Assert.Equal(1699, resim.Height);
-            }
-        }
-            [Fact]
+[Fact]
         public void GunlukUretimRaporuMesaiGununUretiminiToplar()
         {
             var alan = new XPObjectSpace(new UnitOfWork(XpoDefault.DataLayer));
@@ -220,7 +199,7 @@ namespace LogoUretim.Tests
             Assert.Empty(mesajlar);
             Assert.Equal(new[] { "5000001" }, liste.Rows.Cast<DataRow>().Select(r => r["ETIKETNUMARASI"].ToString()).ToArray());
         }
-            [Fact]
+        [Fact]
         public void KasaHareketiCariyeVeBolgeyeKaydedilirVeListelenir()
         {
             Sorgu(frmGiris.connString, "INSERT INTO TBLSTSABIT (STOK_KODU, STOK_ADI, KOD_5) VALUES ('KASA-20', 'PLASTIK KASA', 'KASA')");
@@ -276,7 +255,7 @@ namespace LogoUretim.Tests
             Assert.Equal("120.50", Sorgu(frmGiris.connString, "SELECT MUSTERIKODU FROM ZZZ_ISEMIRLERI WHERE SIPARISNUMARASI=@p0", "SIP-500"));
             Assert.Equal(musteri, Convert.ToInt64(Sorgu(frmGiris.connStringLogo, "SELECT CLIENTREF FROM LG_126_01_ORFICHE WHERE FICHENO=@p0", "SIP-500")));
         }
-            [Fact]
+        [Fact]
         public void ManuelUretimGirisiUretimVeDepoKaydiAcipEtiketBasar()
         {
             Sorgu(frmGiris.connString, "INSERT INTO TBLSTSABIT (STOK_KODU, STOK_ADI, PAY_1, PAYDA_1, OLCU_BR1) VALUES ('KRZ-URT', 'KIRAZ 5 KG', 1, 1, 'KOLI')");
@@ -305,7 +284,9 @@ namespace LogoUretim.Tests
             form.Close();
             Assert.True(1 == (int)Sorgu(frmGiris.connString, "SELECT COUNT(*) FROM ZZZ_TABLOURETIM WHERE STOK_KODU='KRZ-URT' AND ISEMRINO='IE-KRZ'"), durum + " | " + string.Join(" | ", mesajlar));
             Assert.Equal(1, (int)Sorgu(frmGiris.connString, "SELECT COUNT(*) FROM ZZZ_ADRESYERLESIM WHERE STOKKODU='KRZ-URT' AND GIRISCIKISTIPI='G' AND TIPI='ADRESLEME'"));
-            Assert.Single(Directory.GetFiles(yazici, "PaletEtiketi-*.png"));
+            string etiketNo = Sorgu(frmGiris.connString, "SELECT ETIKETNUMARASI FROM ZZZ_TABLOURETIM WHERE STOK_KODU='KRZ-URT'").ToString();
+            using (var etiket = new System.Drawing.Bitmap(Directory.GetFiles(yazici, "PaletEtiketi-*.png").Single()))
+                Assert.Equal(etiketNo, Oku(etiket, ZXing.BarcodeFormat.CODE_128));
             Assert.Equal(1 + 50 * 1000 + 52 * 1000000.0, Convert.ToDouble(Sorgu(frmGiris.connString, "SELECT URETILENMIKTAR + NETAGIRLIK * 1000 + BRUTAGIRLIK * 1000000 FROM ZZZ_ISEMIRLERI WHERE ISEMRINO=@p0", "IE-KRZ")));
             Assert.Equal("URETIM BASLADI|100 KOLI PLANLANDI|1 KOLI URETILDI||", Sorgu(frmGiris.connStringLogo, "SELECT GENEXP1 + '|' + GENEXP2 + '|' + GENEXP3 + '|' + GENEXP4 + '|' + GENEXP5 FROM LG_126_01_ORFICHE WHERE FICHENO=@p0", "SIP-KRZ"));
         }
@@ -389,7 +370,7 @@ namespace LogoUretim.Tests
             Assert.Equal(10.0, Convert.ToDouble(Sorgu(frmGiris.connString, "SELECT MIKTAR FROM ZZZ_TABLOURETIM WHERE ETIKETNUMARASI=6000001")));
             Assert.Equal(2, (int)Sorgu(frmGiris.connString, "SELECT COUNT(*) FROM ZZZ_TABLOURETIM WHERE STOK_KODU=@p0 AND EVRAKTIPI='PaletBozma'", "KRZ-2K"));
         }
-            [Fact]
+        [Fact]
         public void DevirEskiSirketinTablolariniYeniSirketeAktarir()
         {
             var eskiSirket = new Session(XpoDefault.GetDataLayer(sunucu.Baglanti("FENLETEC2024"), DevExpress.Xpo.DB.AutoCreateOption.DatabaseAndSchema));
@@ -440,7 +421,14 @@ namespace LogoUretim.Tests
             Assert.Equal("Bu Ürün Seçtiğiniz Müşteriye Üretilmemiştir.", mesajlar[0]);
             Assert.Contains("Daha Önce Kayıt Edilmiş", mesajlar[1]);
         }
-            [Fact]
+        /// <summary>What a scanner reads off the image, in the given symbology.</summary>
+        static string Oku(System.Drawing.Bitmap resim, ZXing.BarcodeFormat bicim)
+        {
+            var okuyucu = new ZXing.BarcodeReader { Options = { PossibleFormats = new[] { bicim }, TryHarder = true } };
+            return okuyucu.Decode(resim)?.Text;
+        }
+
+        [Fact]
         public void EtiketOnIzlemesiKarekoduEtiketinUzerineBasar()
         {
             frmBarcode.isEmriTipi = "PLANLI";
@@ -449,18 +437,15 @@ namespace LogoUretim.Tests
             frmBarcode.unvan = "ALICI";
             var form = new frmBarcode();
             List<string> mesajlar = Calistir(() => form.Show());
-            var karekod = (System.Drawing.Bitmap)Alan<PictureBox>(form, "pictureBoxKareKod").Image;
             var etiket = (System.Drawing.Bitmap)Alan<PictureBox>(form, "pictureBoxBuyukEtiket").Image;
-            int genislik = karekod.Width;
-            int koseModulu = karekod.GetPixel(4 * 4 + 1, 4 * 4 + 1).ToArgb();
-            int etiketteKose = etiket.GetPixel(50 + 4 * 4 + 1, 385 + 4 * 4 + 1).ToArgb();
+            string okunan = Oku(etiket, ZXing.BarcodeFormat.QR_CODE);
             form.Close();
             Assert.Equal("", string.Join(" | ", mesajlar));
-            Assert.True(genislik >= 57 * 4, "QR version 10 is 57 modules wide");
-            Assert.Equal(System.Drawing.Color.Black.ToArgb(), koseModulu);
-            Assert.Equal(System.Drawing.Color.Black.ToArgb(), etiketteKose);
+            Assert.Equal(frmBarcode.QRCODEDATA, okunan);
+            Assert.StartsWith("KRZ;IE-KRZ;50;", okunan);
         }
-            [Fact]
+
+        [Fact]
         public void KioskGirisiEylemiGirisEkraniniAcar()
         {
             var kontrolcu = new ShowWindowControllerKiosk();

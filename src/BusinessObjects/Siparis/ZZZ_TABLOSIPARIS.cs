@@ -63,6 +63,5 @@ namespace LogoUretim.Module.BusinessObjects.Siparis {
         public float? ISKONTO2TOPLAMI         { get; set; }
         public float? ISKONTO3TOPLAMI         { get; set; }
         public float? MIKTAR2                { get; set; }
-        public string BIRIMKODU              { get; set; }
     }
 }

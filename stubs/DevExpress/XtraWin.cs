@@ -1,8 +1,9 @@
 // Stand-in for the DevExpress WinForms controls the kiosk screens use (XtraEditors, XtraGrid and
 // their appearance and format helpers). DevExpress is not served by any registry here. Each control
 // derives from the matching System.Windows.Forms control; the grid shows its view's columns in a
-// DataGridView, and its exports write the shown rows in the named format. Print sends the rows to
-// the printer stand-in (DevExpress.XtraPrinting.PrinterStandIn).
+// DataGridView with the view's column summaries in a footer, and its exports write the shown rows
+// and the footer in the named format (XLS and XLSX by NPOI, PDF by PDFsharp in the machine's DejaVu
+// font). Print sends them to the printer stand-in (DevExpress.XtraPrinting.PrinterStandIn).
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -10,7 +11,6 @@ using System.Data;
 using System.Drawing;
 using System.Globalization;
 using System.IO;
-using System.IO.Compression;
 using System.Linq;
 using System.Net;
 using System.Text;
@@ -224,8 +224,16 @@ namespace DevExpress.XtraGrid
     public class GridControl : DataGridView, ISupportInitialize
     {
         object dataSource;
+        readonly Label footer = new Label { Name = "footer", Dock = DockStyle.Bottom, Height = 22, BackColor = SystemColors.ControlLight, Visible = false };
         public GridControl()
         {
+            Controls.Add(footer);
+            DataBindingComplete += (s, e) =>
+            {
+                string[] sums = Footer();
+                footer.Visible = sums != null;
+                if (sums != null) footer.Text = string.Join("   ", Columns.Cast<DataGridViewColumn>().Where(c => sums[c.Index] != "").Select(c => c.HeaderText + ": " + sums[c.Index]));
+            };
             AllowUserToAddRows = false;
             SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             EditingControlShowing += (s, e) =>
@@ -276,20 +284,43 @@ namespace DevExpress.XtraGrid
         public void BeginInit() { }
         public void EndInit() { }
 
-        /// <summary>The shown columns' captions and the rows' shown texts.</summary>
+        /// <summary>The shown columns' captions, the rows' shown texts and the footer, if shown.</summary>
         internal List<string[]> ShownTable()
         {
             var table = new List<string[]> { Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText).ToArray() };
             foreach (DataGridViewRow row in Rows)
                 table.Add(row.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.FormattedValue)).ToArray());
+            string[] sums = Footer();
+            if (sums != null) table.Add(sums);
             return table;
+        }
+
+        /// <summary>
+        /// Under each shown column, its summary item (Sum, Average, Count, Min, Max) over the rows;
+        /// null when the view shows no footer.
+        /// </summary>
+        string[] Footer()
+        {
+            var view = MainView as GridView;
+            if (view == null || !view.OptionsView.ShowFooter) return null;
+            return Columns.Cast<DataGridViewColumn>().Select(shown =>
+            {
+                XtraGrid.GridSummaryItem item = (shown.Tag as GridColumn)?.Summary.FirstOrDefault();
+                if (item == null) return "";
+                var values = Rows.Cast<DataGridViewRow>().Select(r => r.Cells[shown.Index].Value).Where(v => v != null && !(v is DBNull)).ToList();
+                if (item.SummaryType == SummaryItemType.Count) return values.Count.ToString();
+                if (values.Count == 0) return "";
+                var numbers = values.Select(v => Convert.ToDouble(v)).ToList();
+                double sum = item.SummaryType == SummaryItemType.Sum ? numbers.Sum() : item.SummaryType == SummaryItemType.Average ? numbers.Average()
+                    : item.SummaryType == SummaryItemType.Min ? numbers.Min() : item.SummaryType == SummaryItemType.Max ? numbers.Max() : double.NaN;
+                return double.IsNaN(sum) ? "" : sum.ToString(shown.DefaultCellStyle.Format.Length > 0 ? shown.DefaultCellStyle.Format : "0.##");
+            }).ToArray();
         }
 
         public void ExportToCsv(string path) { File.WriteAllLines(path, ShownTable().Select(r => string.Join(",", r.Select(Quote))), Encoding.UTF8); }
         public void ExportToText(string path) { File.WriteAllLines(path, ShownTable().Select(r => string.Join("\t", r)), Encoding.UTF8); }
         public void ExportToHtml(string path) { File.WriteAllText(path, Html(), Encoding.UTF8); }
-        /// <summary>An HTML table, which spreadsheet programs open as an XLS workbook.</summary>
-        public void ExportToXls(string path) { File.WriteAllText(path, Html(), Encoding.UTF8); }
+        public void ExportToXls(string path) { Workbook(new NPOI.HSSF.UserModel.HSSFWorkbook(), path); }
         public void ExportToRtf(string path)
         {
             var rtf = new StringBuilder(@"{\rtf1\ansi\deff0{\fonttbl{\f0 Arial;}}\f0\fs18 ");
@@ -297,50 +328,51 @@ namespace DevExpress.XtraGrid
                 rtf.Append(string.Join(@"\tab ", row.Select(RtfText))).Append(@"\par ");
             File.WriteAllText(path, rtf.Append("}").ToString(), Encoding.ASCII);
         }
-        public void ExportToXlsx(string path)
+        public void ExportToXlsx(string path) { Workbook(new NPOI.XSSF.UserModel.XSSFWorkbook(), path); }
+
+        /// <summary>The shown table, one cell a text, in the workbook's one sheet.</summary>
+        void Workbook(NPOI.SS.UserModel.IWorkbook workbook, string path)
         {
-            var rows = ShownTable();
-            var sheet = new StringBuilder("<?xml version=\"1.0\" encoding=\"UTF-8\"?><worksheet xmlns=\"http://schemas.openxmlformats.org/spreadsheetml/2006/main\"><sheetData>");
-            foreach (string[] row in rows)
-                sheet.Append("<row>").Append(string.Concat(row.Select(v => "<c t=\"inlineStr\"><is><t>" + WebUtility.HtmlEncode(v) + "</t></is></c>"))).Append("</row>");
-            sheet.Append("</sheetData></worksheet>");
-            if (File.Exists(path)) File.Delete(path);
-            using (ZipArchive zip = ZipFile.Open(path, ZipArchiveMode.Create))
+            NPOI.SS.UserModel.ISheet sheet = workbook.CreateSheet("Sheet1");
+            List<string[]> rows = ShownTable();
+            for (int i = 0; i < rows.Count; i++)
             {
-                Entry(zip, "[Content_Types].xml", "<?xml version=\"1.0\" encoding=\"UTF-8\"?><Types xmlns=\"http://schemas.openxmlformats.org/package/2006/content-types\"><Default Extension=\"rels\" ContentType=\"application/vnd.openxmlformats-package.relationships+xml\"/><Default Extension=\"xml\" ContentType=\"application/xml\"/><Override PartName=\"/xl/workbook.xml\" ContentType=\"application/vnd.openxmlformats-officedocument.spreadsheetml.sheet.main+xml\"/><Override PartName=\"/xl/worksheets/sheet1.xml\" ContentType=\"application/vnd.openxmlformats-officedocument.spreadsheetml.worksheet+xml\"/></Types>");
-                Entry(zip, "_rels/.rels", "<?xml version=\"1.0\" encoding=\"UTF-8\"?><Relationships xmlns=\"http://schemas.openxmlformats.org/package/2006/relationships\"><Relationship Id=\"rId1\" Type=\"http://schemas.openxmlformats.org/officeDocument/2006/relationships/officeDocument\" Target=\"xl/workbook.xml\"/></Relationships>");
-                Entry(zip, "xl/workbook.xml", "<?xml version=\"1.0\" encoding=\"UTF-8\"?><workbook xmlns=\"http://schemas.openxmlformats.org/spreadsheetml/2006/main\" xmlns:r=\"http://schemas.openxmlformats.org/officeDocument/2006/relationships\"><sheets><sheet name=\"Sheet1\" sheetId=\"1\" r:id=\"rId1\"/></sheets></workbook>");
-                Entry(zip, "xl/_rels/workbook.xml.rels", "<?xml version=\"1.0\" encoding=\"UTF-8\"?><Relationships xmlns=\"http://schemas.openxmlformats.org/package/2006/relationships\"><Relationship Id=\"rId1\" Type=\"http://schemas.openxmlformats.org/officeDocument/2006/relationships/worksheet\" Target=\"worksheets/sheet1.xml\"/></Relationships>");
-                Entry(zip, "xl/worksheets/sheet1.xml", sheet.ToString());
+                NPOI.SS.UserModel.IRow row = sheet.CreateRow(i);
+                for (int j = 0; j < rows[i].Length; j++) row.CreateCell(j).SetCellValue(rows[i][j]);
             }
+            using (FileStream file = File.Create(path)) workbook.Write(file);
         }
-        /// <summary>A one-page PDF listing the rows in Courier.</summary>
+
+        /// <summary>The shown table a line a row, on as many A4 pages as it takes.</summary>
         public void ExportToPdf(string path)
         {
-            var text = new StringBuilder("BT /F1 8 Tf 30 810 Td 10 TL ");
-            foreach (string[] row in ShownTable().Take(78))
-                text.Append("(" + PdfText(string.Join("  ", row)) + ") Tj T* ");
-            text.Append("ET");
-            var objects = new[]
+            if (PdfSharp.Fonts.GlobalFontSettings.FontResolver == null) PdfSharp.Fonts.GlobalFontSettings.FontResolver = new DejaVuFontResolver();
+            var document = new PdfSharp.Pdf.PdfDocument();
+            var font = new PdfSharp.Drawing.XFont("DejaVu Sans", 8);
+            PdfSharp.Pdf.PdfPage page = null;
+            PdfSharp.Drawing.XGraphics g = null;
+            double y = 0;
+            foreach (string[] row in ShownTable())
             {
-                "<< /Type /Catalog /Pages 2 0 R >>",
-                "<< /Type /Pages /Kids [3 0 R] /Count 1 >>",
-                "<< /Type /Page /Parent 2 0 R /MediaBox [0 0 595 842] /Contents 4 0 R /Resources << /Font << /F1 5 0 R >> >> >>",
-                "<< /Length " + text.Length + " >>\nstream\n" + text + "\nendstream",
-                "<< /Type /Font /Subtype /Type1 /BaseFont /Courier /Encoding /WinAnsiEncoding >>",
-            };
-            var pdf = new StringBuilder("%PDF-1.4\n");
-            var offsets = new List<int>();
-            for (int i = 0; i < objects.Length; i++)
-            {
-                offsets.Add(pdf.Length);
-                pdf.Append(i + 1).Append(" 0 obj\n").Append(objects[i]).Append("\nendobj\n");
+                if (g == null || y > page.Height.Point - 30)
+                {
+                    g?.Dispose();
+                    page = document.AddPage();
+                    g = PdfSharp.Drawing.XGraphics.FromPdfPage(page);
+                    y = 30;
+                }
+                g.DrawString(string.Join("  ", row), font, PdfSharp.Drawing.XBrushes.Black, 30, y);
+                y += 10;
             }
-            int xref = pdf.Length;
-            pdf.Append("xref\n0 ").Append(objects.Length + 1).Append("\n0000000000 65535 f \n");
-            foreach (int offset in offsets) pdf.Append(offset.ToString("D10")).Append(" 00000 n \n");
-            pdf.Append("trailer\n<< /Size ").Append(objects.Length + 1).Append(" /Root 1 0 R >>\nstartxref\n").Append(xref).Append("\n%%EOF\n");
-            File.WriteAllBytes(path, Encoding.GetEncoding(1252).GetBytes(pdf.ToString()));
+            g.Dispose();
+            document.Save(path);
+        }
+
+        /// <summary>PDFsharp's fonts on this machine: every face is DejaVu Sans, which has the Turkish letters.</summary>
+        class DejaVuFontResolver : PdfSharp.Fonts.IFontResolver
+        {
+            public PdfSharp.Fonts.FontResolverInfo ResolveTypeface(string familyName, bool isBold, bool isItalic) { return new PdfSharp.Fonts.FontResolverInfo("DejaVuSans"); }
+            public byte[] GetFont(string faceName) { return File.ReadAllBytes("/usr/share/fonts/truetype/dejavu/DejaVuSans.ttf"); }
         }
 
         public void Print() { DevExpress.XtraPrinting.PrinterStandIn.PrintText(Name, ShownTable().Select(r => string.Join("\t", r))); }
@@ -371,11 +403,6 @@ namespace DevExpress.XtraGrid
                 else if (c > 127) text.Append(@"\u").Append((int)c).Append('?');
                 else text.Append(c);
             return text.ToString();
-        }
-        static string PdfText(string value) { return value.Replace("\\", "\\\\").Replace("(", "\\(").Replace(")", "\\)"); }
-        static void Entry(ZipArchive zip, string name, string content)
-        {
-            using (var writer = new StreamWriter(zip.CreateEntry(name).Open(), new UTF8Encoding(false))) writer.Write(content);
         }
     }
 }

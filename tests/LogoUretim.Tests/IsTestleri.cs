@@ -161,12 +161,15 @@ namespace LogoUretim.Tests
         public void GunlukUretimRaporuMesaiGununUretiminiToplar()
         {
             var alan = new XPObjectSpace(new UnitOfWork(XpoDefault.DataLayer));
-            MesaiSaatleri mesai = alan.CreateObject<MesaiSaatleri>();
-            mesai.TARIH = new DateTime(2026, 6, 2);
-            mesai.ERKEKSAYISI = 2;
-            mesai.BAYANSAYISI = 3;
-            mesai.ERKEKBRUTUCRET = 100;
-            mesai.BAYANBRUTUCRET = 100;
+            foreach (int gun in new[] { 2, 3 })
+            {
+                MesaiSaatleri mesai = alan.CreateObject<MesaiSaatleri>();
+                mesai.TARIH = new DateTime(2026, 6, gun);
+                mesai.ERKEKSAYISI = 2;
+                mesai.BAYANSAYISI = 3;
+                mesai.ERKEKBRUTUCRET = 100;
+                mesai.BAYANBRUTUCRET = 100;
+            }
             alan.CommitChanges();
             Sorgu(frmGiris.connString, "INSERT INTO ZZZ_TABLOURETIM (STOK_KODU, TARIH, NETAGIRLIK, TIPI, REWORK) VALUES ('KRZ', @p0, 250, 'HAMMADDE', 0)", new DateTime(2026, 6, 2, 9, 0, 0));
             Sorgu(frmGiris.connString, "INSERT INTO ZZZ_TABLOURETIM (STOK_KODU, TARIH, NETAGIRLIK, TIPI, REWORK) VALUES ('KRZ', @p0, 100, 'HAMMADDE', 0)", new DateTime(2026, 6, 3, 9, 0, 0));
@@ -176,12 +179,26 @@ namespace LogoUretim.Tests
             Alan<DateTimePicker>(form, "dateTimePicker1").Value = new DateTime(2026, 6, 1);
             Alan<DateTimePicker>(form, "dateTimePicker2").Value = new DateTime(2026, 6, 30);
             List<string> mesajlar = Calistir(() => Cagir(form, "btnRapor_Click", null, EventArgs.Empty));
-            var rapor = (DataTable)Alan<DevExpress.XtraGrid.GridControl>(form, "gridControl1").DataSource;
+            var izgara = Alan<DevExpress.XtraGrid.GridControl>(form, "gridControl1");
+            var rapor = (DataTable)izgara.DataSource;
+            string altBilgi = izgara.Controls["footer"].Text;
+            int sutun = izgara.Columns.Cast<DataGridViewColumn>().Single(c => c.DataPropertyName == "ISLENENHAMMADDE").Index;
+            var disari = new Dictionary<string, string>();
+            foreach (string bicim in new[] { "XLS", "XLSX", "PDF" })
+            {
+                disari[bicim] = Path.Combine(sunucu.VeriKlasoru, "rapor." + bicim.ToLowerInvariant());
+                mesajlar.AddRange(Calistir(() => Cagir(form, "btn" + bicim + "_Click", null, EventArgs.Empty), FarkliKaydet(disari[bicim])));
+            }
             form.Close();
             Assert.Equal("", string.Join(" | ", mesajlar));
-            DataRow gun = rapor.Rows.Cast<DataRow>().Single();
-            Assert.Equal(new DateTime(2026, 6, 2), (DateTime)gun["TARIH"]);
-            Assert.Equal(250.0, Convert.ToDouble(gun["ISLENENHAMMADDE"]));
+            Assert.Equal(new[] { 250.0, 100.0 }, rapor.Rows.Cast<DataRow>().OrderBy(r => (DateTime)r["TARIH"]).Select(r => Convert.ToDouble(r["ISLENENHAMMADDE"])));
+            Assert.Contains(": 350", altBilgi);
+            using (var xls = File.OpenRead(disari["XLS"]))
+                Assert.Equal(350.0, double.Parse(new NPOI.HSSF.UserModel.HSSFWorkbook(xls).GetSheetAt(0).GetRow(3).GetCell(sutun).StringCellValue));
+            using (var xlsx = File.OpenRead(disari["XLSX"]))
+                Assert.Equal(350.0, double.Parse(new NPOI.XSSF.UserModel.XSSFWorkbook(xlsx).GetSheetAt(0).GetRow(3).GetCell(sutun).StringCellValue));
+            using (var pdf = UglyToad.PdfPig.PdfDocument.Open(disari["PDF"]))
+                Assert.Contains("350", pdf.GetPages().Last().Text);
         }
 
         [Fact]
@@ -191,13 +208,26 @@ namespace LogoUretim.Tests
             Sorgu(frmGiris.connString, "INSERT INTO TBLCASABIT (CARI_KOD, CARI_ISIM) VALUES ('120.01', 'ALICI')");
             Sorgu(frmGiris.connString, "INSERT INTO ZZZ_ADRESYERLESIM (ADRESKODU, STOKKODU, MIKTAR, GIRISCIKISTIPI, TIPI, SILINDIMI, ETIKETNUMARASI, SIPARISNUMARASI, ASILCARI) VALUES ('100', 'KRZ', 40, 'G', 'ADRESLEME', 0, '5000001', @p0, '120.01')", "SIP-77");
             Sorgu(frmGiris.connString, "INSERT INTO ZZZ_ADRESYERLESIM (ADRESKODU, STOKKODU, MIKTAR, GIRISCIKISTIPI, TIPI, SILINDIMI, ETIKETNUMARASI, SIPARISNUMARASI, ASILCARI) VALUES ('100', 'KRZ', 40, 'G', 'ADRESLEME', 0, '5000002', @p0, '120.01')", "SIP-78");
+            Sorgu(frmGiris.connString, "INSERT INTO TBLSTSABIT (STOK_KODU, STOK_ADI) VALUES ('SFT', @p0)", "ŞEFTALİ ığüşöç");
+            for (int i = 1; i <= 99; i++)
+                Sorgu(frmGiris.connString, "INSERT INTO ZZZ_ADRESYERLESIM (ADRESKODU, STOKKODU, MIKTAR, GIRISCIKISTIPI, TIPI, SILINDIMI, ETIKETNUMARASI, SIPARISNUMARASI, ASILCARI) VALUES ('100', 'SFT', 10, 'G', 'ADRESLEME', 0, @p0, @p1, '120.01')", (5100000 + i).ToString(), "SIP-77");
             frmTumDinamikDepoKayitlari.siparisNumarasi = "SIP-77";
             var form = new frmTumDinamikDepoKayitlari();
             List<string> mesajlar = Calistir(() => form.Show());
             var liste = (DataTable)Alan<DevExpress.XtraGrid.GridControl>(form, "gridControl1").DataSource;
+            string pdfYolu = Path.Combine(sunucu.VeriKlasoru, "depo.pdf");
+            mesajlar.AddRange(Calistir(() => Cagir(form, "btnPDF_Click", null, EventArgs.Empty), FarkliKaydet(pdfYolu)));
             form.Close();
             Assert.Empty(mesajlar);
-            Assert.Equal(new[] { "5000001" }, liste.Rows.Cast<DataRow>().Select(r => r["ETIKETNUMARASI"].ToString()).ToArray());
+            string[] etiketler = liste.Rows.Cast<DataRow>().Select(r => r["ETIKETNUMARASI"].ToString()).ToArray();
+            Assert.Equal(100, etiketler.Length);
+            Assert.Contains("5000001", etiketler);
+            Assert.DoesNotContain("5000002", etiketler);
+            string metin;
+            using (var pdf = UglyToad.PdfPig.PdfDocument.Open(pdfYolu))
+                metin = string.Concat(pdf.GetPages().Select(p => p.Text));
+            Assert.All(etiketler, e => Assert.Contains(e, metin));
+            Assert.Equal(99, System.Text.RegularExpressions.Regex.Matches(metin, "ŞEFTALİ").Count);
         }
         [Fact]
         public void KasaHareketiCariyeVeBolgeyeKaydedilirVeListelenir()

@@ -32,6 +32,19 @@ namespace LogoUretim.Tests
             nesne.GetType().GetMethod(yontem, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(nesne, degerler);
         }
 
+        /// <summary>Answers a save dialog as a user would: the path as the file name, then Save.</summary>
+        public static Func<Form, bool> FarkliKaydet(string yol)
+        {
+            return kutu =>
+            {
+                Button kaydet = kutu.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "Save");
+                if (kaydet == null) return false;
+                kutu.Controls.OfType<ComboBox>().Single(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = yol;
+                kaydet.PerformClick();
+                return true;
+            };
+        }
+
         /// <summary>
         /// Runs a screen's action; the message boxes it raises are closed and their texts returned,
         /// and an exception the screen's message loop reports is thrown. A modal window that

@@ -224,15 +224,18 @@ namespace DevExpress.XtraGrid
     public class GridControl : DataGridView, ISupportInitialize
     {
         object dataSource;
-        readonly Label footer = new Label { Name = "footer", Dock = DockStyle.Bottom, Height = 22, BackColor = SystemColors.ControlLight, Visible = false };
+        readonly Label footer = new Label { Name = "footer", Height = 22, BackColor = SystemColors.ControlLight, Visible = false };
         public GridControl()
         {
+            // Along the grid's bottom edge; the DataGridView does not dock its child controls.
             Controls.Add(footer);
+            SizeChanged += (s, e) => footer.SetBounds(0, ClientSize.Height - footer.Height, ClientSize.Width, footer.Height);
             DataBindingComplete += (s, e) =>
             {
                 string[] sums = Footer();
                 footer.Visible = sums != null;
                 if (sums != null) footer.Text = string.Join("   ", Columns.Cast<DataGridViewColumn>().Where(c => sums[c.Index] != "").Select(c => c.HeaderText + ": " + sums[c.Index]));
+                footer.SetBounds(0, ClientSize.Height - footer.Height, ClientSize.Width, footer.Height);
             };
             AllowUserToAddRows = false;
             SelectionMode = DataGridViewSelectionMode.FullRowSelect;

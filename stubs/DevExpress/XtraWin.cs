@@ -229,13 +229,13 @@ namespace DevExpress.XtraGrid
         {
             // Along the grid's bottom edge; the DataGridView does not dock its child controls.
             Controls.Add(footer);
-            SizeChanged += (s, e) => footer.SetBounds(0, ClientSize.Height - footer.Height, ClientSize.Width, footer.Height);
+            SizeChanged += (s, e) => PlaceFooter();
             DataBindingComplete += (s, e) =>
             {
                 string[] sums = Footer();
                 footer.Visible = sums != null;
                 if (sums != null) footer.Text = string.Join("   ", Columns.Cast<DataGridViewColumn>().Where(c => sums[c.Index] != "").Select(c => c.HeaderText + ": " + sums[c.Index]));
-                footer.SetBounds(0, ClientSize.Height - footer.Height, ClientSize.Width, footer.Height);
+                PlaceFooter();
             };
             AllowUserToAddRows = false;
             SelectionMode = DataGridViewSelectionMode.FullRowSelect;
@@ -245,6 +245,7 @@ namespace DevExpress.XtraGrid
                 e.Control.KeyPress += OnEditorKeyPress;
             };
         }
+        void PlaceFooter() { footer.SetBounds(0, ClientSize.Height - footer.Height, ClientSize.Width, footer.Height); }
         void OnEditorKeyPress(object sender, KeyPressEventArgs e) { EditorKeyPress?.Invoke(this, e); }
 
         public BaseView MainView { get; set; }

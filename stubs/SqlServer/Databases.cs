@@ -215,10 +215,10 @@ namespace SqlServerStandIn
                 else if (s[0].Is("IF"))
                 {
                     bool block = s[s.Count - 1].Is("BEGIN");
-                    var condition = new List<Token> { new Token(TokenType.Word, "CASE", true), new Token(TokenType.Word, "WHEN", true) };
-                    condition.AddRange(s.Skip(1).Take(s.Count - (block ? 2 : 1)));
-                    condition.AddRange(TsqlRewriter.Tokenize(" THEN 1 ELSE 0 END"));
                     if (!block) throw new SqlError(40000, "The SQL Server stand-in runs IF only with BEGIN ... END: " + TsqlRewriter.Text(s));
+                    var condition = new List<Token> { new Token(TokenType.Word, "CASE", true), new Token(TokenType.Word, "WHEN", true) };
+                    condition.AddRange(s.Skip(1).Take(s.Count - 2));
+                    condition.AddRange(TsqlRewriter.Tokenize(" THEN 1 ELSE 0 END"));
                     skipping = System.Convert.ToInt64(SelectRow(condition, null, values)[0]) == 0;
                 }
                 else if (s[0].Is("SELECT") && s.Count > 3 && s[s[1].Is("TOP") ? 3 : 1].Type == TokenType.Variable)

@@ -100,9 +100,7 @@ namespace LogoUretim.Tests
             Assert.DoesNotContain("Rework", basliklar);
 
             menu.Show();
-            var onceki = Application.OpenForms.OfType<frmUretim>().ToList();
-            Assert.Empty(TestYardimcilari.Calistir(() => Alan<FlowLayoutPanel>(menu, "panel1").Controls.Cast<Button>().Single(b => b.Text == "Rework 2.Kalite").PerformClick()));
-            frmUretim uretim = Application.OpenForms.OfType<frmUretim>().Except(onceki).Single();
+            frmUretim uretim = MenudenAc<frmUretim>(menu, "Rework 2.Kalite");
             Assert.Equal("2.KALITE", frmUretim.isemriTipi);
             Assert.Equal(NorveliaVeLogoEvrakTipi.Rework2, frmUretim.evrakTipi);
             Assert.True(frmUretim.isemriTipiReworkIslemimi);

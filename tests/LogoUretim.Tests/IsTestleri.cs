@@ -333,16 +333,6 @@ namespace LogoUretim.Tests
             return menu;
         }
 
-        /// <summary>Clicks the menu entry and returns the screen it opened.</summary>
-        static T MenudenAc<T>(frmAnaMenu menu, string baslik, Func<Form, bool> cevapla = null) where T : Form
-        {
-            var onceki = Application.OpenForms.OfType<T>().ToList();
-            Assert.Empty(Calistir(() => Alan<FlowLayoutPanel>(menu, "panel1").Controls.Cast<Button>().Single(b => b.Text == baslik).PerformClick(), cevapla));
-            T ekran = Application.OpenForms.OfType<T>().Except(onceki).Single();
-            Application.DoEvents();
-            return ekran;
-        }
-
         [Fact]
         public void HammaddeDokumuMenudenSezonunHammaddesiniListelerEtiketiMakineyeCikarir()
         {

@@ -5,6 +5,8 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using LogoUretim.Module;
+using Xunit;
 
 namespace LogoUretim.Tests
 {
@@ -30,6 +32,16 @@ namespace LogoUretim.Tests
         public static void Cagir(object nesne, string yontem, params object[] degerler)
         {
             nesne.GetType().GetMethod(yontem, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(nesne, degerler);
+        }
+
+        /// <summary>Clicks the menu entry and returns the screen it opened.</summary>
+        public static T MenudenAc<T>(frmAnaMenu menu, string baslik, Func<Form, bool> cevapla = null) where T : Form
+        {
+            var onceki = Application.OpenForms.OfType<T>().ToList();
+            Assert.Empty(Calistir(() => Alan<FlowLayoutPanel>(menu, "panel1").Controls.Cast<Button>().Single(b => b.Text == baslik).PerformClick(), cevapla));
+            T ekran = Application.OpenForms.OfType<T>().Except(onceki).Single();
+            Application.DoEvents();
+            return ekran;
         }
 
         /// <summary>Answers a save dialog as a user would: the path as the file name, then Save.</summary>

@@ -76,10 +76,18 @@ namespace LogoUretim.Module
 
         /// <summary>
         /// Sets the job settings frmUretim reads (all static, shared by open screens) and opens it.
+        /// The unit set here is the screen's real unit, the one its Load ends on.
         /// </summary>
         void UretimEkraniAc(string isemriTipi, NorveliaVeLogoEvrakTipi evrakTipi, bool rework, string reworkTipi)
         {
-            frmGiris.kullanilanBirimNo = islemYapilacakSezon.UretimBirimNumarasi;
+            if (isemriTipi == "HAMMADDE")
+                frmGiris.kullanilanBirimNo = islemYapilacakSezon.HammaddeGirisBirimNumarasi;
+            else if (isemriTipi == "2.KALITE")
+                frmGiris.kullanilanBirimNo = islemYapilacakSezon.IkinciKaliteBirimNumarasi;
+            else if (isemriTipi == "2.KALITEMARKET")
+                frmGiris.kullanilanBirimNo = islemYapilacakSezon.IkinciKaliteMarketBirimNumarasi;
+            else
+                frmGiris.kullanilanBirimNo = islemYapilacakSezon.UretimBirimNumarasi;
             frmGiris.parametreAktifSezon = islemYapilacakSezon.SezonKodu;
             frmGiris.parametreAktifStokKoduHammadde = islemYapilacakSezon.LogoStokKodu;
             frmUretim.isemriTipi = isemriTipi;

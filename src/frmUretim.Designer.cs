@@ -251,11 +251,6 @@ namespace LogoUretim.Module
             this.cmbCesit.Size = new System.Drawing.Size(240, 28);
             this.cmbSipariler.Location = new System.Drawing.Point(555, 112);
             this.cmbSipariler.Size = new System.Drawing.Size(240, 28);
-            this.lblKasaSayisi.Location = new System.Drawing.Point(410, 150);
-            this.lblKasaSayisi.Size = new System.Drawing.Size(140, 24);
-            this.lblKasaSayisi.Text = "Kasa Sayisi";
-            this.txtKasaSayisi.Location = new System.Drawing.Point(555, 146);
-            this.txtKasaSayisi.Size = new System.Drawing.Size(240, 28);
             this.lblKamyonTurSayisi.Location = new System.Drawing.Point(410, 184);
             this.lblKamyonTurSayisi.Size = new System.Drawing.Size(140, 24);
             this.lblKamyonTurSayisi.Text = "Kamyon Tur Sayisi";
@@ -455,6 +450,8 @@ namespace LogoUretim.Module
             this.groupBoxKasa.Size = new System.Drawing.Size(230, 330);
             this.groupBoxKasa.Text = "Kasa";
             this.lblKasaSayisi.Location = new System.Drawing.Point(10, 24);
+            this.lblKasaSayisi.Size = new System.Drawing.Size(95, 24);
+            this.lblKasaSayisi.Text = "Kasa Sayisi";
             this.txtKasaSayisi.Location = new System.Drawing.Point(110, 20);
             this.txtKasaSayisi.Size = new System.Drawing.Size(110, 28);
             this.button7.Location = new System.Drawing.Point(10, 60);

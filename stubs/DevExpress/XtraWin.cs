@@ -348,25 +348,42 @@ namespace DevExpress.XtraGrid
         }
 
         /// <summary>The shown table a line a row, on as many A4 pages as it takes.</summary>
+        /// <summary>
+        /// The shown table in columns, each as wide as its longest text; a table wider than a
+        /// portrait A4 page goes landscape, and one wider than that gets a smaller font.
+        /// </summary>
         public void ExportToPdf(string path)
         {
             if (PdfSharp.Fonts.GlobalFontSettings.FontResolver == null) PdfSharp.Fonts.GlobalFontSettings.FontResolver = new DejaVuFontResolver();
-            var document = new PdfSharp.Pdf.PdfDocument();
+            List<string[]> rows = ShownTable();
             var font = new PdfSharp.Drawing.XFont("DejaVu Sans", 8);
+            double[] widths;
+            using (var measure = PdfSharp.Drawing.XGraphics.CreateMeasureContext(new PdfSharp.Drawing.XSize(1, 1), PdfSharp.Drawing.XGraphicsUnit.Point, PdfSharp.Drawing.XPageDirection.Downwards))
+                widths = rows[0].Select((_, c) => rows.Max(r => measure.MeasureString(r[c], font).Width) + 8).ToArray();
+            bool landscape = widths.Sum() > 595 - 60;
+            double scale = Math.Min(1, ((landscape ? 842 : 595) - 60) / widths.Sum());
+            font = new PdfSharp.Drawing.XFont("DejaVu Sans", 8 * scale);
+            var document = new PdfSharp.Pdf.PdfDocument();
             PdfSharp.Pdf.PdfPage page = null;
             PdfSharp.Drawing.XGraphics g = null;
             double y = 0;
-            foreach (string[] row in ShownTable())
+            foreach (string[] row in rows)
             {
                 if (g == null || y > page.Height.Point - 30)
                 {
                     g?.Dispose();
                     page = document.AddPage();
+                    if (landscape) page.Orientation = PdfSharp.PageOrientation.Landscape;
                     g = PdfSharp.Drawing.XGraphics.FromPdfPage(page);
                     y = 30;
                 }
-                g.DrawString(string.Join("  ", row), font, PdfSharp.Drawing.XBrushes.Black, 30, y);
-                y += 10;
+                double x = 30;
+                for (int c = 0; c < row.Length; c++)
+                {
+                    g.DrawString(row[c], font, PdfSharp.Drawing.XBrushes.Black, x, y);
+                    x += widths[c] * scale;
+                }
+                y += 10 * scale;
             }
             g.Dispose();
             document.Save(path);

@@ -27,7 +27,7 @@ namespace LogoUretim.Tests
         {
             if (hazir) return;
             Program.VeritabaniniGuncelle();
-            Calistir("INSERT INTO ZZZ_KULLANICILAR (KULLANICIKODU, KULLANICIADI, SIFRE, FABRIKAKODU, HAMMADDE, URETIM, SEVKIYAT, RAPORLAR, REWORKIKINCIKALITE, AKTIF, Active) VALUES ('OPR1', 'Operator', '1234', 0, 1, 1, 0, 1, 1, 1, 1)");
+            Calistir("INSERT INTO ZZZ_KULLANICILAR (KULLANICIKODU, KULLANICIADI, SIFRE, FABRIKAKODU, HAMMADDE, URETIM, SEVKIYAT, RAPORLAR, REWORKIKINCIKALITE, URETIMIKINCIKALITEMARKET, AKTIF, Active) VALUES ('OPR1', 'Operator', '1234', 0, 1, 1, 0, 1, 1, 1, 1, 1)");
             Calistir("INSERT INTO ZZZ_KULLANICILAR (KULLANICIKODU, KULLANICIADI, SIFRE, FABRIKAKODU, HAMMADDE, URETIM, AKTIF, Active) VALUES ('ESKI', 'Eski', '1234', 0, 1, 1, 0, 1)");
             Calistir("INSERT INTO ZZZ_SIRKET (FIRMANO, DONEMNO, ACIKLAMA, AKTIF, Active) VALUES (126, '01', 'Fabrika', 1, 1)");
             Calistir("INSERT INTO ZZZ_KIOSKLAR (KIOSKNUMARASI, COMPORTNUMARASI, AKTIF, Active) VALUES (1, 'COM3', 1, 1)");
@@ -91,7 +91,7 @@ namespace LogoUretim.Tests
         public void AnaMenuKullanicininYetkileriniGosterirVeUretimIcinIsEmriTipiniAyarlar()
         {
             Assert.True(frmGiris.GirisYap("OPR1", "1234"));
-            var sezon = new SezonAktif { SezonKodu = "KIRAZ", UretimBirimNumarasi = 2, HammaddeGirisBirimNumarasi = 3, IkinciKaliteBirimNumarasi = 3, HalBirimNumarasi = 4 };
+            var sezon = new SezonAktif { SezonKodu = "KIRAZ", UretimBirimNumarasi = 2, HammaddeGirisBirimNumarasi = 3, IkinciKaliteBirimNumarasi = 5, IkinciKaliteMarketBirimNumarasi = 6, HalBirimNumarasi = 4 };
             var menu = new frmAnaMenu(sezon);
             var basliklar = Alan<FlowLayoutPanel>(menu, "panel1").Controls.Cast<Control>().Select(c => c.Text).ToList();
             Assert.Contains("Hammadde Girişi", basliklar);
@@ -106,8 +106,16 @@ namespace LogoUretim.Tests
             Assert.True(frmUretim.isemriTipiReworkIslemimi);
             Assert.Equal("1", frmUretim.rework);
             Assert.Equal("İŞLEM TİPİ   : 2.KALITE", Alan<Label>(uretim, "lblAktifIslem").Text);
+            Assert.Equal("Aktif Birim (5)", Alan<Button>(uretim, "btnBirimDegistir").Text);
             uretim.Close();
-            Assert.Equal(2, frmGiris.kullanilanBirimNo);
+            Assert.Equal(5, frmGiris.kullanilanBirimNo);
+
+            foreach (var (baslik, birim) in new[] { ("Hammadde Girişi", 3), ("Market Üretim", 6), ("Planlı Üretim", 2) })
+            {
+                uretim = MenudenAc<frmUretim>(menu, baslik);
+                Assert.Equal("Aktif Birim (" + birim + ")", Alan<Button>(uretim, "btnBirimDegistir").Text);
+                uretim.Close();
+            }
             menu.Close();
         }
 

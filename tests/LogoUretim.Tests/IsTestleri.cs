@@ -206,7 +206,7 @@ namespace LogoUretim.Tests
         {
             Sorgu(frmGiris.connString, "INSERT INTO TBLSTSABIT (STOK_KODU, STOK_ADI) VALUES ('KRZ', 'KIRAZ 9.5 KG')");
             Sorgu(frmGiris.connString, "INSERT INTO TBLCASABIT (CARI_KOD, CARI_ISIM) VALUES ('120.01', 'ALICI')");
-            Sorgu(frmGiris.connString, "INSERT INTO ZZZ_ADRESYERLESIM (ADRESKODU, STOKKODU, MIKTAR, GIRISCIKISTIPI, TIPI, SILINDIMI, ETIKETNUMARASI, SIPARISNUMARASI, ASILCARI) VALUES ('100', 'KRZ', 40, 'G', 'ADRESLEME', 0, '5000001', @p0, '120.01')", "SIP-77");
+            Sorgu(frmGiris.connString, "INSERT INTO ZZZ_ADRESYERLESIM (ADRESKODU, STOKKODU, MIKTAR, GIRISCIKISTIPI, TIPI, SILINDIMI, ETIKETNUMARASI, SIPARISNUMARASI, ASILCARI, LOTNO, PARTINO) VALUES ('100', 'KRZ', 40, 'G', 'ADRESLEME', 0, '5000001', @p0, '120.01', 'L-11', 'P-11')", "SIP-77");
             Sorgu(frmGiris.connString, "INSERT INTO ZZZ_ADRESYERLESIM (ADRESKODU, STOKKODU, MIKTAR, GIRISCIKISTIPI, TIPI, SILINDIMI, ETIKETNUMARASI, SIPARISNUMARASI, ASILCARI) VALUES ('100', 'KRZ', 40, 'G', 'ADRESLEME', 0, '5000002', @p0, '120.01')", "SIP-78");
             Sorgu(frmGiris.connString, "INSERT INTO TBLSTSABIT (STOK_KODU, STOK_ADI) VALUES ('SFT', @p0)", "ŞEFTALİ ığüşöç");
             for (int i = 1; i <= 99; i++)
@@ -225,7 +225,8 @@ namespace LogoUretim.Tests
             Assert.DoesNotContain("5000002", etiketler);
             string metin;
             using (var pdf = UglyToad.PdfPig.PdfDocument.Open(pdfYolu))
-                metin = string.Concat(pdf.GetPages().Select(p => p.Text));
+                metin = string.Concat(pdf.GetPages().Select(p => string.Concat(p.Letters.Where(h => h.GlyphRectangle.Right <= p.Width).Select(h => h.Value))));
+            Assert.All(new[] { "PARTINO", "P-11" }, e => Assert.Contains(e, metin));
             Assert.All(etiketler, e => Assert.Contains(e, metin));
             Assert.Equal(99, System.Text.RegularExpressions.Regex.Matches(metin, "ŞEFTALİ").Count);
         }
@@ -327,7 +328,7 @@ namespace LogoUretim.Tests
                 Sorgu(frmGiris.connString, "INSERT INTO ZZZ_KULLANICILAR (KULLANICIKODU, SIFRE, HAMMADDEDOKUM, SEVKIYAT, ETIKETDUZELTME, AKTIF, Active) VALUES (@p0, @p1, 1, 1, 1, 1, 1)", "TAM", "1234");
             Assert.True(frmGiris.GirisYap("TAM", "1234"));
             frmGiris.parametreAktifSezon = "KIRAZ";
-            var menu = new frmAnaMenu(new SezonAktif { SezonKodu = "KIRAZ", UretimBirimNumarasi = 2, LogoStokKodu = stokKodu });
+            var menu = new frmAnaMenu(new SezonAktif { SezonKodu = "KIRAZ", UretimBirimNumarasi = 2, IkinciKaliteBirimNumarasi = 2, LogoStokKodu = stokKodu });
             menu.Show();
             Alan<CheckBox>(menu, "chkManuelGiris").Checked = manuel;
             return menu;

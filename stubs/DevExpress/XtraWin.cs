@@ -347,10 +347,10 @@ namespace DevExpress.XtraGrid
             using (FileStream file = File.Create(path)) workbook.Write(file);
         }
 
-        /// <summary>The shown table a line a row, on as many A4 pages as it takes.</summary>
         /// <summary>
         /// The shown table in columns, each as wide as its longest text; a table wider than a
-        /// portrait A4 page goes landscape, and one wider than that gets a smaller font.
+        /// portrait A4 page goes landscape, and one wider than that gets a smaller font; as many pages
+        /// as the rows take.
         /// </summary>
         public void ExportToPdf(string path)
         {

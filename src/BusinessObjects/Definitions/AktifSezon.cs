@@ -18,7 +18,7 @@ namespace LogoUretim.Module.BusinessObjects.Definitions
     /// </summary>
     [VisibleInDashboards(true), VisibleInReports(true)]
     [NavigationItem("Sezon Parametreleri")]
-    [XafDefaultProperty("AktifSezon")]
+    [XafDefaultProperty("SezonKodu")]
     [XafDisplayName("Aktif Sezon")]
     [Persistent("ZZZ_AKTIFSEZON")]
     public class AktifSezon : KSBaseObject

@@ -12,7 +12,7 @@ namespace LogoUretim.Module.BusinessObjects.Definitions
     /// type.
     /// </summary>
     [XafDisplayName("Sezon Ek Kriterleri")]
-    [XafDefaultProperty("SezonEkKriter")]
+    [XafDefaultProperty("SezonKodu")]
     [VisibleInDashboards(true)]
     [VisibleInReports(true)]
     [NavigationItem("Sezon Parametreleri")]

@@ -8,11 +8,10 @@ using LogoUretim.Module.BusinessObjects.Enums;
 namespace LogoUretim.Module.BusinessObjects.Definitions
 {
     /// <summary>
-    /// Active company and period definition. The default property is AktifSezon, but this class
-    /// declares no member by that name.
+    /// Active company and period definition, shown by its description.
     /// </summary>
     [XafDisplayName("Aktif Şirket")]
-    [XafDefaultProperty("AktifSezon")]
+    [XafDefaultProperty("Aciklama")]
     [VisibleInDashboards(true)]
     [VisibleInReports(true)]
     [NavigationItem("Tanımlar")]

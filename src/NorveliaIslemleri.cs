@@ -1283,7 +1283,7 @@ namespace LogoUretim.Module
 
             }
 
-            catch (FormatException)
+            catch (Exception)
             {
 
                 return (false);
@@ -1301,7 +1301,7 @@ namespace LogoUretim.Module
 
             }
 
-            catch (FormatException)
+            catch (Exception)
             {
 
                 return (yoksaDonusDegeri);
@@ -2029,28 +2029,28 @@ namespace LogoUretim.Module
                 string sql6 = "CREATE TABLE [dbo].[ZZZ_TABLOIRSALIYE](\r\n\t[ID] [int] IDENTITY(1,1) NOT NULL,\r\n    [FABRIKAKODU] [nvarchar](50) NULL,\r\n    [FIRMANO] int NULL,\r\n    [DONEMNO] int NULL,\r\n\t[SUBE_KODU] [smallint] NULL,\r\n\t[STOK_KODU] [nvarchar](35) NULL,\r\n\t[STOK_ADI] [nvarchar](50) NULL,\r\n\t[DEPO_KODU] [smallint] NULL,\r\n\t[CEVRIM] [real] NULL,\r\n\t[MIKTAR] [real] NULL,\r\n\t[TARIH] [datetime] NULL,\r\n\t[ACIKLAMA] [nvarchar](35) NULL,\r\n\t[FIYAT] [real] NULL,\r\n\t[KDV_ORANI] [real] NULL,\r\n\t[KDV] [real] NULL,\r\n\t[BEDELSIZ] [smallint] NULL,\r\n\t[BARKOD] [nvarchar](255) NULL,\r\n\t[CARI_KODU] [nvarchar](35) NULL,\r\n\t[FISNO] [nvarchar](35) NULL,\r\n\t[AKTARILDI] [smallint] NULL,\r\n\t[GIRISCIKISTIPI] [nvarchar](35) NULL,\r\n\t[TIPI] [nvarchar](35) NULL,\r\n\t[KDV_DAHIL] [nvarchar](35) NULL,\r\n\t[STHAR_SIPNUM] [nvarchar](35) NULL,\r\n\t[STHAR_SATISK] [float] NULL,\r\n\t[STHAR_SATISK2] [float] NULL,\r\n\t[STHAR_SATISK3] [float] NULL,\r\n\t[GEN_ISK1T] [float] NULL,\r\n\t[GEN_ISK2T] [float] NULL,\r\n\t[GEN_ISK1O] [float] NULL,\r\n\t[GEN_ISK2O] [float] NULL,\r\n\t[STHAR_BF] [float] NULL,\r\n\t[GENELTOPLAM] [float] NULL,\r\n\t[CARI_KOD2] [nvarchar](50) NULL,\r\n\t[ACIKLAMA1] [nvarchar](50) NULL,\r\n\t[PROJE_KODU] [nvarchar](50) NULL,\r\n\t[SERINO] [nvarchar](50) NULL,\r\n\t[SIRANO] [nvarchar](50) NULL,\r\n\t[TERMINALID] [int] NULL,\r\n\t[ANASTOKKODU] [nvarchar](50) NULL,\r\n\t[ISKONTO1TOPLAMI] [float] NULL,\r\n\t[ISKONTO2TOPLAMI] [float] NULL,\r\n\t[ISKONTO3TOPLAMI] [float] NULL,\r\n\t[MIKTAR2] [float] NULL,\r\n\t[PLASIYERKODU] [nvarchar](50) NULL,\r\n\t[KOSULKODU] [nvarchar](50) NULL,\r\n\t[SIPARISSIRANO] [int] NULL,\r\n\t[UZERINEEKLE] [nvarchar](50) NULL\r\n) ON [PRIMARY]\r\n\r\nGO\r\n\r\nALTER TABLE [dbo].[ZZZ_TABLOIRSALIYE] ADD  CONSTRAINT [DF_ZZZ_TABLOIRSALIYE_STHAR_SATISK]  DEFAULT ((0)) FOR [STHAR_SATISK]\r\nGO\r\n\r\nALTER TABLE [dbo].[ZZZ_TABLOIRSALIYE] ADD  CONSTRAINT [DF_ZZZ_TABLOIRSALIYE_STHAR_SATISK2]  DEFAULT ((0)) FOR [STHAR_SATISK2]\r\nGO\r\n\r\nALTER TABLE [dbo].[ZZZ_TABLOIRSALIYE] ADD  CONSTRAINT [DF_ZZZ_TABLOIRSALIYE_STHAR_SATISK3]  DEFAULT ((0)) FOR [STHAR_SATISK3]\r\nGO\r\n\r\nALTER TABLE [dbo].[ZZZ_TABLOIRSALIYE] ADD  CONSTRAINT [DF_ZZZ_TABLOIRSALIYE_GEN_ISK1T]  DEFAULT ((0)) FOR [GEN_ISK1T]\r\nGO\r\n\r\nALTER TABLE [dbo].[ZZZ_TABLOIRSALIYE] ADD  CONSTRAINT [DF_ZZZ_TABLOIRSALIYE_GEN_ISK2T]  DEFAULT ((0)) FOR [GEN_ISK2T]\r\nGO\r\n\r\nALTER TABLE [dbo].[ZZZ_TABLOIRSALIYE] ADD  CONSTRAINT [DF_ZZZ_TABLOIRSALIYE_GEN_ISK1O]  DEFAULT ((0)) FOR [GEN_ISK1O]\r\nGO\r\n\r\nALTER TABLE [dbo].[ZZZ_TABLOIRSALIYE] ADD  CONSTRAINT [DF_ZZZ_TABLOIRSALIYE_GEN_ISK20]  DEFAULT ((0)) FOR [GEN_ISK2O]\r\nGO";
                 if (!tabloVarmi("ZZZ_TABLOIRSALIYE"))
                 {
-                    SQLCalistir(sql6, 0);
+                    SQLCalistirBatchli(sql6);
                 }
 
 
                 string sql7 = "CREATE TABLE [dbo].[ZZZ_TABLOIRSALIYEUST](\r\n\t[ID] [int] IDENTITY(1,1) NOT NULL,\r\n    [FABRIKAKODU] [nvarchar](50) NULL,\r\n    [FIRMANO] int NULL,\r\n    [DONEMNO] int NULL,\r\n\t[FATIRS_NO] [nvarchar](35) NULL,\r\n\t[CARI_KODU] [nvarchar](35) NULL,\r\n\t[TIPI] [smallint] NULL,\r\n\t[BRUTTUTAR] [float] NULL,\r\n\t[SAT_ISKT] [float] NULL,\r\n\t[GEN_ISK1T] [float] NULL,\r\n\t[GEN_ISK2T] [float] NULL,\r\n\t[GEN_ISK3T] [float] NULL,\r\n\t[GEN_ISK1O] [float] NULL,\r\n\t[GEN_ISK2O] [float] NULL,\r\n\t[GEN_ISK3O] [float] NULL,\r\n\t[KDV] [float] NULL,\r\n\t[KDV_DAHIL] [nvarchar](35) NULL,\r\n\t[GENELTOPLAM] [float] NULL,\r\n\t[TARIH] [datetime] NULL,\r\n\t[AKTARILDI] [int] NULL,\r\n\t[CARI_KOD2] [nvarchar](50) NULL,\r\n\t[ACIKLAMA1] [nvarchar](50) NULL,\r\n\t[PROJE_KODU] [nvarchar](50) NULL\r\n) ON [PRIMARY]\r\n\r\nGO\r\n\r\nALTER TABLE [dbo].[ZZZ_TABLOIRSALIYEUST] ADD  CONSTRAINT [DF__ZZZ_TABLO__SAT_I__3806CFDD]  DEFAULT ((0)) FOR [SAT_ISKT]\r\nGO\r\n\r\nALTER TABLE [dbo].[ZZZ_TABLOIRSALIYEUST] ADD  CONSTRAINT [DF__ZZZ_TABLO__GEN_I__38FAF416]  DEFAULT ((0)) FOR [GEN_ISK1T]\r\nGO\r\n\r\nALTER TABLE [dbo].[ZZZ_TABLOIRSALIYEUST] ADD  CONSTRAINT [DF__ZZZ_TABLO__GEN_I__39EF184F]  DEFAULT ((0)) FOR [GEN_ISK2T]\r\nGO\r\n\r\nALTER TABLE [dbo].[ZZZ_TABLOIRSALIYEUST] ADD  CONSTRAINT [DF__ZZZ_TABLO__GEN_I__3AE33C88]  DEFAULT ((0)) FOR [GEN_ISK3T]\r\nGO\r\n\r\nALTER TABLE [dbo].[ZZZ_TABLOIRSALIYEUST] ADD  CONSTRAINT [DF__ZZZ_TABLO__GEN_I__3BD760C1]  DEFAULT ((0)) FOR [GEN_ISK1O]\r\nGO\r\n\r\nALTER TABLE [dbo].[ZZZ_TABLOIRSALIYEUST] ADD  CONSTRAINT [DF__ZZZ_TABLO__GEN_I__3CCB84FA]  DEFAULT ((0)) FOR [GEN_ISK2O]\r\nGO\r\n\r\nALTER TABLE [dbo].[ZZZ_TABLOIRSALIYEUST] ADD  CONSTRAINT [DF__ZZZ_TABLO__GEN_I__3DBFA933]  DEFAULT ((0)) FOR [GEN_ISK3O]\r\nGO\r\n\r\nALTER TABLE [dbo].[ZZZ_TABLOIRSALIYEUST] ADD  CONSTRAINT [DF__ZZZ_TABLOIR__KDV__3EB3CD6C]  DEFAULT ((0)) FOR [KDV]\r\nGO\r\n\r\nALTER TABLE [dbo].[ZZZ_TABLOIRSALIYEUST] ADD  CONSTRAINT [DF__ZZZ_TABLO__GENEL__3FA7F1A5]  DEFAULT ((0)) FOR [GENELTOPLAM]\r\nGO\r\n\r\nALTER TABLE [dbo].[ZZZ_TABLOIRSALIYEUST] ADD  CONSTRAINT [DF__ZZZ_TABLO__AKTAR__409C15DE]  DEFAULT ((0)) FOR [AKTARILDI]\r\nGO\r\n";
                 if (!tabloVarmi("ZZZ_TABLOIRSALIYEUST"))
                 {
-                    SQLCalistir(sql7, 0);
+                    SQLCalistirBatchli(sql7);
                 }
 
 
                 string sql8 = "CREATE TABLE [dbo].[ZZZ_TABLOSIPARIS](\r\n\t[ID] [int] IDENTITY(1,1) NOT NULL,\r\n    [FABRIKAKODU] [nvarchar](50) NULL,\r\n    [FIRMANO] int NULL,\r\n    [DONEMNO] int NULL,\r\n\t[SUBE_KODU] [smallint] NULL,\r\n\t[STOK_KODU] [nvarchar](35) NULL,\r\n\t[STOK_ADI] [nvarchar](50) NULL,\r\n\t[DEPO_KODU] [smallint] NULL,\r\n\t[CEVRIM] [real] NULL,\r\n\t[MIKTAR] [real] NULL,\r\n\t[TARIH] [datetime] NULL,\r\n\t[ACIKLAMA] [nvarchar](35) NULL,\r\n\t[FIYAT] [real] NULL,\r\n\t[KDV_ORANI] [real] NULL,\r\n\t[KDV] [real] NULL,\r\n\t[BEDELSIZ] [smallint] NULL,\r\n\t[BARKOD] [nvarchar](255) NULL,\r\n\t[CARI_KODU] [nvarchar](35) NULL,\r\n\t[FISNO] [nvarchar](35) NULL,\r\n\t[AKTARILDI] [smallint] NULL,\r\n\t[GIRISCIKISTIPI] [nvarchar](35) NULL,\r\n\t[TIPI] [nvarchar](35) NULL,\r\n\t[KDV_DAHIL] [nvarchar](35) NULL,\r\n\t[STHAR_SATISK] [float] NULL,\r\n\t[STHAR_SATISK2] [float] NULL,\r\n\t[STHAR_SATISK3] [float] NULL,\r\n\t[GEN_ISK1T] [float] NULL,\r\n\t[GEN_ISK2T] [float] NULL,\r\n\t[GEN_ISK1O] [float] NULL,\r\n\t[GEN_ISK2O] [float] NULL,\r\n\t[STHAR_BF] [float] NULL,\r\n\t[GENELTOPLAM] [float] NULL,\r\n\t[CARI_KOD2] [nvarchar](50) NULL,\r\n\t[PROJE_KODU] [nvarchar](50) NULL,\r\n\t[ISKONTO1TOPLAMI] [float] NULL,\r\n\t[ISKONTO2TOPLAMI] [float] NULL,\r\n\t[ISKONTO3TOPLAMI] [float] NULL,\r\n\t[MIKTAR2] [float] NULL\r\n) ON [PRIMARY]\r\n\r\nGO\r\n\r\nALTER TABLE [dbo].[ZZZ_TABLOSIPARIS] ADD  CONSTRAINT [DF_ZZZ_TABLOSIPARIS_STHAR_SATISK]  DEFAULT ((0)) FOR [STHAR_SATISK]\r\nGO\r\n\r\nALTER TABLE [dbo].[ZZZ_TABLOSIPARIS] ADD  CONSTRAINT [DF_ZZZ_TABLOSIPARIS_STHAR_SATISK2]  DEFAULT ((0)) FOR [STHAR_SATISK2]\r\nGO\r\n\r\nALTER TABLE [dbo].[ZZZ_TABLOSIPARIS] ADD  CONSTRAINT [DF_ZZZ_TABLOSIPARIS_STHAR_SATISK3]  DEFAULT ((0)) FOR [STHAR_SATISK3]\r\nGO\r\n\r\nALTER TABLE [dbo].[ZZZ_TABLOSIPARIS] ADD  CONSTRAINT [DF_ZZZ_TABLOSIPARIS_GEN_ISK1T]  DEFAULT ((0)) FOR [GEN_ISK1T]\r\nGO\r\n\r\nALTER TABLE [dbo].[ZZZ_TABLOSIPARIS] ADD  CONSTRAINT [DF_ZZZ_TABLOSIPARIS_GEN_ISK2T]  DEFAULT ((0)) FOR [GEN_ISK2T]\r\nGO\r\n\r\nALTER TABLE [dbo].[ZZZ_TABLOSIPARIS] ADD  CONSTRAINT [DF_ZZZ_TABLOSIPARIS_GEN_ISK1O]  DEFAULT ((0)) FOR [GEN_ISK1O]\r\nGO\r\n\r\nALTER TABLE [dbo].[ZZZ_TABLOSIPARIS] ADD  CONSTRAINT [DF_ZZZ_TABLOSIPARIS_GEN_ISK2O]  DEFAULT ((0)) FOR [GEN_ISK2O]\r\nGO\r\n";
                 if (!tabloVarmi("ZZZ_TABLOSIPARIS"))
                 {
-                    SQLCalistir(sql8, 0);
+                    SQLCalistirBatchli(sql8);
                 }
 
 
                 string sql9 = "CREATE TABLE [dbo].[ZZZ_TABLOSIPARISUST](\r\n\t[ID] [int] IDENTITY(1,1) NOT NULL,\r\n    [FABRIKAKODU] [nvarchar](50) NULL,\r\n    [FIRMANO] int NULL,\r\n    [DONEMNO] int NULL,\r\n\t[FATIRS_NO] [nvarchar](35) NULL,\r\n\t[CARI_KODU] [nvarchar](35) NULL,\r\n\t[TIPI] [smallint] NULL,\r\n\t[BRUTTUTAR] [float] NULL,\r\n\t[SAT_ISKT] [float] NULL,\r\n\t[GEN_ISK1T] [float] NULL,\r\n\t[GEN_ISK2T] [float] NULL,\r\n\t[GEN_ISK3T] [float] NULL,\r\n\t[GEN_ISK1O] [float] NULL,\r\n\t[GEN_ISK2O] [float] NULL,\r\n\t[GEN_ISK3O] [float] NULL,\r\n\t[KDV] [float] NULL,\r\n\t[KDV_DAHIL] [nvarchar](35) NULL,\r\n\t[GENELTOPLAM] [float] NULL,\r\n\t[TARIH] [datetime] NULL,\r\n\t[AKTARILDI] [int] NULL,\r\n\t[CARI_KOD2] [nvarchar](50) NULL,\r\n\t[PROJE_KODU] [nvarchar](50) NULL\r\n) ON [PRIMARY]\r\n\r\nGO\r\n\r\nALTER TABLE [dbo].[ZZZ_TABLOSIPARISUST] ADD  CONSTRAINT [DF_ZZZ_TABLOSIPARISUST_SAT_ISKT]  DEFAULT ((0)) FOR [SAT_ISKT]\r\nGO\r\n\r\nALTER TABLE [dbo].[ZZZ_TABLOSIPARISUST] ADD  CONSTRAINT [DF_ZZZ_TABLOSIPARISUST_GEN_ISK1T]  DEFAULT ((0)) FOR [GEN_ISK1T]\r\nGO\r\n\r\nALTER TABLE [dbo].[ZZZ_TABLOSIPARISUST] ADD  CONSTRAINT [DF_ZZZ_TABLOSIPARISUST_GEN_ISK2T]  DEFAULT ((0)) FOR [GEN_ISK2T]\r\nGO\r\n\r\nALTER TABLE [dbo].[ZZZ_TABLOSIPARISUST] ADD  CONSTRAINT [DF_ZZZ_TABLOSIPARISUST_GEN_ISK3T]  DEFAULT ((0)) FOR [GEN_ISK3T]\r\nGO\r\n\r\nALTER TABLE [dbo].[ZZZ_TABLOSIPARISUST] ADD  CONSTRAINT [DF_ZZZ_TABLOSIPARISUST_GEN_ISK1O]  DEFAULT ((0)) FOR [GEN_ISK1O]\r\nGO\r\n\r\nALTER TABLE [dbo].[ZZZ_TABLOSIPARISUST] ADD  CONSTRAINT [DF_ZZZ_TABLOSIPARISUST_GEN_ISK2O]  DEFAULT ((0)) FOR [GEN_ISK2O]\r\nGO\r\n\r\nALTER TABLE [dbo].[ZZZ_TABLOSIPARISUST] ADD  CONSTRAINT [DF_ZZZ_TABLOSIPARISUST_GEN_ISK3O]  DEFAULT ((0)) FOR [GEN_ISK3O]\r\nGO\r\n\r\nALTER TABLE [dbo].[ZZZ_TABLOSIPARISUST] ADD  CONSTRAINT [DF_ZZZ_TABLOSIPARISUST_KDV]  DEFAULT ((0)) FOR [KDV]\r\nGO\r\n\r\nALTER TABLE [dbo].[ZZZ_TABLOSIPARISUST] ADD  CONSTRAINT [DF_ZZZ_TABLOSIPARISUST_GENELTOPLAM]  DEFAULT ((0)) FOR [GENELTOPLAM]\r\nGO\r\n\r\nALTER TABLE [dbo].[ZZZ_TABLOSIPARISUST] ADD  CONSTRAINT [DF_ZZZ_TABLOSIPARISUST_AKTARILDI]  DEFAULT ((0)) FOR [AKTARILDI]\r\nGO\r\n";
                 if (!tabloVarmi("ZZZ_TABLOSIPARISUST"))
                 {
-                    SQLCalistir(sql9, 0);
+                    SQLCalistirBatchli(sql9);
                 }
 
 
@@ -2091,6 +2091,16 @@ namespace LogoUretim.Module
 
                 }
             }
+        private void SQLCalistirBatchli(string sql)
+        {
+            foreach (string parca in sql.Split(new string[] { "\r\nGO" }, StringSplitOptions.None))
+            {
+                if (parca.Trim() != "")
+                {
+                    SQLCalistir(parca, 0);
+                }
+            }
+        }
         private bool TriggerVarmi(string triggerAdi)
         {
             SqlConnection cnn = new SqlConnection(frmGiris.connString);

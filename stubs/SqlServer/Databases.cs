@@ -178,13 +178,10 @@ namespace SqlServerStandIn
         public IEnumerable<Result> Execute(string batch, Dictionary<string, object> parameters)
         {
             var results = new List<Result>();
-            foreach (string part in Regex.Split(batch, @"^\s*GO\s*$", RegexOptions.Multiline | RegexOptions.IgnoreCase))
-            {
-                List<List<Token>> statements = TsqlRewriter.Statements(part);
-                if (statements.Any(s => s[0].Is("DECLARE"))) { results.AddRange(ExecuteProcedural(statements, parameters)); continue; }
-                foreach (List<Token> statement in statements)
-                    results.AddRange(ExecuteStatement(statement, parameters));
-            }
+            List<List<Token>> statements = TsqlRewriter.Statements(batch);
+            if (statements.Any(s => s[0].Is("DECLARE"))) return ExecuteProcedural(statements, parameters);
+            foreach (List<Token> statement in statements)
+                results.AddRange(ExecuteStatement(statement, parameters));
             return results;
         }
 

@@ -26,7 +26,7 @@ namespace LogoUretim.Module
             try
             {
                 conn.Open();
-                string qry = "SELECT COUNT(*) FROM LG_126_01_QPRODUCT WITH (NOLOCK) WHERE FICHENO=@FICHENO";
+                string qry = "SELECT COUNT(*) FROM LG_" + frmGiris.firmaNo.ToString() + "_" + frmGiris.donemNo + "_QPRODUCT WITH (NOLOCK) WHERE FICHENO=@FICHENO";
                 SqlCommand cmd = new SqlCommand(qry, conn);
                 cmd.Parameters.AddWithValue("@FICHENO", FicheNo ?? "");
                 int recordCount = (int)cmd.ExecuteScalar();
@@ -183,10 +183,9 @@ ORFICHE_LOGICALREF=FM.LOGICALREF
                     d.CONVFACT3_2 = double.Parse(rdr["CONVFACT3_2"].ToString());
 
                     // Example: AMOUNT1 = 10, CONVFACT2_1 = 12, CONVFACT2_2 = 1 gives AMOUNT2 =
-                    // 120. With a 0 denominator, double division gives Infinity or NaN without
-                    // throwing.
-                    d.AMOUNT2 = d.AMOUNT1 * d.CONVFACT2_1 / d.CONVFACT2_2;
-                    d.AMOUNT3 = d.AMOUNT1 * d.CONVFACT3_1 / d.CONVFACT3_2;
+                    // 120. With a 0 denominator the amount is set to 0.
+                    d.AMOUNT2 = d.CONVFACT2_2 != 0 ? d.AMOUNT1 * d.CONVFACT2_1 / d.CONVFACT2_2 : 0;
+                    d.AMOUNT3 = d.CONVFACT3_2 != 0 ? d.AMOUNT1 * d.CONVFACT3_1 / d.CONVFACT3_2 : 0;
 
                 }
                 rdr.Close();
@@ -202,7 +201,7 @@ ORFICHE_LOGICALREF=FM.LOGICALREF
         }
         /// <summary>
         /// Inserts one production order row and returns the affected row count. The table name
-        /// comes from the firm and period numbers in the login form, while the other methods in
+        /// comes from the firm and period numbers in the login form, while the order queries in
         /// this class name a fixed table. The specode argument is not used, because SPECODE is
         /// always written as "MBT". Exceptions reach the caller.
         /// </summary>
@@ -338,7 +337,7 @@ VALUES
         public int UpdateQProduct(string ficheno, DateTime date_, long ftime, string specode
             , int itemref, int uomref, int usetref, int orderref, double amount, int sourceindex)
         {
-            string query = "UPDATE [dbo].[LG_126_01_QPRODUCT]";
+            string query = "UPDATE [dbo].[LG_" + frmGiris.firmaNo.ToString() + "_" + frmGiris.donemNo + "_QPRODUCT]";
             query = query + @" SET
     DATE_ = @DATE_,
     FTIME = @FTIME,

@@ -72,9 +72,10 @@ namespace LogoUretim.Module
             }
             catch (Exception ex)
             {
-                // The exception is swallowed, so the operator sees at most the rows read before
+                // The error is shown to the operator; the list keeps only the rows read before
                 // the failure. SelectedIndex is not reset on this path.
                 bag.Close();
+                MessageBox.Show("Sezonlar yüklenirken hata oluştu: " + ex.Message);
             }
         }
 

@@ -267,7 +267,7 @@ namespace LogoUretim.Module
 
         /// <summary>
         /// Builds the QR image and the text layer, then lays the QR over the text into one bitmap.
-        /// Any exception is swallowed, so the boxes keep whatever image they had before.
+        /// Any exception is shown to the user, and the boxes keep whatever image they had before.
         /// </summary>
         private void barkodOnIzleme()
         {
@@ -320,7 +320,10 @@ namespace LogoUretim.Module
                 // It is overwritten on every preview.
                 finalImage.Save("bakod.jpg");
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show("Etiket oluşturulamadı: " + ex.Message);
+            }
         }
         private Image KareKodOlustur(string giris, int kkDuzey)
         {
@@ -494,7 +497,8 @@ namespace LogoUretim.Module
         {
             // Prints the composed bitmap unscaled at the page origin, so its printed size depends
             // on the printer's resolution.
-            e.Graphics.DrawImage(pictureBoxBuyukEtiket.Image, 0, 0);
+            if (pictureBoxBuyukEtiket.Image != null)
+                e.Graphics.DrawImage(pictureBoxBuyukEtiket.Image, 0, 0);
         }
 
         public void btnYazdir_Click(object sender, EventArgs e)

@@ -649,7 +649,7 @@ namespace LogoUretim.Module
             try
             {
                 cnn.Open();
-                SqlCommand cmdMax = new SqlCommand("SELECT COUNT(*) AS SAYI FROM ZZZ_ADRESYERLESIM WHERE ADRESKODU=@ADRESKODU AND GIRISCIKISTIPI='C' AND TIPI='IRSALIYE' AND FISNO=@FISNO AND SIPARISNUMARASI='' and EVRAKTIPI='"+ evrakTipi.ToString() + "'", cnn);
+                SqlCommand cmdMax = new SqlCommand("SELECT COUNT(*) AS SAYI FROM ZZZ_ADRESYERLESIM WHERE ADRESKODU=@ADRESKODU AND GIRISCIKISTIPI='C' AND TIPI='IRSALIYE' AND FISNO=@FISNO AND (SIPARISNUMARASI='' OR SIPARISNUMARASI=@FISNO) and EVRAKTIPI='"+ evrakTipi.ToString() + "'", cnn);
                 cmdMax.Parameters.AddWithValue("@ADRESKODU", adresKodu ?? "");
                 cmdMax.Parameters.AddWithValue("@FISNO", siparisNumarasi ?? "");
                 SqlDataReader drMax = cmdMax.ExecuteReader();

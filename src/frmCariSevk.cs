@@ -337,7 +337,7 @@ namespace LogoUretim.Module
             {
                 if (MessageBox.Show("Adres Yerleştirme Bilgisinin Sadece Seçili Olan Satırı Silinecek Onaylıyor musunuz?", "Uyarı", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1).ToString() == "OK")
                 {
-                    string SQL = "DELETE FROM ZZZ_ADRESYERLESIM WHERE GIRISCIKISTIPI='C' AND TIPI='IRSALIYE' AND SIPARISNUMARASI='' AND FISNO='" + Tirnak(siparisNumarasi) + "' AND ADRESKODU='" + Tirnak(txtSatirNo.Text) + "' AND ETIKETNUMARASI='" + Tirnak(txtEtiketNumarasiArama.Text) + "'";
+                    string SQL = "DELETE FROM ZZZ_ADRESYERLESIM WHERE GIRISCIKISTIPI='C' AND TIPI='IRSALIYE' AND (SIPARISNUMARASI='' OR SIPARISNUMARASI='" + Tirnak(siparisNumarasi) + "') AND FISNO='" + Tirnak(siparisNumarasi) + "' AND ADRESKODU='" + Tirnak(txtSatirNo.Text) + "' AND ETIKETNUMARASI='" + Tirnak(txtEtiketNumarasiArama.Text) + "'";
                     mob.SQLCalistir(SQL, 0);
                     etiketleriListele(siparisNumarasi);
                 }

@@ -28,7 +28,7 @@ namespace LogoUretim.Module
             cmbYeniSirket.Items.Add("LOGOURETIM");
 
             cmbYeniSirket.SelectedIndex = 0;
-            cmbYeniSirket.SelectedIndex = 0;
+            cmbEskiSirket.SelectedIndex = 0;
         }
         private void VeriTabanlariYeniSunucuV16()
         {
@@ -98,6 +98,8 @@ namespace LogoUretim.Module
             if (cmbEskiSirket.Text == cmbYeniSirket.Text) return;
 
             btnBaslat.Enabled = false;
+            cmbEskiSirket.Enabled = false;
+            cmbYeniSirket.Enabled = false;
             // Opens on the source database by swapping the target name for the source name in the
             // connection string, so the string must name the target database. For example,
             // "Initial Catalog=LOGOURETIM" with source FENLETEC2024 becomes "Initial
@@ -124,6 +126,7 @@ namespace LogoUretim.Module
                         // The column list is read from the source before the target is emptied. ID
                         // is left out so the target supplies its own.
                         string kolonlar = tabloKolonlariEskiSirket(dr["TABLE_NAME"].ToString());
+                        if (kolonlar == "") throw new InvalidOperationException(dr["TABLE_NAME"].ToString());
                         clsGuncelle.SQLCalistir("DELETE FROM " + Kose(cmbYeniSirket.Text) + ".." + Kose(dr["TABLE_NAME"].ToString()), 0f);
                         // TRUNCATE also restarts an identity column from its seed, so the copied
                         // rows get fresh IDs.
@@ -149,15 +152,18 @@ namespace LogoUretim.Module
                 }
                 dr.Close();
                 yyyybaglan1.Close();
+                btnBaslat.Text = "Bitti";
             }
-            catch
+            catch (Exception ex)
             {
                 yyyybaglan1.Close();
+                MessageBox.Show(ex.Message);
             }
-            // Reached both after a full run and after an exception, which ends the loop with no
-            // message.
-            btnBaslat.Text = "Bitti";
+            // Reached both after a full run and after an exception; the button shows "Bitti" only
+            // after a full run.
             btnBaslat.Enabled = true;
+            cmbEskiSirket.Enabled = true;
+            cmbYeniSirket.Enabled = true;
         }
 
         private static string Kose(string ad)

@@ -269,13 +269,15 @@ namespace LogoUretim.Module
             // These values are written into the SQL text itself, not passed as parameters.
             string bilgilerLogo = "'" + frmGiris.parametreAktifSezon + "','" + evrakTipi.ToString() + "','" + frmGiris.fabrikaKodu + "'," + frmGiris.firmaNo.ToString() + ",'" + frmGiris.donemNo.ToString() + "'";
             // Every lookup below reads the label's entry row (TIPI='ADRESLEME',
-            // GIRISCIKISTIPI='G'), matched on the order number as passed here and on the label.
+            // GIRISCIKISTIPI='G'), matched on the label, and on the order number when one is passed.
             // The exit row copies most of its values from that entry row.
             string renk = adresDegeriOku("RENK", siparisNumarasi, etiketNumarasi).Replace(",", ".");
 
             // When the current year is above 2016, an exit row is written and URETIM is set on the
             // label's rows for the active raw-material stock code. Otherwise only URETIM is
             // updated, on every row with this label.
+            try
+            {
             if (DateTime.Today.Year > 2016)
             {
                 // The exit row is written as GIRISCIKISTIPI='C', TIPI='IRSALIYE'.
@@ -327,6 +329,15 @@ namespace LogoUretim.Module
             // are null or both are set.
             string sqlCumlesi2 = "UPDATE ZZZ_TABLOURETIM SET HAMMADDEDOKUMUYAPILDIMI='EVET',HAMMADDEDOKUMZAMANI=GETDATE() WHERE ETIKETNUMARASI=@etiketNumarasi";
             komutCalistir(sqlCumlesi2, new SqlParameter("@etiketNumarasi", etiketNumarasi));
+            }
+            catch (Exception ex)
+            {
+                btnDurum.BackColor = System.Drawing.Color.Red;
+                btnDurum.Text = "RED";
+                MessageBox.Show(ex.Message);
+                txtEtiketNumarasiArama.Focus();
+                return;
+            }
 
             btnDurum.BackColor = System.Drawing.Color.Green;
             btnDurum.Text = "ONAY";
@@ -357,11 +368,20 @@ namespace LogoUretim.Module
 
             // Undo removes the exit row first and then clears both flags. After that the label
             // passes the pending filter again and can be transferred anew.
+            try
+            {
             string sqlCumlesiCikis = "DELETE FROM ZZZ_ADRESYERLESIM WHERE ETIKETNUMARASI=@etiketNumarasi AND GIRISCIKISTIPI='C' AND TIPI='IRSALIYE'";
             komutCalistir(sqlCumlesiCikis, new SqlParameter("@etiketNumarasi", txtEtiketNumarasiArama.Text));
 
             string sqlCumlesi = "UPDATE ZZZ_TABLOURETIM SET HAMMADDEDOKUMUYAPILDIMI=NULL,HAMMADDEDOKUMZAMANI=NULL WHERE ETIKETNUMARASI=@etiketNumarasi";
             komutCalistir(sqlCumlesi, new SqlParameter("@etiketNumarasi", txtEtiketNumarasiArama.Text));
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+                txtEtiketNumarasiArama.Focus();
+                return;
+            }
 
             txtEtiketNumarasiArama.Text = "";
             listele();
@@ -379,7 +399,7 @@ namespace LogoUretim.Module
                 baglanti.Open();
                 // The column name is placed into the SQL text, not passed as a parameter. Callers
                 // must pass a fixed column name only.
-                SqlCommand cmd = new SqlCommand("SELECT TOP 1 " + kolon + " FROM ZZZ_ADRESYERLESIM WHERE TIPI='ADRESLEME' AND GIRISCIKISTIPI='G' AND SIPARISNUMARASI=@siparisNumarasi AND ETIKETNUMARASI=@etiketNumarasi", baglanti);
+                SqlCommand cmd = new SqlCommand("SELECT TOP 1 " + kolon + " FROM ZZZ_ADRESYERLESIM WHERE TIPI='ADRESLEME' AND GIRISCIKISTIPI='G' AND (@siparisNumarasi='' OR SIPARISNUMARASI=@siparisNumarasi) AND ETIKETNUMARASI=@etiketNumarasi", baglanti);
                 cmd.Parameters.AddWithValue("@siparisNumarasi", siparisNumarasi);
                 cmd.Parameters.AddWithValue("@etiketNumarasi", etiketNumarasi);
                 object sonuc = cmd.ExecuteScalar();
@@ -395,8 +415,7 @@ namespace LogoUretim.Module
 
         /// <summary>
         /// Each statement opens its own connection, and nothing joins them in a transaction. Any
-        /// exception is swallowed, so the caller cannot tell whether a step ran, and earlier steps
-        /// stay applied.
+        /// exception is passed on to the caller, and earlier steps stay applied.
         /// </summary>
         private void komutCalistir(string sqlCumlesi, params SqlParameter[] parametreler)
         {
@@ -412,6 +431,7 @@ namespace LogoUretim.Module
             catch
             {
                 baglanti.Close();
+                throw;
             }
         }
 

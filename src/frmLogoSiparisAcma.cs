@@ -214,6 +214,8 @@ namespace LogoUretim.Module
             if (this.SiparisKilitli) return;
             if (e.RowIndex < 0) return;
             DataGridViewRow row = dgvSiparisSatirlari.Rows[e.RowIndex];
+            // Transferred lines stay where they are, because Kaydet never rewrites them.
+            if (row.Cells["AKTARILDI"].Value?.ToString() == "1") return;
             // Setting the stock code fires txtStokKodu_TextChanged, which reloads the unit list
             // before the unit text is set two lines below.
             txtStokKodu.Text = row.Cells["STOK_KODU"].Value?.ToString();
@@ -305,7 +307,7 @@ namespace LogoUretim.Module
                     conn.Open();
                     // Next number is the largest numeric FATIRS_NO plus one, for example 41 gives
                     // "42". An empty table gives 0+1 = "1". A non-numeric FATIRS_NO makes the CAST
-                    // fail, and the catch below also returns "1".
+                    // fail, and the catch below then returns "", which Kaydet refuses.
                     string query = "SELECT ISNULL(MAX(CAST(FATIRS_NO AS INT)),0)+1 FROM ZZZ_TABLOSIPARISUST";
                     SqlCommand cmd = new SqlCommand(query, conn);
                     object result = cmd.ExecuteScalar();
@@ -314,7 +316,7 @@ namespace LogoUretim.Module
             }
             catch
             {
-                return "1";
+                return "";
             }
         }
 
@@ -959,6 +961,7 @@ namespace LogoUretim.Module
         {
             if (e.KeyCode == Keys.Delete && dgvSiparisSatirlari.CurrentRow != null)
             {
+                e.Handled = true;
                 if (this.SiparisKilitli)
                 {
                     MessageBox.Show("Onaylanmış evraktan bu işlem yapılamaz.", "Uyarı",
@@ -974,16 +977,19 @@ namespace LogoUretim.Module
 
                 if (result == DialogResult.Yes)
                 {
-                    // The grid index is used as a satirTable index, so the grid must show the
-                    // table's rows unsorted.
-                    int selectedIndex = dgvSiparisSatirlari.CurrentRow.Index;
+                    // The bound row is looked up in satirTable, so a sorted grid still removes
+                    // the chosen line.
+                    int selectedIndex = satirTable.Rows.IndexOf(((DataRowView)dgvSiparisSatirlari.CurrentRow.DataBoundItem).Row);
 
                     // Eğer fiş numarası varsa (kayıtlı sipariş) veritabanından da sil
                     if (!string.IsNullOrEmpty(fisNo) && SiparisVarMi(fisNo))
                     {
                         SatirSilVeGuncelle(selectedIndex, fisNo);
-                        // Reload replaces satirTable with what is left in the database.
+                        DataRow[] kaydedilmemis = satirTable.Select("AKTARILDI IS NULL");
+                        // Reload replaces satirTable with what is left in the database, and the
+                        // unsaved lines are then added back.
                         LoadSiparisDetay(fisNo); // Grid'i yenile
+                        foreach (DataRow r in kaydedilmemis) satirTable.ImportRow(r);
                     }
                     else
                     {
@@ -1028,19 +1034,22 @@ namespace LogoUretim.Module
                 {
                     conn.Open();
                     SqlTransaction tran = conn.BeginTransaction();
+                    bool sonSatirSilindi = false;
                     try
                     {
                         if (satirTable != null && selectedIndex < satirTable.Rows.Count)
                         {
                             DataRow row = satirTable.Rows[selectedIndex];
                             string stokKodu = row["STOK_KODU"].ToString();
+                            string birimKodu = row["BIRIMKODU"].ToString();
 
                             // ZZZ_TABLOSIPARIS'daki ilgili satırı sil
-                            string deleteQuery = @"DELETE FROM ZZZ_TABLOSIPARIS WHERE FISNO = @FISNO AND STOK_KODU = @STOK_KODU";
+                            string deleteQuery = @"DELETE FROM ZZZ_TABLOSIPARIS WHERE FISNO = @FISNO AND STOK_KODU = @STOK_KODU AND BIRIMKODU = @BIRIMKODU AND AKTARILDI = 0";
 
                             SqlCommand deleteCmd = new SqlCommand(deleteQuery, conn, tran);
                             deleteCmd.Parameters.AddWithValue("@FISNO", fisNo);
                             deleteCmd.Parameters.AddWithValue("@STOK_KODU", stokKodu);
+                            deleteCmd.Parameters.AddWithValue("@BIRIMKODU", birimKodu);
                             deleteCmd.ExecuteNonQuery();
 
                             // Grid'den de sil
@@ -1054,7 +1063,7 @@ namespace LogoUretim.Module
                                 deleteUstCmd.ExecuteNonQuery();
                                 MessageBox.Show("Son satır silindi, sipariş tamamen kaldırıldı.", "Bilgi",
                                     MessageBoxButtons.OK, MessageBoxIcon.Information);
-                                BtnYeniSiparis_Click(null, null);
+                                sonSatirSilindi = true;
                             }
                             else
                             {
@@ -1068,6 +1077,7 @@ namespace LogoUretim.Module
                         // Messages above are shown before this commit. The commit runs even when
                         // the index was out of range and nothing changed.
                         tran.Commit();
+                        if (sonSatirSilindi) BtnYeniSiparis_Click(null, null);
                     }
                     catch (Exception ex)
                     {

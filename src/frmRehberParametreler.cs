@@ -87,6 +87,10 @@ namespace LogoUretim.Module
                 MessageBox.Show(hata.Message);
 
                 }
+            finally
+                {
+                Baglanti.Close();
+                }
 
             }
         private void txtUreticiArama_TextChanged(object sender, EventArgs e)
@@ -218,7 +222,7 @@ namespace LogoUretim.Module
             if (txtTraceNumberArama.Text == "") { return; }
             if (txtLotArama.Text == "") { return; }
 
-            if (MessageBox.Show("Girmiş Olduğunuz Veriler ile Üretici GGN Tanımları Yapılacaktır. Emin misiniz?").ToString().ToUpper() == "OK")
+            if (MessageBox.Show("Girmiş Olduğunuz Veriler ile Üretici GGN Tanımları Yapılacaktır. Emin misiniz?", "..:::Bilgilendirme:::...", MessageBoxButtons.OKCancel).ToString().ToUpper() == "OK")
                 {
                 // The GGN text is kept so it can be written back after the save.
                 string ggn = txtGGNNumberArama.Text;

@@ -213,7 +213,7 @@ namespace LogoUretim.Module
             this.dtpFisTarihiBitis.Font = new System.Drawing.Font("Tahoma", 25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(162)));
             this.dtpFisTarihiBitis.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
             this.dtpFisTarihiBitis.Location = new System.Drawing.Point(232, 80);
-            this.dtpFisTarihiBitis.MaxDate = new System.DateTime(2016, 12, 31, 0, 0, 0, 0);
+            this.dtpFisTarihiBitis.MaxDate = System.Windows.Forms.DateTimePicker.MaximumDateTime;
             this.dtpFisTarihiBitis.MinDate = new System.DateTime(2016, 1, 1, 0, 0, 0, 0);
             this.dtpFisTarihiBitis.Name = "dtpFisTarihiBitis";
             this.dtpFisTarihiBitis.Size = new System.Drawing.Size(200, 38);
@@ -227,7 +227,7 @@ namespace LogoUretim.Module
             this.dtpFisTarihiBaslangic.Font = new System.Drawing.Font("Tahoma", 25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(162)));
             this.dtpFisTarihiBaslangic.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
             this.dtpFisTarihiBaslangic.Location = new System.Drawing.Point(232, 35);
-            this.dtpFisTarihiBaslangic.MaxDate = new System.DateTime(2016, 12, 31, 0, 0, 0, 0);
+            this.dtpFisTarihiBaslangic.MaxDate = System.Windows.Forms.DateTimePicker.MaximumDateTime;
             this.dtpFisTarihiBaslangic.MinDate = new System.DateTime(2016, 1, 1, 0, 0, 0, 0);
             this.dtpFisTarihiBaslangic.Name = "dtpFisTarihiBaslangic";
             this.dtpFisTarihiBaslangic.Size = new System.Drawing.Size(200, 38);

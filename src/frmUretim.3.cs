@@ -581,12 +581,12 @@ namespace LogoUretim.Module
         }
 
         /// <summary>
-        /// Any key press in the barcode box, not only Enter, is passed to Ekle as if Enter had been
-        /// pressed.
+        /// Enter in the barcode box is passed to Ekle.
         /// </summary>
         private void txtBarkod_KeyDown(object sender, KeyEventArgs e)
         {
-            Ekle(sender,new KeyEventArgs(Keys.Enter));
+            if (e.KeyCode == Keys.Enter)
+                Ekle(sender,new KeyEventArgs(Keys.Enter));
         }
     }
 }

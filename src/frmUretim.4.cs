@@ -164,7 +164,7 @@ namespace LogoUretim.Module
 								siparisNumarasi = isEmriKartlari.SiparisNumarasi;
 							}
 						}
-						while (!(siparisNumarasi != ""));
+						while (!flag2 && isEmriNo != "");
 						string text8 = isEmriHangiDepoyaKayitEdilmis(isEmriNo);
 						if (text8 != "")
 						{
@@ -215,8 +215,7 @@ namespace LogoUretim.Module
 						if (txtNetAgirlik.Text == "")
 						{
 							num7 = mob.StokPaletNetAgirlik(stokNo);
-							num7 = double.Parse(txtNetAgirlik.Text);
-							num8 = double.Parse(txtBrutAgirlik.Text);
+							num8 = (txtBrutAgirlik.Text == "") ? num7 : double.Parse(txtBrutAgirlik.Text);
 						}
 						else
 						{
@@ -315,7 +314,7 @@ namespace LogoUretim.Module
 						txtBarkod.Text = "";
 						txtBarkod.Focus();
 					}
-					if (flag && isemriTipi != "PLANLI" && !flag2)
+					else if (flag && isemriTipi != "PLANLI" && !flag2)
 					{
 						double result9 = 1.0;
 						try
@@ -581,6 +580,9 @@ namespace LogoUretim.Module
 					TextWriter textWriter3 = new StreamWriter(Path.GetDirectoryName(Application.ExecutablePath) + "\\Txt\\Hata_" + $"{DateTime.Now:yyyy-MM-dd}" + ".txt", append: true, Encoding.Default);
 					textWriter3.WriteLine(isemriTipi + ";" + text6 + ";" + $"{DateTime.Now:yyyy-MM-dd HH:mm:ss}" + ";" + ex.Message);
 					textWriter3.Close();
+					btnSonuc.BackColor = Color.Red;
+					btnSonuc.Text = "HATA";
+					lblDepoMesaj.Text = ex.Message;
 				}
 			}
 			else

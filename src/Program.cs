@@ -52,6 +52,7 @@ namespace LogoUretim.Module
             foreach (ModuleUpdater updater in updaters) updater.UpdateDatabaseAfterUpdateSchema();
             NorveliaIslemleri kiosk = new NorveliaIslemleri();
             kiosk.TablolariOlustur();
+            KolonlariTamamla(kiosk, "ZZZ_TABLOURETIM", "SILINDIMI INT DEFAULT 0");
             KayitTablolariniTamamla(kiosk, typeof(ZZZ_TABLOURETIM), typeof(ZZZ_ADRESYERLESIM), typeof(ZZZ_TABLOSIPARIS), typeof(ZZZ_TABLOSIPARISUST));
             KolonlariTamamla(kiosk, "ZZZ_ISEMIRLERI", IsEmriKolonlari);
             KolonlariTamamla(kiosk, "ZZZ_TABLOSIPARIS", "BIRIMKODU NVARCHAR(50)");

@@ -245,7 +245,7 @@ namespace LogoUretim.Module
             try
             {
                 conn.Open();
-                SqlCommand sorgula = new SqlCommand("SELECT * FROM ZZZ_TABLOURETIM WHERE ETIKETNUMARASI=@etiket", conn);
+                SqlCommand sorgula = new SqlCommand("SELECT * FROM ZZZ_TABLOURETIM WHERE ETIKETNUMARASI=@etiket AND SILINDIMI=0", conn);
                 sorgula.Parameters.AddWithValue("@etiket", kontrolEtiket);
                 SqlDataReader dr = sorgula.ExecuteReader();
                 // The work-order totals are reduced only when a production row exists for the

@@ -40,12 +40,15 @@ namespace LogoUretim.Module
                         sql = "SELECT dbo.TRK(M.CARI_ISIM) AS CARI_ISIM,M.CARI_KOD,S.ISEMRINO,S.SIPARISNUMARASI AS SIPARIS_NO,ST.OLCU_BR1,OLCU_BR2,PAY_1,PAYDA_1,OLCU_BR3,PAY2,PAYDA2,S.PARTINO FROM TBLCASABIT M,ZZZ_ISEMIRLERI S,TBLSTSABIT ST WHERE S.STOKKODU=ST.STOK_KODU collate TURKISH_CI_AS AND S.MUSTERIKODU=M.CARI_KOD collate TURKISH_CI_AS AND S.ISEMRINO=@isemrino";
 
                         SqlConnection connPlanli = new SqlConnection(frmGiris.connString);
+                        SqlDataReader oku = null;
+                        double birimcevrimi = 1;
+                        try
+                        {
                         connPlanli.Open();
                         cmd = new SqlCommand(sql, connPlanli);
                         cmd.Parameters.AddWithValue("@isemrino", (object)isemrinox ?? DBNull.Value);
 
-                        SqlDataReader oku = cmd.ExecuteReader();
-                        double birimcevrimi = 1;
+                        oku = cmd.ExecuteReader();
                         if (oku.Read())
                         {
                             siparisNox = oku["SIPARIS_NO"].ToString();
@@ -57,14 +60,20 @@ namespace LogoUretim.Module
                             double dtmp = double.Parse(oku["PAY2"].ToString());
                             // The conversion is PAYDA2 divided by PAY2, e.g. PAY2 = 4 and PAYDA2 =
                             // 10 gives 2.5. A zero PAY2 gives infinity or NaN rather than an
-                            // exception, and a non-numeric value throws here with the connection
-                            // still open.
+                            // exception, and a non-numeric value throws here; the connection is
+                            // then closed and the conversion stays 1.
                             birimcevrimi = double.Parse(oku["PAYDA2"].ToString()) / dtmp;
 
                             txtBirimCevrimi.Text = birimcevrimi.ToString();
                         }
                         oku.Close();
                         connPlanli.Close();
+                        }
+                        catch
+                        {
+                            connPlanli.Close();
+                            txtBirimCevrimi.Text = "1";
+                        }
 
                         // Always true here because the outer branch already checked the same type.
                         if (isemriTipi == "PLANLI")
@@ -105,6 +114,7 @@ namespace LogoUretim.Module
                                 catch
                                 {
                                     connbirim.Close();
+                                    birimcevrimi = 1;
                                     txtBirimCevrimi.Text = "1";
                                 }
                                 txtUretimTarihi.Text = string.Format("{0:dddd, MMMM d, yyyy}", DateTime.Today);

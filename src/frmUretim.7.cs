@@ -31,10 +31,11 @@ namespace LogoUretim.Module
             if (AlanZorunlumu(isemriTipi, "TransPaletZorunlu", isemriTipiReworkIslemimi) == true)
             {
                 // The "" and "0" checks run before double.Parse, so the commonest bad values get a
-                // message without an exception. Any other non-numeric text makes double.Parse
-                // throw out of this method.
+                // message without an exception. Any other non-numeric text is rejected with a
+                // message before double.Parse runs.
                 if (cmbTranspalet.Text == "") { lblDepoMesaj.Text = "Transpalet Seçiniz"; cmbTranspalet.BackColor = Color.Yellow; cmbTranspalet.Focus(); return false; }
                 if (cmbTranspalet.Text == "0") { lblDepoMesaj.Text = "Transpalet 0 Olamaz"; cmbTranspalet.BackColor = Color.Yellow; cmbTranspalet.Focus(); return false; }
+                double transpaletDegeri; if (!double.TryParse(cmbTranspalet.Text, out transpaletDegeri)) { lblDepoMesaj.Text = "Transpalet Sayı olmalı"; cmbTranspalet.BackColor = Color.Yellow; cmbTranspalet.Focus(); return false; }
                 if (double.Parse(cmbTranspalet.Text) == 0) { lblDepoMesaj.Text = "Transpalet Seçimi 0 olamaz"; cmbTranspalet.BackColor = Color.Yellow; cmbTranspalet.Focus(); return false; }
                 cmbTranspalet.BackColor = Color.White;
             }
@@ -45,8 +46,8 @@ namespace LogoUretim.Module
                 if (cmbSeleDarasi.Text == "") { lblDepoMesaj.Text = "Sele boş olamaz"; cmbSeleDarasi.BackColor = Color.Yellow; cmbSeleDarasi.Focus(); return false; }
                 cmbSeleDarasi.BackColor = Color.White;
                 if (cmbSeleDarasi.Text == "0") { lblDepoMesaj.Text = "Sele Seçimi 0 olamaz"; cmbSeleDarasi.BackColor = Color.Yellow; cmbSeleDarasi.Focus(); return false; }
-                // Text that is not numeric, other than "" and "0", throws here instead of
-                // returning false.
+                // Text that is not numeric, other than "" and "0", returns false with a message.
+                double seleDarasiDegeri; if (!double.TryParse(cmbSeleDarasi.Text, out seleDarasiDegeri)) { lblDepoMesaj.Text = "Sele Sayı olmalı"; cmbSeleDarasi.BackColor = Color.Yellow; cmbSeleDarasi.Focus(); return false; }
                 if (double.Parse(cmbSeleDarasi.Text) == 0) { lblDepoMesaj.Text = "Sele Seçimi 0 olamaz"; cmbSeleDarasi.BackColor = Color.Yellow; cmbSeleDarasi.Focus(); return false; }
                 // Validation writes data here: a tare not yet known for this work order type and
                 // active season is saved before the quantity checks run, even if a later check

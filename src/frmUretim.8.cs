@@ -220,9 +220,9 @@ namespace LogoUretim.Module
                     Double seleAgirlik = 0;
                     Double kasaSayisi = 0;
                     
-                    // The trolley tare is parsed as typed, without the dot-to-comma replacement
-                    // used for the pallet and crate values.
-                    transpaletAgirlik= Double.Parse(cmbTranspalet.Text==""?"0":cmbTranspalet.Text);
+                    // The trolley tare gets the same dot-to-comma replacement used for the pallet
+                    // and crate values.
+                    transpaletAgirlik= Double.Parse((cmbTranspalet.Text==""?"0":cmbTranspalet.Text).Replace(".",","));
                     paletAgirlik = Double.Parse((cmbPalet.Text == "" ? "0" : cmbPalet.Text).Replace(".",","));
                     seleAgirlik = 0;
 
@@ -552,7 +552,7 @@ namespace LogoUretim.Module
             try
             {
                 conn.Open();
-                SqlCommand komut = new SqlCommand("SELECT S.CODE AS BARKOD FROM LG_" + frmGiris.firmaNo.ToString() + "_ITMUNITA B,LG_126_ITEMS S WHERE B.LINENR=" + birimNumarasi.ToString() + " AND S.LOGICALREF=B.ITEMREF AND S.CODE=@stokKodu", conn);
+                SqlCommand komut = new SqlCommand("SELECT S.CODE AS BARKOD FROM LG_" + frmGiris.firmaNo.ToString() + "_ITMUNITA B,LG_" + frmGiris.firmaNo.ToString() + "_ITEMS S WHERE B.LINENR=" + birimNumarasi.ToString() + " AND S.LOGICALREF=B.ITEMREF AND S.CODE=@stokKodu", conn);
                 komut.Parameters.AddWithValue("@stokKodu", stokKodu);
                 SqlDataReader oku = komut.ExecuteReader();
                 if (oku.Read())
@@ -584,7 +584,7 @@ namespace LogoUretim.Module
             try
             {
                 connLogo.Open();
-                SqlCommand komutLogo = new SqlCommand("SELECT S.CODE AS BARKOD,B.BARCODE,B.LOGICALREF FROM LG_" + frmGiris.firmaNo.ToString() + "_ITMUNITA B,LG_126_ITEMS S WHERE B.LINENR=" + frmGiris.kullanilanBirimNo.ToString() + " AND S.LOGICALREF=B.ITEMREF AND S.CODE=@stokKodu", connLogo);
+                SqlCommand komutLogo = new SqlCommand("SELECT S.CODE AS BARKOD,B.BARCODE,B.LOGICALREF FROM LG_" + frmGiris.firmaNo.ToString() + "_ITMUNITA B,LG_" + frmGiris.firmaNo.ToString() + "_ITEMS S WHERE B.LINENR=" + frmGiris.kullanilanBirimNo.ToString() + " AND S.LOGICALREF=B.ITEMREF AND S.CODE=@stokKodu", connLogo);
                 komutLogo.Parameters.AddWithValue("@stokKodu", txtStokKodu.Text);
                 SqlDataReader okuLogo = komutLogo.ExecuteReader();
                 string barkod="";
@@ -626,10 +626,10 @@ namespace LogoUretim.Module
         {
             if (otomatikUretimGerceklessin == true)
             {
-                // With no job type, this logs and returns without clearing the flag. The automatic
-                // production is then tried again on the next activation.
+                // With no job type, this clears the flag, logs and returns.
                 if (isemriTipi == "")
                 {
+                    otomatikUretimGerceklessin = false;
                     MessageBox.Show("Bu İşlemi Tekrar Yapmalısınız. Bilgi İşleme Bilgi Veriniz No : frmUretimActivated");
                     NorveliaIslemleri.Logologkaydet("ZZZ_TABLOURETIM", "HATA KONTROL frmUretimActivated", System.DateTime.Now.ToString(), "0");
 
@@ -889,12 +889,13 @@ namespace LogoUretim.Module
                 frmBarcode.vardiya = cmbVardiya.Text;
                 frmBarcode.seleAciklama = txtSeleKutuMiktari.Text + " Dara : " + cmbSeleDarasi.Text + " KG";
             }
-            if (isemriTipi == "HAMMADDE")
+            double seleMiktar, seleDara;
+            if (isemriTipi == "HAMMADDE" && Double.TryParse(txtSeleKutuMiktari.Text, out seleMiktar) && Double.TryParse(cmbSeleDarasi.Text, out seleDara))
             {
-                // For HAMMADDE, this replaces the crate description set just above with the count
-                // and total tare. For example, 12 crates at 1,5 kg read "12 Adet Dara :18 KG / 1,5
-                // KG".
-                frmBarcode.seleAciklama = Double.Parse(txtSeleKutuMiktari.Text).ToString() + " Adet Dara :" + (Double.Parse(txtSeleKutuMiktari.Text) * Double.Parse(cmbSeleDarasi.Text)).ToString() + " KG / " + cmbSeleDarasi.Text + " KG";
+                // For HAMMADDE with a numeric count and tare, this replaces the crate description
+                // set just above with the count and total tare. For example, 12 crates at 1,5 kg
+                // read "12 Adet Dara :18 KG / 1,5 KG".
+                frmBarcode.seleAciklama = seleMiktar.ToString() + " Adet Dara :" + (seleMiktar * seleDara).ToString() + " KG / " + cmbSeleDarasi.Text + " KG";
             }
 
             frmBarcode bar = new frmBarcode();
@@ -975,7 +976,7 @@ namespace LogoUretim.Module
 
         private void radioK20_Click(object sender, EventArgs e)
         {
-            txtStokKodu.Text = "K10";
+            txtStokKodu.Text = "K20";
             txtStokAdi.Text = mob.stokAdiBul(txtStokKodu.Text);
         }
 

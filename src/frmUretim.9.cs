@@ -527,7 +527,7 @@ namespace LogoUretim.Module
             }
 
             // Without a scale, gross is derived from net. For example, net 500 + 40 crates × 1.5
-            // tare + pallet 25 + jack 0 = 585. Any unparsable field leaves the gross as entered,
+            // tare + pallet 25 + jack 0 + recipe 0 = 585. Any unparsable field leaves the gross as entered,
             // because the exception is swallowed.
             if (teraziKullanimiAktifmi == false)
             {
@@ -545,7 +545,7 @@ namespace LogoUretim.Module
                     dseleDarasi = Double.Parse(cmbSeleDarasi.Text);
                     dpaletDarasi = Double.Parse(cmbPalet.Text);
                     dtranspaletDarasi = Double.Parse(cmbTranspalet.Text);
-                    dBrut = Double.Parse(txtNetAgirlik.Text) + (dseleMiktari * dseleDarasi) + dpaletDarasi + dtranspaletDarasi;
+                    dBrut = Double.Parse(txtNetAgirlik.Text) + (dseleMiktari * dseleDarasi) + dpaletDarasi + dtranspaletDarasi + ReceteAgirlikBul(txtStokKodu.Text);
                     txtBrutAgirlik.Text = dBrut.ToString();
                 }
                 catch (Exception) { }

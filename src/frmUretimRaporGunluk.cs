@@ -110,9 +110,10 @@ namespace LogoUretim.Module
                 conn.Dispose();
                 conn.Close();
             }
-            catch
+            catch (Exception ex)
             {
                 conn.Close();
+                MessageBox.Show(ex.Message, "Error");
             }
             btnRapor.Enabled = true;
         }

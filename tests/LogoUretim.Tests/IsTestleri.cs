@@ -150,8 +150,29 @@ namespace LogoUretim.Tests
             if (birim.DataSource == null && birim.Items.Count < 2) { birim.Items.Clear(); birim.Items.AddRange(new object[] { "SECINIZ", "PALET" }); }
             birim.SelectedIndex = birim.Items.Count - 1;
             Assert.Empty(Calistir(() => Cagir(form, "BtnEkle_Click", null, EventArgs.Empty)));
+            // A second stock, in two units.
+            Sorgu(frmGiris.connString, "INSERT INTO TBLSTOKBIRIMLERI (STOK_KODU, BIRIMKODU, SIRANO) VALUES ('KRZ-B', 'PALET', 1), ('KRZ-B', 'KASA', 2)");
+            foreach (var (birimKodu, miktar) in new[] { ("PALET", "4"), ("KASA", "5") })
+            {
+                Alan<TextBox>(form, "txtStokKodu").Text = "KRZ-B";
+                Alan<TextBox>(form, "txtMiktar").Text = miktar;
+                birim.Text = birimKodu;
+                Assert.Empty(Calistir(() => Cagir(form, "BtnEkle_Click", null, EventArgs.Empty)));
+            }
             List<string> mesajlar = Calistir(() => Cagir(form, "BtnKaydet_Click", null, EventArgs.Empty));
+            // With the grid sorted, Delete removes the chosen line only.
+            DataGridView satirlar = Alan<DataGridView>(form, "dgvSiparisSatirlari");
+            satirlar.Sort(satirlar.Columns["MIKTAR"], System.ComponentModel.ListSortDirection.Descending);
+            satirlar.CurrentCell = satirlar.Rows[0].Cells["STOK_KODU"];
+            Func<Form, bool> evet = kutu =>
+            {
+                if (kutu.Text != "Silme Onayı") return false;
+                ((Button)kutu.AcceptButton).PerformClick();
+                return true;
+            };
+            Calistir(() => Cagir(form, "DgvSiparisSatirlari_KeyDown", satirlar, new KeyEventArgs(Keys.Delete)), evet);
             form.Close();
+            Assert.Equal(2 + 7 * 100.0, Convert.ToDouble(Sorgu(frmGiris.connString, "SELECT COUNT(*) + SUM(MIKTAR) * 100 FROM ZZZ_TABLOSIPARIS WHERE FISNO=@p0", fisNo)));
             Assert.Equal(new[] { "Sipariş başarıyla kaydedildi." }, mesajlar);
             Assert.Equal(1, (int)Sorgu(frmGiris.connString, "SELECT COUNT(*) FROM ZZZ_TABLOSIPARISUST WHERE FATIRS_NO=@p0 AND BELGENO=@p1", fisNo, "BLG-1"));
             Assert.Equal(3.0, Convert.ToDouble(Sorgu(frmGiris.connString, "SELECT MIKTAR FROM ZZZ_TABLOSIPARIS WHERE FISNO=@p0 AND STOK_KODU=@p1", fisNo, "KRZ")));
@@ -312,8 +333,12 @@ namespace LogoUretim.Tests
             Alan<TextBox>(form, "txtBrutAgirlik").Text = "52";
             List<string> mesajlar = Calistir(() => Cagir(form, "btnManuelEkle_Click", null, EventArgs.Empty));
             string durum = Alan<Label>(form, "lblDepoMesaj").Text;
+            // A key other than Enter in the barcode box only types.
+            Cagir(form, "txtBarkod_KeyDown", Alan<TextBox>(form, "txtBarkod"), new KeyEventArgs(Keys.D5));
+            string tusSonrasi = Alan<Label>(form, "lblDepoMesaj").Text;
             form.Close();
             Assert.True(1 == (int)Sorgu(frmGiris.connString, "SELECT COUNT(*) FROM ZZZ_TABLOURETIM WHERE STOK_KODU='KRZ-URT' AND ISEMRINO='IE-KRZ'"), durum + " | " + string.Join(" | ", mesajlar));
+            Assert.Equal(durum, tusSonrasi);
             Assert.Equal(1, (int)Sorgu(frmGiris.connString, "SELECT COUNT(*) FROM ZZZ_ADRESYERLESIM WHERE STOKKODU='KRZ-URT' AND GIRISCIKISTIPI='G' AND TIPI='ADRESLEME'"));
             string etiketNo = Sorgu(frmGiris.connString, "SELECT ETIKETNUMARASI FROM ZZZ_TABLOURETIM WHERE STOK_KODU='KRZ-URT'").ToString();
             using (var etiket = new System.Drawing.Bitmap(Directory.GetFiles(yazici, "PaletEtiketi-*.png").Single()))
@@ -414,7 +439,7 @@ namespace LogoUretim.Tests
         public void CariSevkMenudeSecilenMusteriyeEtiketleriBirKezSatar()
         {
             Sorgu(frmGiris.connString, "INSERT INTO TBLCASABIT (CARI_KOD, CARI_ISIM) VALUES (@p0, @p1)", "120.09", "MARKET ALICI");
-            foreach (string etiketNo in new[] { "5000009", "5000010", "5000011" })
+            foreach (string etiketNo in new[] { "5000009", "5000010", "5000011", "5000012" })
                 Sorgu(frmGiris.connString, "INSERT INTO ZZZ_ADRESYERLESIM (ADRESKODU, STOKKODU, MIKTAR, PAY, PAYDA, GIRISCIKISTIPI, TIPI, ISEMRITIPI, SILINDIMI, ETIKETNUMARASI, SIPARISNUMARASI, ASILCARI, DEPOKODU, BOLGEKODU) VALUES ('100', 'KRZ', 40, 1, 1, 'G', 'ADRESLEME', 'PLANLI', 0, @p0, 'SIP-9', @p1, 1, 'B1')", etiketNo, etiketNo == "5000011" ? "120.77" : "120.09");
             var menu = AnaMenu("KRZ");
             Func<Form, bool> musteriSec = kutu =>
@@ -433,9 +458,23 @@ namespace LogoUretim.Tests
                 Alan<TextBox>(form, "txtEtiketNumarasiArama").Text = etiketNo;
                 mesajlar.AddRange(Calistir(() => Cagir(form, "btnKaydet_Click", null, EventArgs.Empty)));
             }
+            // A label loaded on line 3, then that line alone taken off again.
+            Func<Form, bool> tamam = kutu =>
+            {
+                if (kutu.Text != "Uyarı") return false;
+                ((Button)kutu.AcceptButton).PerformClick();
+                return true;
+            };
+            foreach (string islem in new[] { "btnKaydet_Click", "btnSeciliOlaniTemizle_Click" })
+            {
+                Alan<TextBox>(form, "txtSatirNo").Text = "3";
+                Alan<TextBox>(form, "txtEtiketNumarasiArama").Text = "5000012";
+                Assert.Empty(Calistir(() => Cagir(form, islem, null, EventArgs.Empty), tamam));
+            }
             string musteri = Alan<TextBox>(form, "txtMusteriKodu").Text;
             form.Close();
             menu.Close();
+            Assert.Equal(0, (int)Sorgu(frmGiris.connString, "SELECT COUNT(*) FROM ZZZ_ADRESYERLESIM WHERE ETIKETNUMARASI='5000012' AND GIRISCIKISTIPI='C'"));
             Assert.Equal("120.09", musteri);
             Assert.Equal(2, (int)Sorgu(frmGiris.connString, "SELECT COUNT(*) FROM ZZZ_ADRESYERLESIM WHERE ETIKETNUMARASI IN ('5000009', '5000010') AND GIRISCIKISTIPI='C' AND TIPI='IRSALIYE' AND ISEMRITIPI='CARISEVK' AND ASILCARI=@p0 AND EVRAKTIPI=@p1 AND BOLGEKODU='B1'", "120.09", "CariSevkMarket"));
             Assert.Equal(2, mesajlar.Count);

@@ -16,10 +16,10 @@ namespace LogoUretim.Module
 		private void Ekle(object sender, KeyEventArgs e)
 		{
 			TakipNo = Guid.NewGuid().ToString();
-			int num = 0;
+			int manuelKayit = 0;
 			if (!teraziKullanimiAktifmi)
 			{
-				num = 1;
+				manuelKayit = 1;
 			}
 			if (e.KeyCode != Keys.Return)
 			{
@@ -32,8 +32,8 @@ namespace LogoUretim.Module
 				return;
 			}
 			ikinciBarkod = txtBarkod.Text;
-			string text = secilenDepoNo.ToString();
-			if (text == "")
+			string depoKodu = secilenDepoNo.ToString();
+			if (depoKodu == "")
 			{
 				cmbDepo.Focus();
 				lblDepoMesaj.Text = "Depo Seçiniz";
@@ -43,15 +43,14 @@ namespace LogoUretim.Module
 			{
 				etiketNumarasi = sonKaldigiSira().ToString();
 			}
-			string text2 = txtBelgeNumarasi.Text;
+			string belgeNumarasi = txtBelgeNumarasi.Text;
 			if (!timer1.Enabled)
 			{
-				string text3 = "BOLGEKODU,KALITE,URETIM,VARDIYA,SELESAYISI,SELEMIKTARI,PLAKA,CESIT,ISEMRITIPI,SATILDI,MANUELKAYIT";
-				string text4 = "@bolgeKodu,@kalite,@uretim,@vardiya,@seleSayisi,@seleMiktari,@plaka,@cesit,'" + isemriTipi + "',0," + num + "";
-				string text5 = "0";
-				string text6 = "";
-				text6 = txtBarkod.Text;
-				if (!(text6 != ""))
+				string adresKolonlari = "BOLGEKODU,KALITE,URETIM,VARDIYA,SELESAYISI,SELEMIKTARI,PLAKA,CESIT,ISEMRITIPI,SATILDI,MANUELKAYIT";
+				string adresDegerleri = "@bolgeKodu,@kalite,@uretim,@vardiya,@seleSayisi,@seleMiktari,@plaka,@cesit,'" + isemriTipi + "',0," + manuelKayit + "";
+				string aktarildi = "0";
+				string barkod = txtBarkod.Text;
+				if (barkod == "")
 				{
 					return;
 				}
@@ -67,110 +66,109 @@ namespace LogoUretim.Module
 					}
 					conn.Open();
 					connLogo.Open();
-					SqlCommand sqlCommand3 = new SqlCommand("SELECT B.BARKOD,B.STOK_KODU,S.STOK_ADI,I_YEDEK1,S.PAY_1,S.PAYDA_1,S.OLCU_BR1,S.OLCU_BR2,S.OLCU_BR3,S.PAY2,S.PAYDA2,S.PAY3,S.PAYDA3 FROM TBLSTSABIT S, TBLSTOKBAR B WHERE S.STOK_KODU=B.STOK_KODU AND (B.BARKOD=@barkod OR S.STOK_KODU=@barkod) AND I_YEDEK1 =" + frmGiris.kullanilanBirimNo, conn);
-					sqlCommand3.Parameters.AddWithValue("@barkod", text6);
-					SqlDataReader sqlDataReader = sqlCommand3.ExecuteReader();
-					bool flag = false;
+					SqlCommand barkodKomutu = new SqlCommand("SELECT B.BARKOD,B.STOK_KODU,S.STOK_ADI,I_YEDEK1,S.PAY_1,S.PAYDA_1,S.OLCU_BR1,S.OLCU_BR2,S.OLCU_BR3,S.PAY2,S.PAYDA2,S.PAY3,S.PAYDA3 FROM TBLSTSABIT S, TBLSTOKBAR B WHERE S.STOK_KODU=B.STOK_KODU AND (B.BARKOD=@barkod OR S.STOK_KODU=@barkod) AND I_YEDEK1 =" + frmGiris.kullanilanBirimNo, conn);
+					barkodKomutu.Parameters.AddWithValue("@barkod", barkod);
+					SqlDataReader barkodOkuyucu = barkodKomutu.ExecuteReader();
+					bool barkodBulundu = false;
 					string stokNo = "";
 					string stokAdi = "";
 					string birim = "";
-					double result = 1.0;
-					double result2 = 1.0;
-					double result3 = 1.0;
-					double result4 = 1.0;
-					double result5 = 1.0;
-					double result6 = 1.0;
-					double num5 = 1.0;
-					if (sqlDataReader.Read())
+					double pay = 1.0;
+					double payda = 1.0;
+					double pay2 = 1.0;
+					double payda2 = 1.0;
+					double pay3 = 1.0;
+					double payda3 = 1.0;
+					double cevrim = 1.0;
+					if (barkodOkuyucu.Read())
 					{
-						flag = true;
-						stokNo = sqlDataReader["STOK_KODU"].ToString();
-						stokAdi = mob.ZararliKarakterTemizle(sqlDataReader["STOK_ADI"].ToString());
-						double.Parse(sqlDataReader["PAY_1"].ToString());
-						double.Parse(sqlDataReader["PAYDA_1"].ToString());
-						result3 = double.Parse(sqlDataReader["PAY2"].ToString());
-						result4 = double.Parse(sqlDataReader["PAYDA2"].ToString());
-						result5 = double.Parse(sqlDataReader["PAY3"].ToString());
-						result6 = double.Parse(sqlDataReader["PAYDA3"].ToString());
+						barkodBulundu = true;
+						stokNo = barkodOkuyucu["STOK_KODU"].ToString();
+						stokAdi = mob.ZararliKarakterTemizle(barkodOkuyucu["STOK_ADI"].ToString());
+						double.Parse(barkodOkuyucu["PAY_1"].ToString());
+						double.Parse(barkodOkuyucu["PAYDA_1"].ToString());
+						pay2 = double.Parse(barkodOkuyucu["PAY2"].ToString());
+						payda2 = double.Parse(barkodOkuyucu["PAYDA2"].ToString());
+						pay3 = double.Parse(barkodOkuyucu["PAY3"].ToString());
+						payda3 = double.Parse(barkodOkuyucu["PAYDA3"].ToString());
 						NorveliaIslemleri stokIslemleri = new NorveliaIslemleri();
 						Stok stok = stokIslemleri.StokDetay(stokNo, frmGiris.kullanilanBirimNo);
-						result = stok.Pay;
-						result2 = stok.Payda;
+						pay = stok.Pay;
+						payda = stok.Payda;
 						birim = stok.BirimKodu;
-						num5 = result2 / result;
+						cevrim = payda / pay;
 					}
-					sqlDataReader.Close();
+					barkodOkuyucu.Close();
 					if (chkEksikPalet.Checked)
 					{
-						num5 = double.Parse(txtBirimCevrimi.Text);
-						result = num5;
+						cevrim = double.Parse(txtBirimCevrimi.Text);
+						pay = cevrim;
 					}
 					string isEmriNo = "";
 					string partiNo = "";
-					string str = "";
-					int result7 = 1;
+					string siparisKosulu = "";
+					int birimNo = 1;
 					if (txtSiparisNo.Text != "")
 					{
-						str = " AND SIPARISNUMARASI=@siparisNo";
+						siparisKosulu = " AND SIPARISNUMARASI=@siparisNo";
 					}
-					SqlCommand sqlCommand4 = new SqlCommand("SELECT ISEMRINO,PARTINO,BIRIMNO FROM ZZZ_ISEMIRLERI WHERE AKTIF=1 AND STOKKODU=@stokKodu" + str, conn);
-					sqlCommand4.Parameters.AddWithValue("@stokKodu", stokNo);
-					sqlCommand4.Parameters.AddWithValue("@siparisNo", secilenSiparisNumarasiNedir ?? "");
-					SqlDataReader sqlDataReader2 = sqlCommand4.ExecuteReader();
-					if (sqlDataReader2.Read())
+					SqlCommand isEmriSorgusu = new SqlCommand("SELECT ISEMRINO,PARTINO,BIRIMNO FROM ZZZ_ISEMIRLERI WHERE AKTIF=1 AND STOKKODU=@stokKodu" + siparisKosulu, conn);
+					isEmriSorgusu.Parameters.AddWithValue("@stokKodu", stokNo);
+					isEmriSorgusu.Parameters.AddWithValue("@siparisNo", secilenSiparisNumarasiNedir ?? "");
+					SqlDataReader isEmriOkuyucu = isEmriSorgusu.ExecuteReader();
+					if (isEmriOkuyucu.Read())
 					{
-						isEmriNo = sqlDataReader2["ISEMRINO"].ToString();
-						partiNo = sqlDataReader2["PARTINO"].ToString();
-						result7 = int.Parse(sqlDataReader2["BIRIMNO"].ToString());
+						isEmriNo = isEmriOkuyucu["ISEMRINO"].ToString();
+						partiNo = isEmriOkuyucu["PARTINO"].ToString();
+						birimNo = int.Parse(isEmriOkuyucu["BIRIMNO"].ToString());
 					}
-					sqlDataReader2.Close();
+					isEmriOkuyucu.Close();
 					string siparisNumarasi = "";
-					bool flag2 = false;
-					string arg = "0";
-					string arg2 = "0";
-					string arg3 = "0";
-					string arg4 = "0";
-					string traceNumber = "";
-					string arg5 = "0";
+					bool isEmriBulundu = false;
+					string transpalet = "0";
+					string palet = "0";
+					string seleSayisi = "0";
+					string seleMiktari = "0";
+					string netAgirlikMetni = "";
+					string brutAgirlikMetni = "0";
 					if (cmbTranspalet.Text == "")
 					{
-						arg = "0";
+						transpalet = "0";
 					}
 					else
 					{
-						arg = cmbTranspalet.Text;
+						transpalet = cmbTranspalet.Text;
 					}
 					if (cmbPalet.Text == "")
 					{
-						arg2 = "0";
+						palet = "0";
 					}
 					else
 					{
-						arg2 = cmbPalet.Text;
+						palet = cmbPalet.Text;
 					}
-					arg3 = ((!(txtSeleKutuMiktari.Text == "")) ? txtSeleKutuMiktari.Text : "0");
-					arg4 = ((!(cmbSeleDarasi.Text == "")) ? cmbSeleDarasi.Text : "0");
-					traceNumber = txtNetAgirlik.Text;
-					arg5 = txtBrutAgirlik.Text;
+					seleSayisi = ((!(txtSeleKutuMiktari.Text == "")) ? txtSeleKutuMiktari.Text : "0");
+					seleMiktari = ((!(cmbSeleDarasi.Text == "")) ? cmbSeleDarasi.Text : "0");
+					netAgirlikMetni = txtNetAgirlik.Text;
+					brutAgirlikMetni = txtBrutAgirlik.Text;
 					if (isemriTipi == "PLANLI")
 					{
 						do
 						{
-							IsEmriKartlari isEmriKartlari = new IsEmriKartlari();
-							isEmriKartlari = norveliaIslemleri.IsEmriDetay(isEmriNo);
+							IsEmriKartlari isEmriKartlari = norveliaIslemleri.IsEmriDetay(isEmriNo);
 							if (isEmriKartlari != null)
 							{
-								flag2 = true;
+								isEmriBulundu = true;
 								siparisNumarasi = isEmriKartlari.SiparisNumarasi;
 							}
 						}
-						while (!flag2 && isEmriNo != "");
-						string text8 = isEmriHangiDepoyaKayitEdilmis(isEmriNo);
-						if (text8 != "")
+						while (!isEmriBulundu && isEmriNo != "");
+						string isEmriDeposu = isEmriHangiDepoyaKayitEdilmis(isEmriNo);
+						if (isEmriDeposu != "")
 						{
 							for (int i = 0; i < cmbDepo.Items.Count; i++)
 							{
-								if (cmbDepo.Items[i].ToString() == text8)
+								if (cmbDepo.Items[i].ToString() == isEmriDeposu)
 								{
 									cmbDepo.SelectedIndex = i;
 									cmbDepo.Enabled = false;
@@ -185,42 +183,41 @@ namespace LogoUretim.Module
 							lblDepoMesaj.Text = "";
 						}
 					}
-					if ((flag && isemriTipi == "PLANLI" && flag2) || (flag && isemriTipi == "" && !flag2))
+					if ((barkodBulundu && isemriTipi == "PLANLI" && isEmriBulundu) || (barkodBulundu && isemriTipi == "" && !isEmriBulundu))
 					{
-						double result8 = 1.0;
+						double miktar = 1.0;
 						try
 						{
-							result8 = double.Parse(txtMiktar.Text);
+							miktar = double.Parse(txtMiktar.Text);
 						}
 						catch
 						{
-							result8 = 1.0;
+							miktar = 1.0;
 						}
-						double num6 = 0.0;
-						num6 = result8 * (result / result2);
-						if (frmGiris.kullanilanBirimNo != result7 && result7 != 1)
+						double uretilenMiktar = miktar * (pay / payda);
+						if (frmGiris.kullanilanBirimNo != birimNo && birimNo != 1)
 						{
-							if (result7 == 2)
+							if (birimNo == 2)
 							{
-								num6 /= result4 * result3;
+								uretilenMiktar /= payda2 * pay2;
 							}
-							else if (result7 == 3)
+							else if (birimNo == 3)
 							{
-								num6 /= result6 * result5;
+								uretilenMiktar /= payda3 * pay3;
 							}
 						}
-						string boselementcode1 = cmbBolgeKodu.Text;
-						double num7 = 0.0;
-						double num8 = 0.0;
+						string bolgeKodu = cmbBolgeKodu.Text;
+						double netAgirlik = 0.0;
+						double brutAgirlik = 0.0;
 						if (txtNetAgirlik.Text == "")
 						{
-							num7 = mob.StokPaletNetAgirlik(stokNo);
-							num8 = (txtBrutAgirlik.Text == "") ? num7 : double.Parse(txtBrutAgirlik.Text);
+							netAgirlik = mob.StokPaletNetAgirlik(stokNo);
+							brutAgirlik = (txtBrutAgirlik.Text == "") ? netAgirlik : double.Parse(txtBrutAgirlik.Text);
 						}
 						else
 						{
-							num7 = double.Parse(txtNetAgirlik.Text);
-							num8 = double.Parse(txtBrutAgirlik.Text);
+							netAgirlik = double.Parse(txtNetAgirlik.Text);
+							brutAgirlik = double.Parse(txtBrutAgirlik.Text);
 						}
 						while (true)
 						{
@@ -235,78 +232,78 @@ namespace LogoUretim.Module
 								Thread.Sleep(1367);
 								etiketNumarasi = sonKaldigiSira().ToString();
 							}
-							if (!(etiketNumarasi == "") && !(etiketNumarasi == "0"))
+							if (etiketNumarasi != "" && etiketNumarasi != "0")
 							{
 								break;
 							}
 						}
-						string text9;
-						string text10;
+						string ekKolonlar;
+						string ekDegerler;
 						while (true)
 						{
-							text9 = ("SEZON,EVRAKTIPI,FABRIKAKODU,FIRMANO,DONEMNO,ORJNET,ORJBRUT,TRANSPALET,PALET,SELESAYISI,SELEMIKTARI");
-							text10 = ("'" + frmGiris.parametreAktifSezon + "','" + evrakTipi.ToString() + "','" + frmGiris.fabrikaKodu + "'," + frmGiris.firmaNo + ",'" + frmGiris.donemNo.ToString() + "','" + num7.ToString().Replace(",", ".") + "','" + num8.ToString().Replace(",", ".") + "',@transpalet,@palet,@paletSeleSayisi,@paletSeleMiktari");
-							string commandText = "INSERT INTO ZZZ_TABLOURETIM (SUBE_KODU,STOK_KODU,STOK_ADI,DEPO_KODU,CEVRIM,MIKTAR,TARIH,ACIKLAMA,BARKOD,FISNO,AKTARILDI,CSUBE_KODU,CDEPO_KODU,ISEMRINO,PARTINO,BOLGEKODU,NETAGIRLIK,BRUTAGIRLIK,URETIMNOKTASI,ETIKETNUMARASI,SIPARISNUMARASI,ETIKETYAZDIRILDIMI,TIPI,REWORK,GGNLOTNO,TAKIPNO," + text9 + ",BELGENUMARASI) VALUES ('" + frmGiris.subeKodu + "','" + stokNo + "','" + stokAdi + "','" + text + "','" + num5.ToString().Replace(",", ".") + "','" + num6.ToString().Replace(",", ".") + "'," + isemriEtiketUretimTarihi + ",'Uretim',@barkod,''," + text5 + ",0,'" + text + "','" + isEmriNo + "','" + partiNo + "',@bolgeKodu,'" + num7.ToString().Replace(",", ".") + "','" + num8.ToString().Replace(",", ".") + "','" + frmGiris.istasyonNo + "','" + etiketNumarasi + "','" + siparisNumarasi + "',1,'" + isemriTipi + "'," + rework + ",@ggnLotNo,'" + TakipNo + "'," + text10 + ",@belgeNumarasi)";
-							SqlCommand uretimKomutu = new SqlCommand(commandText, conn);
-							uretimKomutu.Parameters.AddWithValue("@barkod", text6);
-							uretimKomutu.Parameters.AddWithValue("@bolgeKodu", boselementcode1);
+							ekKolonlar = ("SEZON,EVRAKTIPI,FABRIKAKODU,FIRMANO,DONEMNO,ORJNET,ORJBRUT,TRANSPALET,PALET,SELESAYISI,SELEMIKTARI");
+							ekDegerler = ("'" + frmGiris.parametreAktifSezon + "','" + evrakTipi.ToString() + "','" + frmGiris.fabrikaKodu + "'," + frmGiris.firmaNo + ",'" + frmGiris.donemNo.ToString() + "','" + netAgirlik.ToString().Replace(",", ".") + "','" + brutAgirlik.ToString().Replace(",", ".") + "',@transpalet,@palet,@paletSeleSayisi,@paletSeleMiktari");
+							string uretimSql = "INSERT INTO ZZZ_TABLOURETIM (SUBE_KODU,STOK_KODU,STOK_ADI,DEPO_KODU,CEVRIM,MIKTAR,TARIH,ACIKLAMA,BARKOD,FISNO,AKTARILDI,CSUBE_KODU,CDEPO_KODU,ISEMRINO,PARTINO,BOLGEKODU,NETAGIRLIK,BRUTAGIRLIK,URETIMNOKTASI,ETIKETNUMARASI,SIPARISNUMARASI,ETIKETYAZDIRILDIMI,TIPI,REWORK,GGNLOTNO,TAKIPNO," + ekKolonlar + ",BELGENUMARASI) VALUES ('" + frmGiris.subeKodu + "','" + stokNo + "','" + stokAdi + "','" + depoKodu + "','" + cevrim.ToString().Replace(",", ".") + "','" + uretilenMiktar.ToString().Replace(",", ".") + "'," + isemriEtiketUretimTarihi + ",'Uretim',@barkod,''," + aktarildi + ",0,'" + depoKodu + "','" + isEmriNo + "','" + partiNo + "',@bolgeKodu,'" + netAgirlik.ToString().Replace(",", ".") + "','" + brutAgirlik.ToString().Replace(",", ".") + "','" + frmGiris.istasyonNo + "','" + etiketNumarasi + "','" + siparisNumarasi + "',1,'" + isemriTipi + "'," + rework + ",@ggnLotNo,'" + TakipNo + "'," + ekDegerler + ",@belgeNumarasi)";
+							SqlCommand uretimKomutu = new SqlCommand(uretimSql, conn);
+							uretimKomutu.Parameters.AddWithValue("@barkod", barkod);
+							uretimKomutu.Parameters.AddWithValue("@bolgeKodu", bolgeKodu);
 							uretimKomutu.Parameters.AddWithValue("@ggnLotNo", txtGGNNo.Text.Replace(",", "."));
-							uretimKomutu.Parameters.AddWithValue("@transpalet", arg);
-							uretimKomutu.Parameters.AddWithValue("@palet", arg2);
-							uretimKomutu.Parameters.AddWithValue("@paletSeleSayisi", arg3.Replace(",", "."));
-							uretimKomutu.Parameters.AddWithValue("@paletSeleMiktari", arg4.Replace(",", "."));
-							uretimKomutu.Parameters.AddWithValue("@belgeNumarasi", text2);
+							uretimKomutu.Parameters.AddWithValue("@transpalet", transpalet);
+							uretimKomutu.Parameters.AddWithValue("@palet", palet);
+							uretimKomutu.Parameters.AddWithValue("@paletSeleSayisi", seleSayisi.Replace(",", "."));
+							uretimKomutu.Parameters.AddWithValue("@paletSeleMiktari", seleMiktari.Replace(",", "."));
+							uretimKomutu.Parameters.AddWithValue("@belgeNumarasi", belgeNumarasi);
 							uretimKomutu.ExecuteNonQuery();
-							NorveliaIslemleri.Logologkaydet("ZZZ_TABLOURETIM", commandText, DateTime.Now.ToString(), etiketNumarasi);
+							NorveliaIslemleri.Logologkaydet("ZZZ_TABLOURETIM", uretimSql, DateTime.Now.ToString(), etiketNumarasi);
 							if (etiketUretimeKayitEdildimi(etiketNumarasi))
 							{
 								break;
 							}
-							NorveliaIslemleri.Logologkaydet("ZZZ_TABLOURETIM-2", commandText, DateTime.Now.ToString(), etiketNumarasi);
+							NorveliaIslemleri.Logologkaydet("ZZZ_TABLOURETIM-2", uretimSql, DateTime.Now.ToString(), etiketNumarasi);
 						}
 						if (etiketUretimeKayitEdildimi(etiketNumarasi))
 						{
-							string cmdText = "UPDATE ZZZ_ISEMIRLERI SET URETILENMIKTAR=URETILENMIKTAR+" + num6.ToString().Replace(",", ".") + ",NETAGIRLIK=NETAGIRLIK+" + num7.ToString().Replace(",", ".") + ",BRUTAGIRLIK=BRUTAGIRLIK+" + num8.ToString().Replace(",", ".") + "  WHERE AKTIF=1 AND STOKKODU='" + stokNo + "' AND ISEMRINO='" + isEmriNo + "'";
-							SqlCommand sqlCommand = new SqlCommand(cmdText, conn);
-							NorveliaIslemleri.Logologkaydet("ZZZ_ISEMIRLERI", cmdText, DateTime.Now.ToString(), etiketNumarasi);
-							sqlCommand.ExecuteNonQuery();
-							SqlDataReader sqlDataReader3 = new SqlCommand("SELECT TOP 1 * FROM ZZZ_ADRESYERLESIM  WHERE SILINDIMI=0 AND ADRESKODU='100' AND FISNO='" + isEmriNo + "' AND STOKKODU='" + stokNo + "' AND GIRISCIKISTIPI='G' AND TIPI='ADRESLEME' AND EVRAKTIPI='HammaddeGiris' AND BIRIMKODU='" + birim + "'", conn).ExecuteReader();
-							sqlDataReader3.Read();
-							sqlDataReader3.Close();
-							string arg6 = "0";
+							string isEmriGuncellemeSql = "UPDATE ZZZ_ISEMIRLERI SET URETILENMIKTAR=URETILENMIKTAR+" + uretilenMiktar.ToString().Replace(",", ".") + ",NETAGIRLIK=NETAGIRLIK+" + netAgirlik.ToString().Replace(",", ".") + ",BRUTAGIRLIK=BRUTAGIRLIK+" + brutAgirlik.ToString().Replace(",", ".") + "  WHERE AKTIF=1 AND STOKKODU='" + stokNo + "' AND ISEMRINO='" + isEmriNo + "'";
+							SqlCommand isEmriGuncellemeKomutu = new SqlCommand(isEmriGuncellemeSql, conn);
+							NorveliaIslemleri.Logologkaydet("ZZZ_ISEMIRLERI", isEmriGuncellemeSql, DateTime.Now.ToString(), etiketNumarasi);
+							isEmriGuncellemeKomutu.ExecuteNonQuery();
+							SqlDataReader hammaddeOkuyucu = new SqlCommand("SELECT TOP 1 * FROM ZZZ_ADRESYERLESIM  WHERE SILINDIMI=0 AND ADRESKODU='100' AND FISNO='" + isEmriNo + "' AND STOKKODU='" + stokNo + "' AND GIRISCIKISTIPI='G' AND TIPI='ADRESLEME' AND EVRAKTIPI='HammaddeGiris' AND BIRIMKODU='" + birim + "'", conn).ExecuteReader();
+							hammaddeOkuyucu.Read();
+							hammaddeOkuyucu.Close();
+							string turSayisi = "0";
 							if (cmbKamyonTurSayisi.Text != "")
 							{
-								arg6 = cmbKamyonTurSayisi.Text;
+								turSayisi = cmbKamyonTurSayisi.Text;
 							}
-							string str2 = txtTraceNumber.Text;
-							string str3 = txtLotNoTraceNumber.Text;
-							string arg7 = txtUretici.Text;
-							text9 = "SEZON,EVRAKTIPI,FABRIKAKODU,FIRMANO,DONEMNO,ORJNET,ORJBRUT,TRANSPALET,PALET,NETAGIRLIK,BRUTAGIRLIK";
-							text10 = "'" + frmGiris.parametreAktifSezon + "','" + evrakTipi.ToString() + "','" + frmGiris.fabrikaKodu + "'," + frmGiris.firmaNo + ",'" + frmGiris.donemNo.ToString() + "','" + num7.ToString().Replace(",", ".") + "','" + num8.ToString().Replace(",", ".") + "',@transpalet,@palet,@netAgirlik,@brutAgirlik";
-							string text11 = "INSERT INTO ZZZ_ADRESYERLESIM (ADRESKODU,STOKKODU,PARTINO,URETIMTARIHI,BIRIMKODU,MIKTAR,PAY,PAYDA,YERLESTIRMETARIHI,GIRISCIKISTIPI,TIPI,TERMINALID,SUBEKODU,DEPOKODU,GELENID,FISNO,ASILCARI,ADRESCARI,SILINDIMI,ETIKETNUMARASI,SIPARISNUMARASI," + text3 + ",REWORK,TURSAYISI,VIRMANETIKET,GGNLOTNO,TAKIPNO,TRACENUMBER,LOTNO,URETICI," + text9 + ",ACIKLAMA,BELGENUMARASI) VALUES ('100','" + stokNo + "','" + partiNo + "'," + isemriEtiketUretimTarihi + ",'" + birim + "','" + num6.ToString().Replace(",", ".") + "','" + result.ToString().Replace(",", ".") + "','" + result2.ToString().Replace(",", ".") + "'," + isemriEtiketUretimTarihi + ",'G','ADRESLEME','" + frmGiris.istasyonNo + "'," + frmGiris.subeKodu + ",'" + secilenDepoNo + "',0,'" + isEmriNo + "',@asilCari,'',0,'" + etiketNumarasi + "','" + siparisNumarasi + "'," + text4 + "," + rework + ",@turSayisi," + virmanEtiket + ",@ggnLotNo,'" + TakipNo + "',@traceNumber,@lotNo,@uretici," + text10 + ",@aciklama,@belgeNumarasi)";
-							SqlCommand adresKomutu = new SqlCommand(text11, conn);
+							string traceNumber = txtTraceNumber.Text;
+							string lotNo = txtLotNoTraceNumber.Text;
+							string uretici = txtUretici.Text;
+							ekKolonlar = "SEZON,EVRAKTIPI,FABRIKAKODU,FIRMANO,DONEMNO,ORJNET,ORJBRUT,TRANSPALET,PALET,NETAGIRLIK,BRUTAGIRLIK";
+							ekDegerler = "'" + frmGiris.parametreAktifSezon + "','" + evrakTipi.ToString() + "','" + frmGiris.fabrikaKodu + "'," + frmGiris.firmaNo + ",'" + frmGiris.donemNo.ToString() + "','" + netAgirlik.ToString().Replace(",", ".") + "','" + brutAgirlik.ToString().Replace(",", ".") + "',@transpalet,@palet,@netAgirlik,@brutAgirlik";
+							string adresSql = "INSERT INTO ZZZ_ADRESYERLESIM (ADRESKODU,STOKKODU,PARTINO,URETIMTARIHI,BIRIMKODU,MIKTAR,PAY,PAYDA,YERLESTIRMETARIHI,GIRISCIKISTIPI,TIPI,TERMINALID,SUBEKODU,DEPOKODU,GELENID,FISNO,ASILCARI,ADRESCARI,SILINDIMI,ETIKETNUMARASI,SIPARISNUMARASI," + adresKolonlari + ",REWORK,TURSAYISI,VIRMANETIKET,GGNLOTNO,TAKIPNO,TRACENUMBER,LOTNO,URETICI," + ekKolonlar + ",ACIKLAMA,BELGENUMARASI) VALUES ('100','" + stokNo + "','" + partiNo + "'," + isemriEtiketUretimTarihi + ",'" + birim + "','" + uretilenMiktar.ToString().Replace(",", ".") + "','" + pay.ToString().Replace(",", ".") + "','" + payda.ToString().Replace(",", ".") + "'," + isemriEtiketUretimTarihi + ",'G','ADRESLEME','" + frmGiris.istasyonNo + "'," + frmGiris.subeKodu + ",'" + secilenDepoNo + "',0,'" + isEmriNo + "',@asilCari,'',0,'" + etiketNumarasi + "','" + siparisNumarasi + "'," + adresDegerleri + "," + rework + ",@turSayisi," + virmanEtiket + ",@ggnLotNo,'" + TakipNo + "',@traceNumber,@lotNo,@uretici," + ekDegerler + ",@aciklama,@belgeNumarasi)";
+							SqlCommand adresKomutu = new SqlCommand(adresSql, conn);
 							UretimAlanlariniEkle(adresKomutu);
 							adresKomutu.Parameters.AddWithValue("@asilCari", txtMusteriKodu.Text);
-							adresKomutu.Parameters.AddWithValue("@turSayisi", arg6);
+							adresKomutu.Parameters.AddWithValue("@turSayisi", turSayisi);
 							adresKomutu.Parameters.AddWithValue("@ggnLotNo", txtGGNNo.Text.Replace(",", "."));
-							adresKomutu.Parameters.AddWithValue("@traceNumber", str2.Replace(",", "."));
-							adresKomutu.Parameters.AddWithValue("@lotNo", str3.Replace(",", "."));
-							adresKomutu.Parameters.AddWithValue("@uretici", arg7.Replace(",", "."));
-							adresKomutu.Parameters.AddWithValue("@transpalet", arg);
-							adresKomutu.Parameters.AddWithValue("@palet", arg2);
-							adresKomutu.Parameters.AddWithValue("@netAgirlik", traceNumber.Replace(",", "."));
-							adresKomutu.Parameters.AddWithValue("@brutAgirlik", arg5.Replace(",", "."));
+							adresKomutu.Parameters.AddWithValue("@traceNumber", traceNumber.Replace(",", "."));
+							adresKomutu.Parameters.AddWithValue("@lotNo", lotNo.Replace(",", "."));
+							adresKomutu.Parameters.AddWithValue("@uretici", uretici.Replace(",", "."));
+							adresKomutu.Parameters.AddWithValue("@transpalet", transpalet);
+							adresKomutu.Parameters.AddWithValue("@palet", palet);
+							adresKomutu.Parameters.AddWithValue("@netAgirlik", netAgirlikMetni.Replace(",", "."));
+							adresKomutu.Parameters.AddWithValue("@brutAgirlik", brutAgirlikMetni.Replace(",", "."));
 							adresKomutu.Parameters.AddWithValue("@aciklama", txtAciklama.Text.Replace(",", ".").Replace("-", ".").Replace("+", "."));
-							adresKomutu.Parameters.AddWithValue("@belgeNumarasi", text2);
+							adresKomutu.Parameters.AddWithValue("@belgeNumarasi", belgeNumarasi);
 							adresKomutu.ExecuteNonQuery();
-							NorveliaIslemleri.Logologkaydet("ZZZ_ADRESYERLESIM", text11, DateTime.Now.ToString(), etiketNumarasi);
+							NorveliaIslemleri.Logologkaydet("ZZZ_ADRESYERLESIM", adresSql, DateTime.Now.ToString(), etiketNumarasi);
 							if (isemriTipiReworkIslemimi)
 							{
 								etiketSilRework(virmanEtiket, etiketNumarasi);
 							}
-							TextWriter textWriter = new StreamWriter(Path.GetDirectoryName(Application.ExecutablePath) + "\\Txt\\Onay_" + $"{DateTime.Now:yyyy-MM-dd}" + ".txt", append: true, Encoding.Default);
-							textWriter.WriteLine(isemriTipi + ";" + text6 + ";" + $"{DateTime.Now:yyyy-MM-dd HH:mm:ss}");
-							textWriter.Close();
+							TextWriter onayDosyasi = new StreamWriter(Path.GetDirectoryName(Application.ExecutablePath) + "\\Txt\\Onay_" + $"{DateTime.Now:yyyy-MM-dd}" + ".txt", append: true, Encoding.Default);
+							onayDosyasi.WriteLine(isemriTipi + ";" + barkod + ";" + $"{DateTime.Now:yyyy-MM-dd HH:mm:ss}");
+							onayDosyasi.Close();
 							btnSonuc.BackColor = Color.Green;
 							btnSonuc.Text = "OK";
 							TakipNo = Guid.NewGuid().ToString();
@@ -314,61 +311,61 @@ namespace LogoUretim.Module
 						txtBarkod.Text = "";
 						txtBarkod.Focus();
 					}
-					else if (flag && isemriTipi != "PLANLI" && !flag2)
+					else if (barkodBulundu && isemriTipi != "PLANLI" && !isEmriBulundu)
 					{
-						double result9 = 1.0;
+						double miktar = 1.0;
 						try
 						{
-							result9 = double.Parse(txtMiktar.Text);
+							miktar = double.Parse(txtMiktar.Text);
 						}
 						catch
 						{
-							result9 = 1.0;
+							miktar = 1.0;
 						}
-						double num9 = 0.0;
-						result7 = frmGiris.kullanilanBirimNo;
-						num9 = result9 * (result / result2);
-						string text12 = norveliaIslemleri.StokBirimBul(txtStokKodu.Text, result7);
+						double uretilenMiktar = 0.0;
+						birimNo = frmGiris.kullanilanBirimNo;
+						uretilenMiktar = miktar * (pay / payda);
+						string birimKodu = norveliaIslemleri.StokBirimBul(txtStokKodu.Text, birimNo);
 						if (isemriTipi.Contains("HAL"))
 						{
-							text12 = norveliaIslemleri.StokBirimBul(txtStokKodu.Text, islemYapilacakSezon.HalBirimNumarasi);
+							birimKodu = norveliaIslemleri.StokBirimBul(txtStokKodu.Text, islemYapilacakSezon.HalBirimNumarasi);
 						}
-						if (AlanZorunlumu(isemriTipi, "KasaSayisiZorunlu", isemriTipiReworkIslemimi) && text12 == "")
+						if (AlanZorunlumu(isemriTipi, "KasaSayisiZorunlu", isemriTipiReworkIslemimi) && birimKodu == "")
 						{
-							text12 = "KUTU";
+							birimKodu = "KUTU";
 						}
-						if (result7 != 1)
+						if (birimNo != 1)
 						{
-							if (result7 == 2)
+							if (birimNo == 2)
 							{
-								num9 /= result4 * result3;
+								uretilenMiktar /= payda2 * pay2;
 							}
-							else if (result7 == 3)
+							else if (birimNo == 3)
 							{
-								num9 /= result6 * result5;
+								uretilenMiktar /= payda3 * pay3;
 							}
 						}
-						num9 = 1.0;
+						uretilenMiktar = 1.0;
 						if (isemriTipi == "2.KALITEMARKET" || isemriTipi == "2.KALITE" || isemriTipi.Contains("HAL"))
 						{
-							num9 = double.Parse(txtKasaSayisi.Text);
+							uretilenMiktar = double.Parse(txtKasaSayisi.Text);
 						}
 						else if (isemriTipi == "HAMMADDE")
 						{
-							num9 = result9 * (result / result2);
+							uretilenMiktar = miktar * (pay / payda);
 						}
-						string boselementcode2 = cmbBolgeKodu.Text;
-						double num10 = 0.0;
-						double num11 = 0.0;
+						string bolgeKodu = cmbBolgeKodu.Text;
+						double netAgirlik = 0.0;
+						double brutAgirlik = 0.0;
 						if (txtNetAgirlik.Text == "")
 						{
-							num10 = num9;
-							num11 = num9;
+							netAgirlik = uretilenMiktar;
+							brutAgirlik = uretilenMiktar;
 						}
 						else
 						{
-							num10 = double.Parse(txtNetAgirlik.Text);
-							num11 = double.Parse(txtBrutAgirlik.Text);
+							netAgirlik = double.Parse(txtNetAgirlik.Text);
+							brutAgirlik = double.Parse(txtBrutAgirlik.Text);
 						}
 						if (txtSiparisNo.Text != "")
 						{
@@ -382,10 +379,10 @@ namespace LogoUretim.Module
 								txtSecilenEtiketNumarasi.Focus();
 								return;
 							}
-							double num12 = etiketMiktarBul(txtSecilenEtiketNumarasi.Text);
-							if (num12 < double.Parse(txtKasaSayisi.Text))
+							double etiketMiktari = etiketMiktarBul(txtSecilenEtiketNumarasi.Text);
+							if (etiketMiktari < double.Parse(txtKasaSayisi.Text))
 							{
-								lblDepoMesaj.Text = num12 + " Kadar üretilen etiketten fazla alamazsınız.";
+								lblDepoMesaj.Text = etiketMiktari + " Kadar üretilen etiketten fazla alamazsınız.";
 								return;
 							}
 						}
@@ -397,77 +394,75 @@ namespace LogoUretim.Module
 								Thread.Sleep(1241);
 								continue;
 							}
-							if (!(etiketNumarasi == "") && !(etiketNumarasi == "0"))
+							if (etiketNumarasi != "" && etiketNumarasi != "0")
 							{
 								break;
 							}
 						}
-						string text13 = "";
-						string arg8 = isemriEtiketUretimTarihi;
-						string text14 = ("ORJNET,ORJBRUT,TRANSPALET,PALET,SELESAYISI,SELEMIKTARI");
-						string text15 = ("'" + num10.ToString().Replace(",", ".") + "','" + num11.ToString().Replace(",", ".") + "',@transpalet,@palet,@paletSeleSayisi,@paletSeleMiktari");
-						text13 = "INSERT INTO ZZZ_TABLOURETIM (SUBE_KODU, STOK_KODU, STOK_ADI, DEPO_KODU, CEVRIM, MIKTAR, TARIH, ACIKLAMA, BARKOD, FISNO, AKTARILDI, CSUBE_KODU, CDEPO_KODU, ISEMRINO, PARTINO, BOLGEKODU, NETAGIRLIK, BRUTAGIRLIK, URETIMNOKTASI, ETIKETNUMARASI, SIPARISNUMARASI, ETIKETYAZDIRILDIMI, TIPI, REWORK, TAKIPNO, SEZON, EVRAKTIPI, FABRIKAKODU, FIRMANO, DONEMNO," + text14 + ",BELGENUMARASI)  VALUES ('" + frmGiris.subeKodu + "', '" + stokNo + "', '" + stokAdi + "', '" + text + "', '" + num5.ToString().Replace(",", ".") + "', '" + num9.ToString().Replace(",", ".") + "', " + arg8 + ", 'Uretim', @barkod, '', " + text5 + ", 0, '" + text + "', '" + isEmriNo + "', '" + partiNo + "', @bolgeKodu, '" + num10.ToString().Replace(",", ".") + "', '" + num11.ToString().Replace(",", ".") + "', '" + frmGiris.istasyonNo + "', '" + etiketNumarasi + "', @siparisNumarasi, '0', '" + isemriTipi + "', '" + rework + "', '" + TakipNo + "', '" + frmGiris.parametreAktifSezon + "', '" + evrakTipi.ToString() + "', '" + frmGiris.fabrikaKodu + "', '" + frmGiris.firmaNo + "', '" + frmGiris.donemNo.ToString() + "'," + text15 + ",@belgeNumarasi )";
-						SqlCommand sqlCommand2 = new SqlCommand(text13, conn);
-						sqlCommand2.Parameters.AddWithValue("@barkod", text6);
-						sqlCommand2.Parameters.AddWithValue("@bolgeKodu", boselementcode2);
-						sqlCommand2.Parameters.AddWithValue("@siparisNumarasi", siparisNumarasi);
-						sqlCommand2.Parameters.AddWithValue("@transpalet", arg);
-						sqlCommand2.Parameters.AddWithValue("@palet", arg2);
-						sqlCommand2.Parameters.AddWithValue("@paletSeleSayisi", arg3.Replace(",", "."));
-						sqlCommand2.Parameters.AddWithValue("@paletSeleMiktari", arg4.Replace(",", "."));
-						sqlCommand2.Parameters.AddWithValue("@belgeNumarasi", text2);
-						NorveliaIslemleri.Logologkaydet("ZZZ_TABLOURETIM", text13, DateTime.Now.ToString(), etiketNumarasi);
-						if (sqlCommand2.ExecuteNonQuery() == 1)
+						string uretimTarihi = isemriEtiketUretimTarihi;
+						string ekKolonlar = ("ORJNET,ORJBRUT,TRANSPALET,PALET,SELESAYISI,SELEMIKTARI");
+						string ekDegerler = ("'" + netAgirlik.ToString().Replace(",", ".") + "','" + brutAgirlik.ToString().Replace(",", ".") + "',@transpalet,@palet,@paletSeleSayisi,@paletSeleMiktari");
+						string uretimSql = "INSERT INTO ZZZ_TABLOURETIM (SUBE_KODU, STOK_KODU, STOK_ADI, DEPO_KODU, CEVRIM, MIKTAR, TARIH, ACIKLAMA, BARKOD, FISNO, AKTARILDI, CSUBE_KODU, CDEPO_KODU, ISEMRINO, PARTINO, BOLGEKODU, NETAGIRLIK, BRUTAGIRLIK, URETIMNOKTASI, ETIKETNUMARASI, SIPARISNUMARASI, ETIKETYAZDIRILDIMI, TIPI, REWORK, TAKIPNO, SEZON, EVRAKTIPI, FABRIKAKODU, FIRMANO, DONEMNO," + ekKolonlar + ",BELGENUMARASI)  VALUES ('" + frmGiris.subeKodu + "', '" + stokNo + "', '" + stokAdi + "', '" + depoKodu + "', '" + cevrim.ToString().Replace(",", ".") + "', '" + uretilenMiktar.ToString().Replace(",", ".") + "', " + uretimTarihi + ", 'Uretim', @barkod, '', " + aktarildi + ", 0, '" + depoKodu + "', '" + isEmriNo + "', '" + partiNo + "', @bolgeKodu, '" + netAgirlik.ToString().Replace(",", ".") + "', '" + brutAgirlik.ToString().Replace(",", ".") + "', '" + frmGiris.istasyonNo + "', '" + etiketNumarasi + "', @siparisNumarasi, '0', '" + isemriTipi + "', '" + rework + "', '" + TakipNo + "', '" + frmGiris.parametreAktifSezon + "', '" + evrakTipi.ToString() + "', '" + frmGiris.fabrikaKodu + "', '" + frmGiris.firmaNo + "', '" + frmGiris.donemNo.ToString() + "'," + ekDegerler + ",@belgeNumarasi )";
+						SqlCommand uretimKomutu = new SqlCommand(uretimSql, conn);
+						uretimKomutu.Parameters.AddWithValue("@barkod", barkod);
+						uretimKomutu.Parameters.AddWithValue("@bolgeKodu", bolgeKodu);
+						uretimKomutu.Parameters.AddWithValue("@siparisNumarasi", siparisNumarasi);
+						uretimKomutu.Parameters.AddWithValue("@transpalet", transpalet);
+						uretimKomutu.Parameters.AddWithValue("@palet", palet);
+						uretimKomutu.Parameters.AddWithValue("@paletSeleSayisi", seleSayisi.Replace(",", "."));
+						uretimKomutu.Parameters.AddWithValue("@paletSeleMiktari", seleMiktari.Replace(",", "."));
+						uretimKomutu.Parameters.AddWithValue("@belgeNumarasi", belgeNumarasi);
+						NorveliaIslemleri.Logologkaydet("ZZZ_TABLOURETIM", uretimSql, DateTime.Now.ToString(), etiketNumarasi);
+						if (uretimKomutu.ExecuteNonQuery() == 1)
 						{
 							if (siparisNumarasi != "")
 							{
-								string text16 = mob.isEmriNumarasiBul(txtSiparisNo.Text, txtStokKodu.Text);
-								if (text16 != "")
+								string isEmriNumarasi = mob.isEmriNumarasiBul(txtSiparisNo.Text, txtStokKodu.Text);
+								if (isEmriNumarasi != "")
 								{
-									string commandText2 = "UPDATE ZZZ_ISEMIRLERI SET URETILENMIKTAR=URETILENMIKTAR+" + num9.ToString().Replace(",", ".") + ",NETAGIRLIK=NETAGIRLIK+" + num10.ToString().Replace(",", ".") + ",BRUTAGIRLIK=BRUTAGIRLIK+" + num11.ToString().Replace(",", ".") + "  WHERE STOKKODU=@stokKodu AND SIPARISNUMARASI=@siparisNumarasi AND ISEMRINO=@isEmriNo";
-									SqlCommand isEmriKomutu = new SqlCommand(commandText2, conn);
+									string isEmriGuncellemeSql = "UPDATE ZZZ_ISEMIRLERI SET URETILENMIKTAR=URETILENMIKTAR+" + uretilenMiktar.ToString().Replace(",", ".") + ",NETAGIRLIK=NETAGIRLIK+" + netAgirlik.ToString().Replace(",", ".") + ",BRUTAGIRLIK=BRUTAGIRLIK+" + brutAgirlik.ToString().Replace(",", ".") + "  WHERE STOKKODU=@stokKodu AND SIPARISNUMARASI=@siparisNumarasi AND ISEMRINO=@isEmriNo";
+									SqlCommand isEmriKomutu = new SqlCommand(isEmriGuncellemeSql, conn);
 									isEmriKomutu.Parameters.AddWithValue("@stokKodu", stokNo);
 									isEmriKomutu.Parameters.AddWithValue("@siparisNumarasi", siparisNumarasi);
-									isEmriKomutu.Parameters.AddWithValue("@isEmriNo", text16);
+									isEmriKomutu.Parameters.AddWithValue("@isEmriNo", isEmriNumarasi);
 									isEmriKomutu.ExecuteNonQuery();
-									norveliaIslemleri.IsEmriMiktarGuncelle(text16);
-									IsEmriKartlari isEmriKartlari = new IsEmriKartlari();
-									isEmriKartlari = norveliaIslemleri.IsEmriDetay(text16);
-									string commandText3 = "İşEmri :" + text16 + " Üretilecek Miktar:" + isEmriKartlari.Miktar + " " + isEmriKartlari.BirimKodu + " Üretilen Miktar : " + isEmriKartlari.UretilenMiktar + " " + isEmriKartlari.BirimKodu + " Net:" + isEmriKartlari.NetAgirlik;
-									commandText3 = commandText3.Replace(",", ".");
-									string commandText4 = "UPDATE LG_126_01_ORFLINE SET LINEEXP='" + commandText3 + "' WHERE LOGICALREF=" + isEmriKartlari.OrderLineLogicalref;
-									norveliaIslemleri.SQLCalistirLogo(commandText4, 0f);
+									norveliaIslemleri.IsEmriMiktarGuncelle(isEmriNumarasi);
+									IsEmriKartlari isEmriKartlari = norveliaIslemleri.IsEmriDetay(isEmriNumarasi);
+									string siparisSatirAciklamasi = "İşEmri :" + isEmriNumarasi + " Üretilecek Miktar:" + isEmriKartlari.Miktar + " " + isEmriKartlari.BirimKodu + " Üretilen Miktar : " + isEmriKartlari.UretilenMiktar + " " + isEmriKartlari.BirimKodu + " Net:" + isEmriKartlari.NetAgirlik;
+									siparisSatirAciklamasi = siparisSatirAciklamasi.Replace(",", ".");
+									string siparisSatirSql = "UPDATE LG_126_01_ORFLINE SET LINEEXP='" + siparisSatirAciklamasi + "' WHERE LOGICALREF=" + isEmriKartlari.OrderLineLogicalref;
+									norveliaIslemleri.SQLCalistirLogo(siparisSatirSql, 0f);
 									norveliaIslemleri.LogoSiparisMasterAciklamalariGuncelle(isEmriKartlari.SiparisNumarasi);
 								}
 							}
-							string arg9 = "0";
+							string turSayisi = "0";
 							if (cmbKamyonTurSayisi.Text != "")
 							{
-								arg9 = cmbKamyonTurSayisi.Text;
+								turSayisi = cmbKamyonTurSayisi.Text;
 							}
-							string str4 = txtTraceNumber.Text;
-							string str5 = txtLotNoTraceNumber.Text;
-							string arg10 = txtUretici.Text;
-							string text18 = "SEZON,EVRAKTIPI,FABRIKAKODU,FIRMANO,DONEMNO,ORJNET,ORJBRUT,TRANSPALET,PALET,NETAGIRLIK,BRUTAGIRLIK";
-							string text19 = "'" + frmGiris.parametreAktifSezon + "','" + evrakTipi.ToString() + "','" + frmGiris.fabrikaKodu + "'," + frmGiris.firmaNo + ",'" + frmGiris.donemNo.ToString() + "','" + num10.ToString().Replace(",", ".") + "','" + num11.ToString().Replace(",", ".") + "',@transpalet,@palet,@netAgirlik,@brutAgirlik";
-							string text20 = "INSERT INTO ZZZ_ADRESYERLESIM (ADRESKODU,STOKKODU,PARTINO,URETIMTARIHI,BIRIMKODU,MIKTAR,PAY,PAYDA,YERLESTIRMETARIHI,GIRISCIKISTIPI,TIPI,TERMINALID,SUBEKODU,DEPOKODU,GELENID,FISNO,ASILCARI,ADRESCARI,SILINDIMI,ETIKETNUMARASI,SIPARISNUMARASI," + text3 + ",REWORK,TURSAYISI,VIRMANETIKET,TAKIPNO,TRACENUMBER,LOTNO,URETICI,RENK," + text18 + ",ACIKLAMA,BELGENUMARASI) VALUES ('100','" + stokNo + "','" + partiNo + "'," + arg8 + ",'" + text12 + "','" + num9.ToString().Replace(",", ".") + "','" + result.ToString().Replace(",", ".") + "','" + result2.ToString().Replace(",", ".") + "'," + arg8 + ",'G','ADRESLEME','" + frmGiris.istasyonNo + "'," + frmGiris.subeKodu + ",'" + secilenDepoNo + "',0,'" + isEmriNo + "',@asilCari,'',0,'" + etiketNumarasi + "',@siparisNumarasi," + text4 + "," + rework + ",@turSayisi," + virmanEtiket + ",'" + TakipNo + "',@traceNumber,@lotNo,@uretici,@renk," + text19 + ",@aciklama,@belgeNumarasi)";
-							SqlCommand adresKomutu2 = new SqlCommand(text20, conn);
-							UretimAlanlariniEkle(adresKomutu2);
-							adresKomutu2.Parameters.AddWithValue("@asilCari", txtMusteriKodu.Text);
-							adresKomutu2.Parameters.AddWithValue("@siparisNumarasi", siparisNumarasi);
-							adresKomutu2.Parameters.AddWithValue("@turSayisi", arg9);
-							adresKomutu2.Parameters.AddWithValue("@traceNumber", str4.Replace(",", "."));
-							adresKomutu2.Parameters.AddWithValue("@lotNo", str5.Replace(",", "."));
-							adresKomutu2.Parameters.AddWithValue("@uretici", arg10.Replace(",", "."));
-							adresKomutu2.Parameters.AddWithValue("@renk", cmbRenk.Text);
-							adresKomutu2.Parameters.AddWithValue("@transpalet", arg);
-							adresKomutu2.Parameters.AddWithValue("@palet", arg2);
-							adresKomutu2.Parameters.AddWithValue("@netAgirlik", traceNumber.Replace(",", "."));
-							adresKomutu2.Parameters.AddWithValue("@brutAgirlik", arg5.Replace(",", "."));
-							adresKomutu2.Parameters.AddWithValue("@aciklama", txtAciklama.Text.Replace(",", ".").Replace("-", ".").Replace("+", "."));
-							adresKomutu2.Parameters.AddWithValue("@belgeNumarasi", text2);
-							adresKomutu2.ExecuteNonQuery();
-							NorveliaIslemleri.Logologkaydet("ZZZ_ADRESYERLESIM", text20, DateTime.Now.ToString(), etiketNumarasi);
+							string traceNumber = txtTraceNumber.Text;
+							string lotNo = txtLotNoTraceNumber.Text;
+							string uretici = txtUretici.Text;
+							string adresEkKolonlari = "SEZON,EVRAKTIPI,FABRIKAKODU,FIRMANO,DONEMNO,ORJNET,ORJBRUT,TRANSPALET,PALET,NETAGIRLIK,BRUTAGIRLIK";
+							string adresEkDegerleri = "'" + frmGiris.parametreAktifSezon + "','" + evrakTipi.ToString() + "','" + frmGiris.fabrikaKodu + "'," + frmGiris.firmaNo + ",'" + frmGiris.donemNo.ToString() + "','" + netAgirlik.ToString().Replace(",", ".") + "','" + brutAgirlik.ToString().Replace(",", ".") + "',@transpalet,@palet,@netAgirlik,@brutAgirlik";
+							string adresSql = "INSERT INTO ZZZ_ADRESYERLESIM (ADRESKODU,STOKKODU,PARTINO,URETIMTARIHI,BIRIMKODU,MIKTAR,PAY,PAYDA,YERLESTIRMETARIHI,GIRISCIKISTIPI,TIPI,TERMINALID,SUBEKODU,DEPOKODU,GELENID,FISNO,ASILCARI,ADRESCARI,SILINDIMI,ETIKETNUMARASI,SIPARISNUMARASI," + adresKolonlari + ",REWORK,TURSAYISI,VIRMANETIKET,TAKIPNO,TRACENUMBER,LOTNO,URETICI,RENK," + adresEkKolonlari + ",ACIKLAMA,BELGENUMARASI) VALUES ('100','" + stokNo + "','" + partiNo + "'," + uretimTarihi + ",'" + birimKodu + "','" + uretilenMiktar.ToString().Replace(",", ".") + "','" + pay.ToString().Replace(",", ".") + "','" + payda.ToString().Replace(",", ".") + "'," + uretimTarihi + ",'G','ADRESLEME','" + frmGiris.istasyonNo + "'," + frmGiris.subeKodu + ",'" + secilenDepoNo + "',0,'" + isEmriNo + "',@asilCari,'',0,'" + etiketNumarasi + "',@siparisNumarasi," + adresDegerleri + "," + rework + ",@turSayisi," + virmanEtiket + ",'" + TakipNo + "',@traceNumber,@lotNo,@uretici,@renk," + adresEkDegerleri + ",@aciklama,@belgeNumarasi)";
+							SqlCommand adresKomutu = new SqlCommand(adresSql, conn);
+							UretimAlanlariniEkle(adresKomutu);
+							adresKomutu.Parameters.AddWithValue("@asilCari", txtMusteriKodu.Text);
+							adresKomutu.Parameters.AddWithValue("@siparisNumarasi", siparisNumarasi);
+							adresKomutu.Parameters.AddWithValue("@turSayisi", turSayisi);
+							adresKomutu.Parameters.AddWithValue("@traceNumber", traceNumber.Replace(",", "."));
+							adresKomutu.Parameters.AddWithValue("@lotNo", lotNo.Replace(",", "."));
+							adresKomutu.Parameters.AddWithValue("@uretici", uretici.Replace(",", "."));
+							adresKomutu.Parameters.AddWithValue("@renk", cmbRenk.Text);
+							adresKomutu.Parameters.AddWithValue("@transpalet", transpalet);
+							adresKomutu.Parameters.AddWithValue("@palet", palet);
+							adresKomutu.Parameters.AddWithValue("@netAgirlik", netAgirlikMetni.Replace(",", "."));
+							adresKomutu.Parameters.AddWithValue("@brutAgirlik", brutAgirlikMetni.Replace(",", "."));
+							adresKomutu.Parameters.AddWithValue("@aciklama", txtAciklama.Text.Replace(",", ".").Replace("-", ".").Replace("+", "."));
+							adresKomutu.Parameters.AddWithValue("@belgeNumarasi", belgeNumarasi);
+							adresKomutu.ExecuteNonQuery();
+							NorveliaIslemleri.Logologkaydet("ZZZ_ADRESYERLESIM", adresSql, DateTime.Now.ToString(), etiketNumarasi);
 							if (isemriTipiReworkIslemimi)
 							{
 								virmanEtiket = txtSecilenEtiketNumarasi.Text;
@@ -478,9 +473,9 @@ namespace LogoUretim.Module
 								etiketMiktarBul(txtSecilenEtiketNumarasi.Text);
 								etiketNetAgirlikBul(txtSecilenEtiketNumarasi.Text);
 								etiketBrutAgirlikBul(txtSecilenEtiketNumarasi.Text);
-								string commandText7 = "UPDATE ZZZ_ADRESYERLESIM SET MIKTAR=(MIKTAR-@kasaSayisi) , NETAGIRLIK =(NETAGIRLIK-@netAgirlik), BRUTAGIRLIK =(BRUTAGIRLIK-@brutAgirlik), SELESAYISI =(SELESAYISI-@seleSayisi), SELEMIKTARI =(@seleMiktari) WHERE GIRISCIKISTIPI='G' AND TIPI='ADRESLEME' AND ADRESKODU='100' AND ETIKETNUMARASI=@etiketNumarasi AND SATILDI=0 AND SILINDIMI=0";
-								string text17 = "UPDATE ZZZ_TABLOURETIM SET MIKTAR=(MIKTAR-@kasaSayisi) , NETAGIRLIK =(NETAGIRLIK-@netAgirlik), BRUTAGIRLIK =(BRUTAGIRLIK-@brutAgirlik), SELESAYISI =(SELESAYISI-@seleSayisi), SELEMIKTARI =(@seleMiktari) WHERE ETIKETNUMARASI=@etiketNumarasi AND SILINDIMI=0";
-								foreach (string paletKomutMetni in new string[] { commandText7, text17 })
+								string adresPaletSql = "UPDATE ZZZ_ADRESYERLESIM SET MIKTAR=(MIKTAR-@kasaSayisi) , NETAGIRLIK =(NETAGIRLIK-@netAgirlik), BRUTAGIRLIK =(BRUTAGIRLIK-@brutAgirlik), SELESAYISI =(SELESAYISI-@seleSayisi), SELEMIKTARI =(@seleMiktari) WHERE GIRISCIKISTIPI='G' AND TIPI='ADRESLEME' AND ADRESKODU='100' AND ETIKETNUMARASI=@etiketNumarasi AND SATILDI=0 AND SILINDIMI=0";
+								string uretimPaletSql = "UPDATE ZZZ_TABLOURETIM SET MIKTAR=(MIKTAR-@kasaSayisi) , NETAGIRLIK =(NETAGIRLIK-@netAgirlik), BRUTAGIRLIK =(BRUTAGIRLIK-@brutAgirlik), SELESAYISI =(SELESAYISI-@seleSayisi), SELEMIKTARI =(@seleMiktari) WHERE ETIKETNUMARASI=@etiketNumarasi AND SILINDIMI=0";
+								foreach (string paletKomutMetni in new string[] { adresPaletSql, uretimPaletSql })
 								{
 									SqlCommand paletKomutu = new SqlCommand(paletKomutMetni, conn);
 									paletKomutu.Parameters.AddWithValue("@kasaSayisi", txtKasaSayisi.Text.ToString().Replace(",", "."));
@@ -492,9 +487,9 @@ namespace LogoUretim.Module
 									paletKomutu.ExecuteNonQuery();
 								}
 							}
-							TextWriter textWriter2 = new StreamWriter(Path.GetDirectoryName(Application.ExecutablePath) + "\\Txt\\Onay_" + $"{DateTime.Now:yyyy-MM-dd}" + ".txt", append: true, Encoding.Default);
-							textWriter2.WriteLine(isemriTipi + ";" + text6 + ";" + $"{DateTime.Now:yyyy-MM-dd HH:mm:ss}");
-							textWriter2.Close();
+							TextWriter onayDosyasi = new StreamWriter(Path.GetDirectoryName(Application.ExecutablePath) + "\\Txt\\Onay_" + $"{DateTime.Now:yyyy-MM-dd}" + ".txt", append: true, Encoding.Default);
+							onayDosyasi.WriteLine(isemriTipi + ";" + barkod + ";" + $"{DateTime.Now:yyyy-MM-dd HH:mm:ss}");
+							onayDosyasi.Close();
 							btnSonuc.BackColor = Color.Green;
 							btnSonuc.Text = "OK";
 						}
@@ -503,16 +498,15 @@ namespace LogoUretim.Module
 					}
 					conn.Close();
 					connLogo.Close();
-					if (flag2)
+					if (isEmriBulundu)
 					{
 						norveliaIslemleri.IsEmriMiktarGuncelle(isEmriNo);
-						IsEmriKartlari isEmriKartlari2 = new IsEmriKartlari();
-						isEmriKartlari2 = norveliaIslemleri.IsEmriDetay(isEmriNo);
-						string commandText5 = "İşEmri :" + isEmriNo + " Üretilecek Miktar:" + isEmriKartlari2.Miktar + " " + isEmriKartlari2.BirimKodu + " Üretilen Miktar : " + isEmriKartlari2.UretilenMiktar + " " + isEmriKartlari2.BirimKodu + " Net:" + isEmriKartlari2.NetAgirlik;
-						commandText5 = commandText5.Replace(",", ".");
-						string commandText6 = "UPDATE LG_126_01_ORFLINE SET LINEEXP='" + commandText5 + "' WHERE LOGICALREF=" + isEmriKartlari2.OrderLineLogicalref;
-						norveliaIslemleri.SQLCalistirLogo(commandText6, 0f);
-						norveliaIslemleri.LogoSiparisMasterAciklamalariGuncelle(isEmriKartlari2.SiparisNumarasi);
+						IsEmriKartlari isEmriKartlari = norveliaIslemleri.IsEmriDetay(isEmriNo);
+						string siparisSatirAciklamasi = "İşEmri :" + isEmriNo + " Üretilecek Miktar:" + isEmriKartlari.Miktar + " " + isEmriKartlari.BirimKodu + " Üretilen Miktar : " + isEmriKartlari.UretilenMiktar + " " + isEmriKartlari.BirimKodu + " Net:" + isEmriKartlari.NetAgirlik;
+						siparisSatirAciklamasi = siparisSatirAciklamasi.Replace(",", ".");
+						string siparisSatirSql = "UPDATE LG_126_01_ORFLINE SET LINEEXP='" + siparisSatirAciklamasi + "' WHERE LOGICALREF=" + isEmriKartlari.OrderLineLogicalref;
+						norveliaIslemleri.SQLCalistirLogo(siparisSatirSql, 0f);
+						norveliaIslemleri.LogoSiparisMasterAciklamalariGuncelle(isEmriKartlari.SiparisNumarasi);
 					}
 					etiketYazdir(sender, e);
 					if (!isemriTipiReworkIslemimi && evrakTipi == NorveliaVeLogoEvrakTipi.PaletBozma)
@@ -524,7 +518,7 @@ namespace LogoUretim.Module
 					lblDepoMesaj.Text = "Devam edebilirsiniz.";
 					secilenSiparisNumarasiNedir = "";
 					etiketNumarasi = "";
-					if (!(isemriTipi == "2.KALITEMARKET"))
+					if (isemriTipi != "2.KALITEMARKET")
 					{
 						if (!isemriTipi.Contains("HAL"))
 						{
@@ -577,9 +571,9 @@ namespace LogoUretim.Module
 				{
 					conn.Close();
 					connLogo.Close();
-					TextWriter textWriter3 = new StreamWriter(Path.GetDirectoryName(Application.ExecutablePath) + "\\Txt\\Hata_" + $"{DateTime.Now:yyyy-MM-dd}" + ".txt", append: true, Encoding.Default);
-					textWriter3.WriteLine(isemriTipi + ";" + text6 + ";" + $"{DateTime.Now:yyyy-MM-dd HH:mm:ss}" + ";" + ex.Message);
-					textWriter3.Close();
+					TextWriter hataDosyasi = new StreamWriter(Path.GetDirectoryName(Application.ExecutablePath) + "\\Txt\\Hata_" + $"{DateTime.Now:yyyy-MM-dd}" + ".txt", append: true, Encoding.Default);
+					hataDosyasi.WriteLine(isemriTipi + ";" + barkod + ";" + $"{DateTime.Now:yyyy-MM-dd HH:mm:ss}" + ";" + ex.Message);
+					hataDosyasi.Close();
 					btnSonuc.BackColor = Color.Red;
 					btnSonuc.Text = "HATA";
 					lblDepoMesaj.Text = ex.Message;

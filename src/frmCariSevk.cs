@@ -262,7 +262,6 @@ namespace LogoUretim.Module
                 SqlDataReader SQLReader = SQLCommand.ExecuteReader();
                 if (SQLReader.Read())
                 {
-                    string asas = SQLReader["NUMARA"].ToString();
                     sonuc = SQLReader["YENINUMARA"].ToString();
                 }
                 else
@@ -296,7 +295,6 @@ namespace LogoUretim.Module
                 SqlDataReader SQLReader = SQLCommand.ExecuteReader();
                 if (SQLReader.Read())
                 {
-                    string asas = SQLReader["NUMARA"].ToString();
                     sonuc = SQLReader["YENINUMARA"].ToString();
                 }
                 else

@@ -34,12 +34,12 @@ namespace LogoUretim.Module
         {
             if (!clsGuncelle.DataBaseVarmi("MikroDB_V16")) return;
 
-            SqlConnection yyyybaglan = new SqlConnection(frmGiris.connString);
+            SqlConnection baglanti = new SqlConnection(frmGiris.connString);
 
             try
             {
-                yyyybaglan.Open();
-                SqlCommand komut = new SqlCommand("SELECT DB_kod FROM MikroDB_V16..VERI_TABANLARI Order By DB_create_date ASC", yyyybaglan);
+                baglanti.Open();
+                SqlCommand komut = new SqlCommand("SELECT DB_kod FROM MikroDB_V16..VERI_TABANLARI Order By DB_create_date ASC", baglanti);
                 SqlDataReader dr = komut.ExecuteReader();
                 while (dr.Read())
                 {
@@ -48,7 +48,7 @@ namespace LogoUretim.Module
                     cmbYeniSirket.Items.Add("MikroDB_V16_" + dr["DB_kod"].ToString());
                 }
                 dr.Close();
-                yyyybaglan.Close();
+                baglanti.Close();
 
                 if (cmbEskiSirket.Items.Count > 0)
                     cmbEskiSirket.SelectedIndex = 0;
@@ -57,22 +57,22 @@ namespace LogoUretim.Module
             }
             catch
             {
-                yyyybaglan.Close();
+                baglanti.Close();
             }
         }
         private void VeriTabanlariYeniSunucu()
         {
 
-            SqlConnection yyyybaglan = new SqlConnection(frmGiris.connString);
+            SqlConnection baglanti = new SqlConnection(frmGiris.connString);
 
             try
             {
-                yyyybaglan.Open();
+                baglanti.Open();
                 // Clearing happens only after the connection opens, so a failed open leaves the
                 // lists unchanged.
                 cmbEskiSirket.Items.Clear();
                 cmbYeniSirket.Items.Clear();
-                SqlCommand komut = new SqlCommand("SELECT DB_kod FROM MikroDesktop..VERI_TABANLARI Order By DB_create_date ASC", yyyybaglan);
+                SqlCommand komut = new SqlCommand("SELECT DB_kod FROM MikroDesktop..VERI_TABANLARI Order By DB_create_date ASC", baglanti);
                 SqlDataReader dr = komut.ExecuteReader();
                 while (dr.Read())
                 {
@@ -80,7 +80,7 @@ namespace LogoUretim.Module
                     cmbYeniSirket.Items.Add("MikroDesktop_" + dr["DB_kod"].ToString());
                 }
                 dr.Close();
-                yyyybaglan.Close();
+                baglanti.Close();
 
                 if (cmbEskiSirket.Items.Count > 0)
                     cmbEskiSirket.SelectedIndex = 0;
@@ -89,7 +89,7 @@ namespace LogoUretim.Module
             }
             catch
             {
-                yyyybaglan.Close();
+                baglanti.Close();
             }
         }
         private void btnBaslat_Click(object sender, EventArgs e)
@@ -104,14 +104,14 @@ namespace LogoUretim.Module
             // connection string, so the string must name the target database. For example,
             // "Initial Catalog=LOGOURETIM" with source FENLETEC2024 becomes "Initial
             // Catalog=FENLETEC2024".
-            SqlConnection yyyybaglan1 = new SqlConnection(frmGiris.connString.Replace(cmbYeniSirket.Text, cmbEskiSirket.Text));
+            SqlConnection kaynakBaglanti = new SqlConnection(frmGiris.connString.Replace(cmbYeniSirket.Text, cmbEskiSirket.Text));
             try
             {
-                yyyybaglan1.Open();
+                kaynakBaglanti.Open();
 
                 // Lists only source tables whose names start with ZZZ, except the two named here,
                 // in name order.
-                SqlCommand komut = new SqlCommand("SET DATEFORMAT ymd SELECT TABLE_CATALOG,TABLE_NAME FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME LIKE 'ZZZ%' AND TABLE_NAME NOT IN ('ZZZ_LOGS','ZZZ_SEZON') order by TABLE_NAME asc", yyyybaglan1);
+                SqlCommand komut = new SqlCommand("SET DATEFORMAT ymd SELECT TABLE_CATALOG,TABLE_NAME FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME LIKE 'ZZZ%' AND TABLE_NAME NOT IN ('ZZZ_LOGS','ZZZ_SEZON') order by TABLE_NAME asc", kaynakBaglanti);
                 SqlDataReader dr = komut.ExecuteReader();
                 int sira = 1;
                 while (dr.Read())
@@ -151,12 +151,12 @@ namespace LogoUretim.Module
                     sira++;
                 }
                 dr.Close();
-                yyyybaglan1.Close();
+                kaynakBaglanti.Close();
                 btnBaslat.Text = "Bitti";
             }
             catch (Exception ex)
             {
-                yyyybaglan1.Close();
+                kaynakBaglanti.Close();
                 MessageBox.Show(ex.Message);
             }
             // Reached both after a full run and after an exception; the button shows "Bitti" only
@@ -179,14 +179,14 @@ namespace LogoUretim.Module
         /// </summary>
         private string tabloKolonlariEskiSirket(string tabloAdi)
         {
-            SqlConnection yyyybaglan = new SqlConnection(frmGiris.connString.Replace(cmbYeniSirket.Text, cmbEskiSirket.Text));
+            SqlConnection baglanti = new SqlConnection(frmGiris.connString.Replace(cmbYeniSirket.Text, cmbEskiSirket.Text));
 
             string kolonSiralari = "";
             try
             {
-                yyyybaglan.Open();
+                baglanti.Open();
 
-                SqlCommand komut = new SqlCommand("SET DATEFORMAT ymd SELECT * FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = @tabloAdi and COLUMN_NAME<>'ID' order by COLUMN_NAME asc", yyyybaglan);
+                SqlCommand komut = new SqlCommand("SET DATEFORMAT ymd SELECT * FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = @tabloAdi and COLUMN_NAME<>'ID' order by COLUMN_NAME asc", baglanti);
                 komut.Parameters.AddWithValue("@tabloAdi", (object)tabloAdi ?? DBNull.Value);
                 SqlDataReader dr = komut.ExecuteReader();
                 int sira = 0;
@@ -199,11 +199,11 @@ namespace LogoUretim.Module
                     sira++;
                 }
                 dr.Close();
-                yyyybaglan.Close();
+                baglanti.Close();
             }
             catch
             {
-                yyyybaglan.Close();
+                baglanti.Close();
             }
             return kolonSiralari;
 
@@ -214,14 +214,14 @@ namespace LogoUretim.Module
         /// </summary>
         private string tabloKolonlari(string tabloAdi)
         {
-            SqlConnection yyyybaglan = new SqlConnection(frmGiris.connString);
+            SqlConnection baglanti = new SqlConnection(frmGiris.connString);
 
             string kolonSiralari = "";
             try
             {
-                yyyybaglan.Open();
+                baglanti.Open();
 
-                SqlCommand komut = new SqlCommand("SET DATEFORMAT ymd SELECT * FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = @tabloAdi and COLUMN_NAME<>'ID' order by COLUMN_NAME asc", yyyybaglan);
+                SqlCommand komut = new SqlCommand("SET DATEFORMAT ymd SELECT * FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME = @tabloAdi and COLUMN_NAME<>'ID' order by COLUMN_NAME asc", baglanti);
                 komut.Parameters.AddWithValue("@tabloAdi", (object)tabloAdi ?? DBNull.Value);
                 SqlDataReader dr = komut.ExecuteReader();
                 int sira = 0;
@@ -234,11 +234,11 @@ namespace LogoUretim.Module
                     sira++;
                 }
                 dr.Close();
-                yyyybaglan.Close();
+                baglanti.Close();
             }
             catch
             {
-                yyyybaglan.Close();
+                baglanti.Close();
             }
             return kolonSiralari;
 

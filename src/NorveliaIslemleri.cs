@@ -131,27 +131,27 @@ namespace LogoUretim.Module
                 {
                     ret.ID = int.Parse(drMax["ID"].ToString());
                     ret.StokKodu = drMax["STOKKODU"].ToString();
-                    ret.UretimNoktasi = int.Parse(drMax["URETIMNOKTASI"].ToString());
+                    ret.UretimNoktasi = isNullToInt(drMax["URETIMNOKTASI"].ToString(), 0);
                     ret.PartiNo = drMax["PARTINO"].ToString();
-                    ret.Miktar = double.Parse(drMax["MIKTAR"].ToString());
-                    ret.UretilenMiktar = double.Parse(drMax["URETILENMIKTAR"].ToString());
-                    ret.NormalMiktar = double.Parse(drMax["NORMALMIKTAR"].ToString());
+                    ret.Miktar = isNullToDouble(drMax["MIKTAR"].ToString(), 0);
+                    ret.UretilenMiktar = isNullToDouble(drMax["URETILENMIKTAR"].ToString(), 0);
+                    ret.NormalMiktar = isNullToDouble(drMax["NORMALMIKTAR"].ToString(), 0);
                     ret.BirimKodu = drMax["BIRIMKODU"].ToString();
-                    ret.Aktif = int.Parse(drMax["AKTIF"].ToString());
-                    ret.NetAgirlik = double.Parse(drMax["NETAGIRLIK"].ToString());
-                    ret.BrutAgirlik = double.Parse(drMax["BRUTAGIRLIK"].ToString());
+                    ret.Aktif = isNullToInt(drMax["AKTIF"].ToString(), 0);
+                    ret.NetAgirlik = isNullToDouble(drMax["NETAGIRLIK"].ToString(), 0);
+                    ret.BrutAgirlik = isNullToDouble(drMax["BRUTAGIRLIK"].ToString(), 0);
                     ret.MusteriKodu = drMax["MUSTERIKODU"].ToString();
                     ret.Sezon = drMax["SEZON"].ToString();
-                    ret.FabrikaKodu = int.Parse(drMax["FABRIKAKODU"].ToString());
+                    ret.FabrikaKodu = isNullToInt(drMax["FABRIKAKODU"].ToString(), 0);
                     ret.FirmaNo = drMax["FIRMANO"].ToString();
                     ret.DonemNo = drMax["DONEMNO"].ToString();
                     ret.SiparisNumarasi = drMax["SIPARISNUMARASI"].ToString();
-                    ret.DepoKodu= int.Parse(drMax["DEPO_KODU"].ToString());
-                    ret.OrderLineLogicalref = int.Parse(drMax["ORDERLOGICALREF"].ToString());
-                    ret.IsEmriTipi = int.Parse(drMax["ISEMRITIPI"].ToString());
-                    ret.SevkiyatOnay= int.Parse(drMax["SEVKIYATONAY"].ToString());
-                    ret.BeyannameOnay = int.Parse(drMax["BEYANNAMEONAY"].ToString());
-                    ret.YuklemeTamamlandimi = int.Parse(drMax["YUKLEMETAMAMLANDIMI"].ToString());
+                    ret.DepoKodu= isNullToInt(drMax["DEPO_KODU"].ToString(), 0);
+                    ret.OrderLineLogicalref = isNullToInt(drMax["ORDERLOGICALREF"].ToString(), 0);
+                    ret.IsEmriTipi = isNullToInt(drMax["ISEMRITIPI"].ToString(), 0);
+                    ret.SevkiyatOnay= isNullToInt(drMax["SEVKIYATONAY"].ToString(), 0);
+                    ret.BeyannameOnay = isNullToInt(drMax["BEYANNAMEONAY"].ToString(), 0);
+                    ret.YuklemeTamamlandimi = isNullToInt(drMax["YUKLEMETAMAMLANDIMI"].ToString(), 0);
                 }
                 else
                 {
@@ -185,27 +185,27 @@ namespace LogoUretim.Module
                 {
                     ret.ID = int.Parse(drMax["ID"].ToString());
                     ret.StokKodu = drMax["STOKKODU"].ToString();
-                    ret.UretimNoktasi = int.Parse(drMax["URETIMNOKTASI"].ToString());
+                    ret.UretimNoktasi = isNullToInt(drMax["URETIMNOKTASI"].ToString(), 0);
                     ret.PartiNo = drMax["PARTINO"].ToString();
-                    ret.Miktar = double.Parse(drMax["MIKTAR"].ToString());
-                    ret.UretilenMiktar = double.Parse(drMax["URETILENMIKTAR"].ToString());
-                    ret.NormalMiktar = double.Parse(drMax["NORMALMIKTAR"].ToString());
+                    ret.Miktar = isNullToDouble(drMax["MIKTAR"].ToString(), 0);
+                    ret.UretilenMiktar = isNullToDouble(drMax["URETILENMIKTAR"].ToString(), 0);
+                    ret.NormalMiktar = isNullToDouble(drMax["NORMALMIKTAR"].ToString(), 0);
                     ret.BirimKodu = drMax["BIRIMKODU"].ToString();
-                    ret.Aktif = int.Parse(drMax["AKTIF"].ToString());
-                    ret.NetAgirlik = double.Parse(drMax["NETAGIRLIK"].ToString());
-                    ret.BrutAgirlik = double.Parse(drMax["BRUTAGIRLIK"].ToString());
+                    ret.Aktif = isNullToInt(drMax["AKTIF"].ToString(), 0);
+                    ret.NetAgirlik = isNullToDouble(drMax["NETAGIRLIK"].ToString(), 0);
+                    ret.BrutAgirlik = isNullToDouble(drMax["BRUTAGIRLIK"].ToString(), 0);
                     ret.MusteriKodu = drMax["MUSTERIKODU"].ToString();
                     ret.Sezon = drMax["SEZON"].ToString();
-                    ret.FabrikaKodu = int.Parse(drMax["FABRIKAKODU"].ToString());
+                    ret.FabrikaKodu = isNullToInt(drMax["FABRIKAKODU"].ToString(), 0);
                     ret.FirmaNo = drMax["FIRMANO"].ToString();
                     ret.DonemNo = drMax["DONEMNO"].ToString();
                     ret.SiparisNumarasi = drMax["SIPARISNUMARASI"].ToString();
-                    ret.DepoKodu = int.Parse(drMax["DEPO_KODU"].ToString());
-                    ret.OrderLineLogicalref = int.Parse(drMax["ORDERLOGICALREF"].ToString());
-                    ret.IsEmriTipi = int.Parse(drMax["ISEMRITIPI"].ToString());
-                    ret.SevkiyatOnay = int.Parse(drMax["SEVKIYATONAY"].ToString());
-                    ret.BeyannameOnay = int.Parse(drMax["BEYANNAMEONAY"].ToString());
-                    ret.YuklemeTamamlandimi = int.Parse(drMax["YUKLEMETAMAMLANDIMI"].ToString());
+                    ret.DepoKodu = isNullToInt(drMax["DEPO_KODU"].ToString(), 0);
+                    ret.OrderLineLogicalref = isNullToInt(drMax["ORDERLOGICALREF"].ToString(), 0);
+                    ret.IsEmriTipi = isNullToInt(drMax["ISEMRITIPI"].ToString(), 0);
+                    ret.SevkiyatOnay = isNullToInt(drMax["SEVKIYATONAY"].ToString(), 0);
+                    ret.BeyannameOnay = isNullToInt(drMax["BEYANNAMEONAY"].ToString(), 0);
+                    ret.YuklemeTamamlandimi = isNullToInt(drMax["YUKLEMETAMAMLANDIMI"].ToString(), 0);
                 }
                 else
                 {
@@ -1308,6 +1308,11 @@ namespace LogoUretim.Module
 
             }
 
+        }
+        public static double isNullToDouble(string Input2Parse, double yoksaDonusDegeri)
+        {
+            double sonuc;
+            return double.TryParse(Input2Parse, out sonuc) ? sonuc : yoksaDonusDegeri;
         }
         public string musteriAdiBul(string cari_kod)
         {

@@ -3,10 +3,12 @@ using System.Configuration;
 using System.Data.SqlClient;
 using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.ExpressApp;
 using DevExpress.ExpressApp.Actions;
 using DevExpress.ExpressApp.CloneObject;
+using DevExpress.ExpressApp.Model;
 using DevExpress.ExpressApp.Updating;
 using DevExpress.ExpressApp.Xpo;
 using DevExpress.Xpo;
@@ -109,7 +111,9 @@ namespace LogoUretim.Module
             FlowLayoutPanel eylemler = new FlowLayoutPanel { Location = new Point(12, 270), Size = new Size(616, 140) };
             Type[] modulSiniflari = IsNesneleri().Where(t => t.Namespace.StartsWith("LogoUretim")).OrderBy(t => t.Name).ToArray();
             siniflar.Items.AddRange(modulSiniflari.Select(t => (object)t.Name).ToArray());
-            nesneler.Format += (s, e) => e.Value = string.Join(" | ", XPClassInfo.Get(e.ListItem.GetType()).PersistentMembers.Select(m => m.GetValue(e.ListItem)).Where(d => d != null && d.ToString() != "" && !(d is DateTime)));
+            // A member XAF shows as a password (ModelDefault IsPassword) is left out, as XAF masks it.
+            nesneler.Format += (s, e) => e.Value = string.Join(" | ", XPClassInfo.Get(e.ListItem.GetType()).PersistentMembers
+                .Where(m => e.ListItem.GetType().GetProperty(m.Name)?.GetCustomAttributes<ModelDefaultAttribute>().Any(a => a.PropertyName == "IsPassword" && a.PropertyValue == "True") != true).Select(m => m.GetValue(e.ListItem)).Where(d => d != null && d.ToString() != "" && !(d is DateTime)));
             DevExpress.ExpressApp.ListView view = null;
             Action listele = () =>
             {

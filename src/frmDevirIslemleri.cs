@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 
@@ -13,7 +14,7 @@ namespace LogoUretim.Module
         NorveliaIslemleri clsGuncelle = new NorveliaIslemleri();
         private void txtSifre_TextChanged(object sender, EventArgs e)
         {
-            if (txtSifre.Text == "27082004")
+            if (txtSifre.Text == ConfigurationManager.AppSettings["DevirSifresi"])
                 groupControl1.Visible = true;
             else
                 groupControl1.Visible = false;

@@ -236,9 +236,10 @@ namespace LogoUretim.Module
                 CONNECTION.Close();
                 Listele();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
                 CONNECTION.Close();
+                MessageBox.Show(ex.Message);
             }
         }
         private void KasaHareketKaydet(SqlConnection CONNECTION, string SORGU, string girisCikis, string bolgeKodu, string kasakodu, string tarih, string miktar, string plaka, string fisNo, string cariKodu)

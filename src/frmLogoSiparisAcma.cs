@@ -115,6 +115,13 @@ namespace LogoUretim.Module
         // === ADD STOK SATIR ===
         private void BtnEkle_Click(object sender, System.EventArgs e)
         {
+            // A locked order takes no new line.
+            if (this.SiparisKilitli)
+            {
+                MessageBox.Show("Onaylanmış evraktan bu işlem yapılamaz.", "Uyarı",
+                    MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
 
             // Belge No is required before any line can be added, not only at save time.
             if (txtBelgeNo.Text == "")
@@ -484,6 +491,13 @@ namespace LogoUretim.Module
         /// </summary>
         private void BtnKaydet_Click(object sender, EventArgs e)
         {
+            // A locked order is not saved again.
+            if (this.SiparisKilitli)
+            {
+                MessageBox.Show("Onaylanmış evraktan bu işlem yapılamaz.", "Uyarı",
+                    MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
             string fisNo = txtFisNo.Text.Trim();
             string belgeNo = txtBelgeNo.Text.Trim();
             string musteriKodu = txtMusteriKodu.Text.Trim();
@@ -910,8 +924,8 @@ namespace LogoUretim.Module
 
 
         /// <summary>
-        /// The form is not disabled here. Only the flag changes, while edit and delete handlers
-        /// check SiparisKilitli themselves.
+        /// The form is not disabled here. Only the flag changes, while the add, save, edit and
+        /// delete handlers check SiparisKilitli themselves.
         /// </summary>
         private void SetFormLockState()
         {

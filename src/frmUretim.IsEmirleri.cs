@@ -107,7 +107,7 @@ namespace LogoUretim.Module
                                     "IE.PARTINO," +
                                     "S.STOK_KODU AS STOKKODU," +
                                     "dbo.TRK(S.STOK_ADI) AS STOK_ADI," +
-                                    "S.OLCU_BR1,OLCU_BR2,OLCU_BR3," +
+                                    "S.OLCU_BR1,OLCU_BR2,OLCU_BR3,OLCU_BR4," +
                                     "SUM((IE.MIKTAR)) AS MIKTAR," +
                                     "SUM((IE.MIKTAR*S.PAY_1/S.PAYDA_1)) AS MIKTAR2," +
                                     "SUM((IE.MIKTAR*S.PAY_1/S.PAYDA_1)) AS URETILENMIKTAR2," +
@@ -120,14 +120,14 @@ namespace LogoUretim.Module
                                     " AND IE.ISEMRINO='' AND IE.TARIH BETWEEN '" + string.Format("{0:yyyy-MM-dd 00:00:00}", DateTime.Now) + "' AND '" + string.Format("{0:yyyy-MM-dd 23:59:30}", DateTime.Now) + "'" + onek_sezon2 + where +
                                     " AND IE.EVRAKTIPI='" + evrakTipi.ToString() + "'" +
                                     " AND IE.SILINDIMI=0 " +
-                                    " GROUP BY S.STOK_ADI,S.OLCU_BR1,S.OLCU_BR2,S.OLCU_BR3,S.MIKTAR,S.PAY_1,S.PAYDA_1,IE.ISEMRINO,S.STOK_KODU,IE.PARTINO,IE.SIPARISNUMARASI,AY.ASILCARI, AY.BIRIMKODU";
+                                    " GROUP BY S.STOK_ADI,S.OLCU_BR1,S.OLCU_BR2,S.OLCU_BR3,S.OLCU_BR4,S.MIKTAR,S.PAY_1,S.PAYDA_1,IE.ISEMRINO,S.STOK_KODU,IE.PARTINO,IE.SIPARISNUMARASI,AY.ASILCARI, AY.BIRIMKODU";
                 else if(isemriTipi=="HAMMADDE")
                     isemirligetir = "SELECT " +
                                     "COUNT(S.STOK_KODU) AS SATIRSAYISI," +
                                     "BELGENUMARASI='',IE.ISEMRINO," +
                                     "IE.SIPARISNUMARASI," +
                                     "IE.PARTINO,S.STOK_KODU AS STOKKODU," +
-                                    "dbo.TRK(S.STOK_ADI) AS STOK_ADI,S.OLCU_BR1,OLCU_BR2,OLCU_BR3," +
+                                    "dbo.TRK(S.STOK_ADI) AS STOK_ADI,S.OLCU_BR1,OLCU_BR2,OLCU_BR3,OLCU_BR4," +
                                     "SUM((IE.MIKTAR)) AS MIKTAR," +
                                     "SUM((IE.MIKTAR*S.PAY_1/S.PAYDA_1)) AS MIKTAR2," +
                                     "SUM((IE.MIKTAR*S.PAY_1/S.PAYDA_1)) AS URETILENMIKTAR2," +
@@ -138,14 +138,14 @@ namespace LogoUretim.Module
                                     " AND IE.ISEMRINO='' AND IE.TARIH BETWEEN '" + string.Format("{0:yyyy-MM-dd 00:00:00}", DateTime.Now) + "' AND '" + string.Format("{0:yyyy-MM-dd 23:59:30}", DateTime.Now) + "'" +
                                     " AND S.STOK_KODU=@hammaddeStokKodu" + onek_sezon +where+
                                     " AND IE.SILINDIMI=0 " +
-                                    " GROUP BY S.STOK_ADI,S.OLCU_BR1,S.OLCU_BR2,S.OLCU_BR3,S.MIKTAR,S.PAY_1,S.PAYDA_1,IE.ISEMRINO,S.STOK_KODU,IE.PARTINO,IE.SIPARISNUMARASI";
+                                    " GROUP BY S.STOK_ADI,S.OLCU_BR1,S.OLCU_BR2,S.OLCU_BR3,S.OLCU_BR4,S.MIKTAR,S.PAY_1,S.PAYDA_1,IE.ISEMRINO,S.STOK_KODU,IE.PARTINO,IE.SIPARISNUMARASI";
                 else if (isemriTipi == "FIRE")
                     isemirligetir = "SELECT " +
                                     "COUNT(S.STOK_KODU) AS SATIRSAYISI," +
                                     "BELGENUMARASI='',IE.ISEMRINO," +
                                     "IE.SIPARISNUMARASI," +
                                     "IE.PARTINO,S.STOK_KODU AS STOKKODU," +
-                                    "dbo.TRK(S.STOK_ADI) AS STOK_ADI,S.OLCU_BR1,OLCU_BR2,OLCU_BR3," +
+                                    "dbo.TRK(S.STOK_ADI) AS STOK_ADI,S.OLCU_BR1,OLCU_BR2,OLCU_BR3,OLCU_BR4," +
                                     "SUM((IE.NETAGIRLIK)) AS MIKTAR," +
                                     "SUM((IE.NETAGIRLIK*S.PAY_1/S.PAYDA_1)) AS MIKTAR2," +
                                     "SUM((IE.NETAGIRLIK*S.PAY_1/S.PAYDA_1)) AS URETILENMIKTAR2," +
@@ -156,10 +156,10 @@ namespace LogoUretim.Module
                                     " AND IE.ISEMRINO='' AND IE.TARIH BETWEEN '" + string.Format("{0:yyyy-MM-dd 00:00:00}", DateTime.Now) + "' AND '" + string.Format("{0:yyyy-MM-dd 23:59:30}", DateTime.Now) + "'" +
                                     " AND S.STOK_KODU=@stokKodu" + onek_sezon + where +
                                     " AND IE.SILINDIMI=0 " +
-                                    " GROUP BY S.STOK_ADI,S.OLCU_BR1,S.OLCU_BR2,S.OLCU_BR3,S.MIKTAR,S.PAY_1,S.PAYDA_1,IE.ISEMRINO,S.STOK_KODU,IE.PARTINO,IE.SIPARISNUMARASI";
+                                    " GROUP BY S.STOK_ADI,S.OLCU_BR1,S.OLCU_BR2,S.OLCU_BR3,S.OLCU_BR4,S.MIKTAR,S.PAY_1,S.PAYDA_1,IE.ISEMRINO,S.STOK_KODU,IE.PARTINO,IE.SIPARISNUMARASI";
                 else if (isemriTipi == "2.KALITE")
                     isemirligetir = "SELECT " +
-                                    "BELGENUMARASI='',IE.ISEMRINO,IE.SIPARISNUMARASI,IE.PARTINO,S.STOK_KODU AS STOKKODU,dbo.TRK(S.STOK_ADI) AS STOK_ADI,S.OLCU_BR1,OLCU_BR2,OLCU_BR3," +
+                                    "BELGENUMARASI='',IE.ISEMRINO,IE.SIPARISNUMARASI,IE.PARTINO,S.STOK_KODU AS STOKKODU,dbo.TRK(S.STOK_ADI) AS STOK_ADI,S.OLCU_BR1,OLCU_BR2,OLCU_BR3,OLCU_BR4," +
                                     "SUM((IE.MIKTAR)) AS MIKTAR," +
                                     "SUM((IE.MIKTAR*S.PAY_1/S.PAYDA_1)) AS MIKTAR2," +
                                     "SUM((IE.MIKTAR*S.PAY_1/S.PAYDA_1)) AS URETILENMIKTAR2," +
@@ -172,10 +172,10 @@ namespace LogoUretim.Module
                                     " AND IE.ISEMRINO='' AND IE.TARIH BETWEEN '" + string.Format("{0:yyyy-MM-dd 00:00:00}", DateTime.Now) + "' AND '" + string.Format("{0:yyyy-MM-dd 23:59:30}", DateTime.Now) + "'" +
                                     " AND S.STOK_KODU IN (@kalite2,@kalite2Diger1,@kalite2Diger2,@kalite2Diger3) " + onek_sezon + where +
                                     " AND IE.SILINDIMI=0 " +
-                                    " GROUP BY S.STOK_ADI,S.OLCU_BR1,S.OLCU_BR2,S.OLCU_BR3,S.MIKTAR,S.PAY_1,S.PAYDA_1,IE.ISEMRINO,S.STOK_KODU,IE.PARTINO,IE.SIPARISNUMARASI,AY.ASILCARI";
+                                    " GROUP BY S.STOK_ADI,S.OLCU_BR1,S.OLCU_BR2,S.OLCU_BR3,S.OLCU_BR4,S.MIKTAR,S.PAY_1,S.PAYDA_1,IE.ISEMRINO,S.STOK_KODU,IE.PARTINO,IE.SIPARISNUMARASI,AY.ASILCARI";
                 else if (isemriTipi == "2.KALITEMARKET")
                     isemirligetir = "SELECT " +
-                                    "BELGENUMARASI='',IE.ISEMRINO,IE.SIPARISNUMARASI,IE.PARTINO,S.STOK_KODU AS STOKKODU,dbo.TRK(S.STOK_ADI) AS STOK_ADI,S.OLCU_BR1,OLCU_BR2,OLCU_BR3," +
+                                    "BELGENUMARASI='',IE.ISEMRINO,IE.SIPARISNUMARASI,IE.PARTINO,S.STOK_KODU AS STOKKODU,dbo.TRK(S.STOK_ADI) AS STOK_ADI,S.OLCU_BR1,OLCU_BR2,OLCU_BR3,OLCU_BR4," +
                                     "SUM((IE.MIKTAR)) AS MIKTAR," +
                                     "SUM((IE.MIKTAR*S.PAY_1/S.PAYDA_1)) AS MIKTAR2," +
                                     "SUM((IE.MIKTAR*S.PAY_1/S.PAYDA_1)) AS URETILENMIKTAR2," +
@@ -188,10 +188,10 @@ namespace LogoUretim.Module
                                     " AND IE.ISEMRINO='' AND IE.TARIH BETWEEN '" + string.Format("{0:yyyy-MM-dd 00:00:00}", DateTime.Now) + "' AND '" + string.Format("{0:yyyy-MM-dd 23:59:30}", DateTime.Now) + "'" + onek_sezon + where +
                                     " AND IE.EVRAKTIPI='MarketUretim'" +
                                     " AND IE.SILINDIMI=0 " +
-                                    " GROUP BY S.STOK_ADI,S.OLCU_BR1,S.OLCU_BR2,S.OLCU_BR3,S.MIKTAR,S.PAY_1,S.PAYDA_1,IE.ISEMRINO,S.STOK_KODU,IE.PARTINO,IE.SIPARISNUMARASI,AY.ASILCARI";
+                                    " GROUP BY S.STOK_ADI,S.OLCU_BR1,S.OLCU_BR2,S.OLCU_BR3,S.OLCU_BR4,S.MIKTAR,S.PAY_1,S.PAYDA_1,IE.ISEMRINO,S.STOK_KODU,IE.PARTINO,IE.SIPARISNUMARASI,AY.ASILCARI";
                 else if (isemriTipi == "HALGIRIS")
                     isemirligetir = "SELECT " +
-                                    " BELGENUMARASI='',AY.BIRIMKODU,IE.ISEMRINO,IE.SIPARISNUMARASI,IE.PARTINO,S.STOK_KODU AS STOKKODU,dbo.TRK(S.STOK_ADI) AS STOK_ADI,S.OLCU_BR1,OLCU_BR2,OLCU_BR3," +
+                                    " BELGENUMARASI='',AY.BIRIMKODU,IE.ISEMRINO,IE.SIPARISNUMARASI,IE.PARTINO,S.STOK_KODU AS STOKKODU,dbo.TRK(S.STOK_ADI) AS STOK_ADI,S.OLCU_BR1,OLCU_BR2,OLCU_BR3,OLCU_BR4," +
                                     "SUM((IE.MIKTAR)) AS MIKTAR," +
                                     "SUM((IE.MIKTAR*S.PAY_1/S.PAYDA_1)) AS MIKTAR2," +
                                     "SUM((IE.MIKTAR*S.PAY_1/S.PAYDA_1)) AS URETILENMIKTAR2," +
@@ -204,10 +204,10 @@ namespace LogoUretim.Module
                                     " AND IE.ISEMRINO='' AND IE.TARIH BETWEEN '" + string.Format("{0:yyyy-MM-dd 00:00:00}", DateTime.Now) + "' AND '" + string.Format("{0:yyyy-MM-dd 23:59:30}", DateTime.Now) + "'" + onek_sezon2 + where +
                                     " AND IE.EVRAKTIPI='"+evrakTipi.ToString() +"'" +
                                     " AND IE.SILINDIMI=0 " +
-                                    "GROUP BY S.STOK_ADI,S.OLCU_BR1,S.OLCU_BR2,S.OLCU_BR3,S.MIKTAR,S.PAY_1,S.PAYDA_1,IE.ISEMRINO,S.STOK_KODU,IE.PARTINO,IE.SIPARISNUMARASI,AY.ASILCARI, AY.BIRIMKODU";
+                                    "GROUP BY S.STOK_ADI,S.OLCU_BR1,S.OLCU_BR2,S.OLCU_BR3,S.OLCU_BR4,S.MIKTAR,S.PAY_1,S.PAYDA_1,IE.ISEMRINO,S.STOK_KODU,IE.PARTINO,IE.SIPARISNUMARASI,AY.ASILCARI, AY.BIRIMKODU";
                 else if (isemriTipi == "HALURETIM")
                     isemirligetir = "SELECT " +
-                                    "BELGENUMARASI='',IE.ISEMRINO,IE.SIPARISNUMARASI,IE.PARTINO,S.STOK_KODU AS STOKKODU,dbo.TRK(S.STOK_ADI) AS STOK_ADI,S.OLCU_BR1,OLCU_BR2,OLCU_BR3," +
+                                    "BELGENUMARASI='',IE.ISEMRINO,IE.SIPARISNUMARASI,IE.PARTINO,S.STOK_KODU AS STOKKODU,dbo.TRK(S.STOK_ADI) AS STOK_ADI,S.OLCU_BR1,OLCU_BR2,OLCU_BR3,OLCU_BR4," +
                                     "SUM((IE.MIKTAR)) AS MIKTAR," +
                                     "SUM((IE.MIKTAR*S.PAY_1/S.PAYDA_1)) AS MIKTAR2," +
                                     "SUM((IE.MIKTAR*S.PAY_1/S.PAYDA_1)) AS URETILENMIKTAR2," +
@@ -220,10 +220,10 @@ namespace LogoUretim.Module
                                     " AND IE.ISEMRINO='' AND IE.TARIH BETWEEN '" + string.Format("{0:yyyy-MM-dd 00:00:00}", DateTime.Now) + "' AND '" + string.Format("{0:yyyy-MM-dd 23:59:30}", DateTime.Now) + "'" + where +
                                     " AND IE.EVRAKTIPI='HalUretim'" +
                                     " AND IE.SILINDIMI=0 " +
-                                    "GROUP BY S.STOK_ADI,S.OLCU_BR1,S.OLCU_BR2,S.OLCU_BR3,S.MIKTAR,S.PAY_1,S.PAYDA_1,IE.ISEMRINO,S.STOK_KODU,IE.PARTINO,IE.SIPARISNUMARASI,AY.ASILCARI";
+                                    "GROUP BY S.STOK_ADI,S.OLCU_BR1,S.OLCU_BR2,S.OLCU_BR3,S.OLCU_BR4,S.MIKTAR,S.PAY_1,S.PAYDA_1,IE.ISEMRINO,S.STOK_KODU,IE.PARTINO,IE.SIPARISNUMARASI,AY.ASILCARI";
                 else
                     isemirligetir = "SELECT " +
-                                    "BELGENUMARASI='',IE.ISEMRINO,IE.SIPARISNUMARASI,IE.PARTINO,S.STOK_KODU AS STOKKODU,dbo.TRK(S.STOK_ADI) AS STOK_ADI,S.OLCU_BR1,OLCU_BR2,OLCU_BR3," +
+                                    "BELGENUMARASI='',IE.ISEMRINO,IE.SIPARISNUMARASI,IE.PARTINO,S.STOK_KODU AS STOKKODU,dbo.TRK(S.STOK_ADI) AS STOK_ADI,S.OLCU_BR1,OLCU_BR2,OLCU_BR3,OLCU_BR4," +
                                     "SUM((IE.MIKTAR)) AS MIKTAR," +
                                     "SUM((IE.MIKTAR*S.PAY_1/S.PAYDA_1)) AS MIKTAR2," +
                                     "SUM((IE.MIKTAR*S.PAY_1/S.PAYDA_1)) AS URETILENMIKTAR2," +
@@ -235,7 +235,7 @@ namespace LogoUretim.Module
                                     " S.STOK_KODU=IE.STOK_KODU  collate TURKISH_CI_AS" +
                                     " AND IE.ISEMRINO='' AND IE.TARIH BETWEEN '" + string.Format("{0:yyyy-MM-dd 00:00:00}", DateTime.Now) + "' AND '" + string.Format("{0:yyyy-MM-dd 23:59:30}", DateTime.Now) + "'" + onek_sezon + where+
                                     "   AND IE.TIPI='SERBEST' " +
-                                    " AND IE.SILINDIMI=0 GROUP BY S.STOK_ADI,S.OLCU_BR1,S.OLCU_BR2,S.OLCU_BR3,S.MIKTAR,S.PAY_1,S.PAYDA_1,IE.ISEMRINO,S.STOK_KODU,IE.PARTINO,IE.SIPARISNUMARASI,AY.ASILCARI";
+                                    " AND IE.SILINDIMI=0 GROUP BY S.STOK_ADI,S.OLCU_BR1,S.OLCU_BR2,S.OLCU_BR3,S.OLCU_BR4,S.MIKTAR,S.PAY_1,S.PAYDA_1,IE.ISEMRINO,S.STOK_KODU,IE.PARTINO,IE.SIPARISNUMARASI,AY.ASILCARI";
 
                 #region OKU IE
                 
@@ -340,7 +340,6 @@ namespace LogoUretim.Module
                         else
                         {
                             // The column name is built from the unit number; 2 reads OLCU_BR2.
-                            // Only the PLANLI query selects OLCU_BR4, so 4 exists only there.
                             lst.SubItems.Add(oku["OLCU_BR" + frmGiris.kullanilanBirimNo].ToString());
                         }
 

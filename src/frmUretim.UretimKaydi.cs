@@ -114,7 +114,7 @@ namespace LogoUretim.Module
 					}
 					SqlCommand isEmriSorgusu = new SqlCommand("SELECT ISEMRINO,PARTINO,BIRIMNO FROM ZZZ_ISEMIRLERI WHERE AKTIF=1 AND STOKKODU=@stokKodu" + siparisKosulu, conn);
 					isEmriSorgusu.Parameters.AddWithValue("@stokKodu", stokNo);
-					isEmriSorgusu.Parameters.AddWithValue("@siparisNo", secilenSiparisNumarasiNedir ?? "");
+					isEmriSorgusu.Parameters.AddWithValue("@siparisNo", txtSiparisNo.Text);
 					SqlDataReader isEmriOkuyucu = isEmriSorgusu.ExecuteReader();
 					if (isEmriOkuyucu.Read())
 					{

@@ -195,9 +195,9 @@ namespace LogoUretim.Module.DatabaseUpdate {
             if(userAdmin == null) {
                 userAdmin = ObjectSpace.CreateObject<PermissionPolicyUser>();
                 userAdmin.UserName = "Admin";
+                // Set a password if the standard authentication type is used
+                userAdmin.SetPassword("");
             }
-            // Set a password if the standard authentication type is used
-            userAdmin.SetPassword("");
 
             // If a role with the Administrators name doesn't exist, create this role
             PermissionPolicyRole adminRole = ObjectSpace.FindObject<PermissionPolicyRole>(new BinaryOperator("Name", "Administrators"));

@@ -68,7 +68,8 @@ namespace DevExpress.Persistent.BaseImpl.PermissionPolicy
         public PermissionPolicyUser(Session session) : base(session) { }
         [Key] public Guid Oid { get; set; }
         public string UserName { get; set; }
-        public string StoredPassword { get; set; }
+        string storedPassword;
+        public string StoredPassword { get { return storedPassword; } set { SetPropertyValue(nameof(StoredPassword), ref storedPassword, value); } }
         public List<PermissionPolicyRole> Roles { get; } = new List<PermissionPolicyRole>();
         public override void AfterConstruction() { Oid = Guid.NewGuid(); }
         public void SetPassword(string password) { StoredPassword = password; }

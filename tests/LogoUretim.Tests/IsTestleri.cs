@@ -70,8 +70,12 @@ namespace LogoUretim.Tests
         [Fact]
         public void AnaPencereSecilenVardiyayiYalnizKendiSinifiOlarakKopyalar()
         {
+            Sorgu(frmGiris.connString, "INSERT INTO ZZZ_KULLANICILAR (KULLANICIKODU, KULLANICIADI, SIFRE, AKTIF, Active) VALUES ('PENCERE', 'Pencere', 'gizli-42', 1, 1)");
             var pencere = (Form)typeof(Program).GetMethod("AnaPencere", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
             pencere.Show();
+            ListBox kullanicilar = pencere.Controls.OfType<ListBox>().Single();
+            string kullanici = kullanicilar.Items.Cast<object>().Select(kullanicilar.GetItemText).Single(k => k.StartsWith("PENCERE"));
+            Assert.DoesNotContain("gizli-42", kullanici);
             ComboBox siniflar = pencere.Controls.OfType<ComboBox>().Single();
             siniflar.SelectedIndex = siniflar.Items.IndexOf("Vardiyalar");
             ListBox nesneler = pencere.Controls.OfType<ListBox>().Single();
@@ -116,6 +120,19 @@ namespace LogoUretim.Tests
             alan.CommitChanges();
             Assert.Equal("COM9", Sorgu(frmGiris.connString, "SELECT COMPORTNUMARASI FROM ZZZ_KIOSKLAR WHERE KIOSKNUMARASI=@p0 AND AKTIF=1", 42));
             Assert.Equal(1, (int)Sorgu(frmGiris.connString, "SELECT COUNT(*) FROM ZZZ_KIOSKLAR WHERE KIOSKNUMARASI=42 AND CreatedOn IS NOT NULL AND LastModifiedOn IS NOT NULL AND Active=1"));
+            // An edit saved later stamps LastModifiedOn again.
+            DateTime eskiTarih = new DateTime(2000, 1, 1);
+            Sorgu(frmGiris.connString, "UPDATE ZZZ_KIOSKLAR SET LastModifiedOn=@p0 WHERE KIOSKNUMARASI=42", eskiTarih);
+            var duzenleme = new XPObjectSpace(new UnitOfWork(XpoDefault.DataLayer));
+            LogoUretim.Module.BusinessObjects.Base.KSLiteBaseObject.Get<Kiosklar>(duzenleme.Session, "KioskNumarasi", 42).ComportNumarasi = "COM8";
+            duzenleme.CommitChanges();
+            Assert.Equal(1, (int)Sorgu(frmGiris.connString, "SELECT COUNT(*) FROM ZZZ_KIOSKLAR WHERE KIOSKNUMARASI=42 AND COMPORTNUMARASI='COM8' AND LastModifiedOn > @p0", eskiTarih));
+            // A tax number keeps its leading zero.
+            Musteriler musteri = alan.CreateObject<Musteriler>();
+            musteri.MusteriKodu = "120.77";
+            musteri.VergiNumarasi = "0123456789";
+            alan.CommitChanges();
+            Assert.Equal("0123456789", Sorgu(frmGiris.connString, "SELECT VergiNumarasi FROM ZZZ_MUSTERILER WHERE MUSTERIKODU=@p0", "120.77"));
 
             var yeniAlan = new XPObjectSpace(new UnitOfWork(XpoDefault.DataLayer));
             Sezon kiraz = Sezon.CreateNew(yeniAlan, "KIRAZ", 99);
@@ -171,7 +188,16 @@ namespace LogoUretim.Tests
                 return true;
             };
             Calistir(() => Cagir(form, "DgvSiparisSatirlari_KeyDown", satirlar, new KeyEventArgs(Keys.Delete)), evet);
+            // Once approved, the order takes no new line and is not saved again.
+            List<string> onaySonrasi = Calistir(() => Cagir(form, "BtnOnay_Click", null, EventArgs.Empty));
+            Alan<TextBox>(form, "txtStokKodu").Text = "KRZ-B";
+            Alan<TextBox>(form, "txtMiktar").Text = "6";
+            birim.Text = "KASA";
+            onaySonrasi.AddRange(Calistir(() => Cagir(form, "BtnEkle_Click", null, EventArgs.Empty)));
+            Alan<ComboBox>(form, "cmbDepo").SelectedIndex = 0;
+            onaySonrasi.AddRange(Calistir(() => Cagir(form, "BtnKaydet_Click", null, EventArgs.Empty)));
             form.Close();
+            Assert.Equal(new[] { "Sipariş onaylandı.", "Onaylanmış evraktan bu işlem yapılamaz.", "Onaylanmış evraktan bu işlem yapılamaz." }, onaySonrasi);
             Assert.Equal(2 + 7 * 100.0, Convert.ToDouble(Sorgu(frmGiris.connString, "SELECT COUNT(*) + SUM(MIKTAR) * 100 FROM ZZZ_TABLOSIPARIS WHERE FISNO=@p0", fisNo)));
             Assert.Equal(new[] { "Sipariş başarıyla kaydedildi." }, mesajlar);
             Assert.Equal(1, (int)Sorgu(frmGiris.connString, "SELECT COUNT(*) FROM ZZZ_TABLOSIPARISUST WHERE FATIRS_NO=@p0 AND BELGENO=@p1", fisNo, "BLG-1"));
@@ -310,12 +336,14 @@ namespace LogoUretim.Tests
         [Fact]
         public void ManuelUretimGirisiUretimVeDepoKaydiAcipEtiketBasar()
         {
-            Sorgu(frmGiris.connString, "INSERT INTO TBLSTSABIT (STOK_KODU, STOK_ADI, PAY_1, PAYDA_1, OLCU_BR1) VALUES ('KRZ-URT', 'KIRAZ 5 KG', 1, 1, 'KOLI')");
+            Sorgu(frmGiris.connString, "INSERT INTO TBLSTSABIT (STOK_KODU, STOK_ADI, PAY_1, PAYDA_1, OLCU_BR1, OLCU_BR4) VALUES ('KRZ-URT', 'KIRAZ 5 KG', 1, 1, 'KOLI', 'KASA')");
             Sorgu(frmGiris.connString, "INSERT INTO TBLSTOKBAR (STOK_KODU, STOK_ADI, BARKOD, BIRIMKODU, I_YEDEK1, PAY, PAYDA) VALUES ('KRZ-URT', 'KIRAZ 5 KG', 'KRZ-URT', 'KOLI', 2, 1, 1)");
             long stok = Convert.ToInt64(Sorgu(frmGiris.connStringLogo, "INSERT INTO LG_126_ITEMS (CODE, NAME) VALUES ('KRZ-URT', 'KIRAZ 5 KG'); SELECT SCOPE_IDENTITY()"));
             Sorgu(frmGiris.connStringLogo, "INSERT INTO LG_126_ITMUNITA (ITEMREF, LINENR, BARCODE) VALUES (@p0, 2, 'KRZ-URT')", stok);
-            Sorgu(frmGiris.connString, "INSERT INTO ZZZ_ISEMIRLERI (ISEMRINO, STOKKODU, PARTINO, BIRIMNO, AKTIF, MIKTAR, URETILENMIKTAR, NORMALMIKTAR, NETAGIRLIK, BRUTAGIRLIK, URETIMNOKTASI, FABRIKAKODU, DEPO_KODU, ORDERLOGICALREF, ISEMRITIPI, SEVKIYATONAY, BEYANNAMEONAY, YUKLEMETAMAMLANDIMI, BIRIMKODU, MUSTERIKODU, SEZON, FIRMANO, DONEMNO, SIPARISNUMARASI) "
-                + "VALUES ('IE-KRZ', 'KRZ-URT', 'P1', 2, 1, 100, 0, 100, 0, 0, 1, 0, 100, 0, 1, 0, 0, 0, 'KOLI', '120.01', 'KIRAZ', '126', '01', 'SIP-KRZ')");
+            // NORMALMIKTAR is left empty, as the work order's table allows.
+            Sorgu(frmGiris.connString, "INSERT INTO ZZZ_ISEMIRLERI (ISEMRINO, STOKKODU, PARTINO, BIRIMNO, AKTIF, MIKTAR, URETILENMIKTAR, NETAGIRLIK, BRUTAGIRLIK, URETIMNOKTASI, FABRIKAKODU, DEPO_KODU, ORDERLOGICALREF, ISEMRITIPI, SEVKIYATONAY, BEYANNAMEONAY, YUKLEMETAMAMLANDIMI, BIRIMKODU, MUSTERIKODU, SEZON, FIRMANO, DONEMNO, SIPARISNUMARASI) "
+                + "VALUES ('IE-KRZ', 'KRZ-URT', 'P1', 2, 1, 100, 0, 0, 0, 1, 0, 100, 0, 1, 0, 0, 0, 'KOLI', '120.01', 'KIRAZ', '126', '01', 'SIP-KRZ')");
+            Assert.NotNull(new NorveliaIslemleri().IsEmriDetay("IE-KRZ"));
             Sorgu(frmGiris.connStringLogo, "INSERT INTO LG_126_01_ORFICHE (TRCODE, FICHENO, CLIENTREF) VALUES (1, @p0, 0)", "SIP-KRZ");
             string yazici = Path.Combine(sunucu.VeriKlasoru, "yazici-uretim");
             Environment.SetEnvironmentVariable("LOGOURETIM_YAZICI", yazici);
@@ -331,12 +359,26 @@ namespace LogoUretim.Tests
             Alan<TextBox>(form, "txtStokKodu").Text = "KRZ-URT";
             Alan<TextBox>(form, "txtNetAgirlik").Text = "50";
             Alan<TextBox>(form, "txtBrutAgirlik").Text = "52";
+            // The order number stays in its box while the order picked last is cleared, as after a HAL run.
+            Alan<TextBox>(form, "txtSiparisNo").Text = "SIP-KRZ";
+            frmUretim.secilenSiparisNumarasiNedir = "";
             List<string> mesajlar = Calistir(() => Cagir(form, "btnManuelEkle_Click", null, EventArgs.Empty));
             string durum = Alan<Label>(form, "lblDepoMesaj").Text;
             // A key other than Enter in the barcode box only types.
             Cagir(form, "txtBarkod_KeyDown", Alan<TextBox>(form, "txtBarkod"), new KeyEventArgs(Keys.D5));
             string tusSonrasi = Alan<Label>(form, "lblDepoMesaj").Text;
+            // Today's free production, listed in the fourth unit.
+            Sorgu(frmGiris.connString, "INSERT INTO ZZZ_TABLOURETIM (STOK_KODU, ISEMRINO, SIPARISNUMARASI, MIKTAR, TIPI, TAKIPNO, SILINDIMI, REWORK, TARIH, SEZON, FIRMANO, DONEMNO, FABRIKAKODU) VALUES ('KRZ-URT', '', '', 3, 'SERBEST', 'T-SRB', 0, 0, @p0, 'KIRAZ', @p1, @p2, @p3)", DateTime.Now, frmGiris.firmaNo, frmGiris.donemNo ?? "", frmGiris.fabrikaKodu ?? "");
+            Sorgu(frmGiris.connString, "INSERT INTO ZZZ_ADRESYERLESIM (TAKIPNO, ASILCARI) VALUES ('T-SRB', '')");
             form.Close();
+            frmUretim.isemriTipi = "SERBEST";
+            frmGiris.kullanilanBirimNo = 4;
+            var serbestUretim = new frmUretim(new SezonAktif { SezonKodu = "KIRAZ", UretimBirimNumarasi = 4 }, true);
+            serbestUretim.Show();
+            Application.DoEvents();
+            ListViewItem serbest = Alan<System.Windows.Forms.ListView>(serbestUretim, "lvDetay").Items.Cast<ListViewItem>().Single(i => i.SubItems[2].Text == "KRZ-URT");
+            serbestUretim.Close();
+            Assert.Equal("KASA", serbest.SubItems.Count > 6 ? serbest.SubItems[6].Text : "");
             Assert.True(1 == (int)Sorgu(frmGiris.connString, "SELECT COUNT(*) FROM ZZZ_TABLOURETIM WHERE STOK_KODU='KRZ-URT' AND ISEMRINO='IE-KRZ'"), durum + " | " + string.Join(" | ", mesajlar));
             Assert.Equal(durum, tusSonrasi);
             Assert.Equal(1, (int)Sorgu(frmGiris.connString, "SELECT COUNT(*) FROM ZZZ_ADRESYERLESIM WHERE STOKKODU='KRZ-URT' AND GIRISCIKISTIPI='G' AND TIPI='ADRESLEME'"));

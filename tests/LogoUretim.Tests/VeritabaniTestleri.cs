@@ -33,7 +33,9 @@ namespace LogoUretim.Tests
         public void UpdaterVarsayilanKayitlariBirKezEkler()
         {
             Sorgu("UPDATE PermissionPolicyRole SET IsAdministrative=0 WHERE Name=@p0", "Administrators");
+            Sorgu("UPDATE PermissionPolicyUser SET StoredPassword=@p0 WHERE UserName=@p1", "yonetici-sifresi", "Admin");
             Program.VeritabaniniGuncelle();
+            Assert.Equal("yonetici-sifresi", Sorgu("SELECT StoredPassword FROM PermissionPolicyUser WHERE UserName=@p0", "Admin"));
             Assert.True(Convert.ToBoolean(Sorgu("SELECT IsAdministrative FROM PermissionPolicyRole WHERE Name=@p0", "Administrators")));
             Assert.Equal(1, (int)Sorgu("SELECT COUNT(*) FROM ZZZ_SEZON WHERE SEZON=@p0", "KIRAZ"));
             Assert.Equal(1, (int)Sorgu("SELECT COUNT(*) FROM ZZZ_SEZON WHERE SEZON=@p0", "INCIR"));

@@ -273,8 +273,8 @@ namespace LogoUretim.Module.BusinessObjects.Base
             if (!(Session is NestedUnitOfWork))
             {
                 DateTime timeNow = DateTime.Now;
-                // Only new records get stamped here; editing an existing record leaves
-                // LastModifiedOn and LastModifiedBy unchanged.
+                // Only new records get the creation stamp; every save sets LastModifiedOn and
+                // LastModifiedBy.
                 if (IsNewRecord)
                 {
                     this.CreatedOn = timeNow;
@@ -285,9 +285,9 @@ namespace LogoUretim.Module.BusinessObjects.Base
                     {
                         this.CreateTime = timeNow.Subtract(this.CreateStartTime).TotalSeconds;
                     }
-                    this.LastModifiedOn = timeNow;
-                    this.LastModifiedBy = userID;
                 }
+                this.LastModifiedOn = timeNow;
+                this.LastModifiedBy = userID;
             }
         }
     }

@@ -50,6 +50,7 @@ namespace LogoUretim.Module.BusinessObjects.Definitions
 
 		string sifre;
 		[DevExpress.ExpressApp.DC.XafDisplayName("Şifre")]
+		[DevExpress.ExpressApp.Model.ModelDefault("IsPassword", "True")]
 		[Size(50)]
 		[RuleRequiredField()]
 		public string SIFRE

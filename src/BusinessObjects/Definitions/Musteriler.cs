@@ -58,13 +58,13 @@ namespace LogoUretim.Module.BusinessObjects.Definitions
         }
 
         /// <summary>
-        /// Stored as an int, so a tax number with leading zeros loses them and a value above
-        /// 2,147,483,647 cannot be held. RuleRequiredField only rejects the default value 0.
+        /// Stored as text, so a 10-digit tax number or an 11-digit identity number keeps its
+        /// leading zeros. RuleRequiredField rejects an empty value.
         /// </summary>
-        private int vergiNumarasi;
+        private string vergiNumarasi;
         [XafDisplayName("Vergi Numarasi")]
         [RuleRequiredField]
-        public int VergiNumarasi
+        public string VergiNumarasi
         {
             get
             {

@@ -61,11 +61,11 @@ public class Ureticiler : KSBaseObject {
         get { return ureticiAdi; }
         set { SetPropertyValue(nameof(UreticiAdi), ref ureticiAdi, value); }
     }
-    int tcKimlikNo;
+    string tcKimlikNo;
     [XafDisplayName("TC Kimlik No")]
     [Persistent("TCKIMLIKNO")]
     [RuleRequiredField]
-    public int TCKimlikNo
+    public string TCKimlikNo
     {
         get { return tcKimlikNo; }
         set { SetPropertyValue(nameof(TCKimlikNo), ref tcKimlikNo, value); }
